@@ -178,6 +178,8 @@ namespace AC
 			this.EF_PRE_DO_F5 += new EF.EFButtonBar.EFDoFnEventHandler( this.FormACAAM01_EF_PRE_DO_F5 );
 			this.EF_PRE_DO_F3 += new EF.EFButtonBar.EFDoFnEventHandler( this.FormACAAM01_EF_PRE_DO_F3 );
 			this.EF_CANCEL_DO_F3 += new EF.EFButtonBar.EFDoFnEventHandler( this.FormACAAM01_EF_CANCEL_DO_F3 );
+			this.EF_CANCEL_DO_F4 += new EF.EFButtonBar.EFDoFnEventHandler( this.FormACAAM01_EF_CANCEL_DO_F4 );
+			this.EF_CANCEL_DO_F5 += new EF.EFButtonBar.EFDoFnEventHandler( this.FormACAAM01_EF_CANCEL_DO_F5 );
 			this.EF_DO_F4 += new EF.EFButtonBar.EFDoFnEventHandler( this.FormACAAM01_EF_DO_F4 );
 			this.Load += new System.EventHandler( this.FormACAAM01_Load );
 			this.EF_PRE_DO_F4 += new EF.EFButtonBar.EFDoFnEventHandler( this.FormACAAM01_EF_PRE_DO_F4 );
