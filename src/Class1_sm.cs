@@ -1,5 +1,5 @@
 using System;
-using System.Drawing;
+using System.Collections;
 using System.Windows.Forms;
 using EF;
 using EI;
@@ -7,7 +7,7 @@ using EI;
 namespace AC
 {
 	/// <summary>
-	/// 公共函数: 帐套等代码的初始默认值与下拉列表, SQL 经 acapdynsql 服务执行
+	/// 公共函数: 代码的初始默认值、下拉列表、代码对照表、存在性检查与中文名称, SQL 经 acapdynsql 服务执行
 	/// </summary>
 	public class Class1_sm
 	{
@@ -20,20 +20,44 @@ namespace AC
 			return EITuxedo.CallService("acapdynsql", inBlock);
 		}
 
+		//第 row 行第 col 列 (从0起) 的值, 没有该列时为空
+		private static string 值(EIInfo outBlock, int row, int col)
+		{
+			return col < outBlock.blk_info[0].col ? outBlock.GetColVal(row, outBlock.blk_info[0].names[col]).Trim() : "";
+		}
+
 		//把代码放入下拉框 (下拉列表式的下拉框要先有这一项)
-		private static void 设代码(EFComboBox code, string value)
+		private static void 设代码(ComboBox code, string value)
 		{
 			if (!code.Items.Contains(value)) code.Items.Add(value);
 			code.SelectedItem = value;
 		}
 
+		//执行查询并列出结果供选择: 返回所选行 (从1起), 未选或无记录返回 -1
+		private static int 选择(string sql, Control at, out EIInfo outBlock)
+		{
+			outBlock = 查询(sql);
+			if (outBlock.sys_info.flag != 0 || outBlock.blk_info[0].Row == 0)
+			{
+				MessageBox.Show(outBlock.sys_info.flag != 0 ? outBlock.sys_info.msg : "没有可选择的记录!");
+				return -1;
+			}
+			return outBlock.GetDropDownChoice(EFFunction.EFGetRectangle(at), 10, outBlock.blk_info[0].names[0]);
+		}
+
 		//初始默认值: 第一行的代码放入下拉框, 名称放入文本框
+		public static void 初始默认值(string sql, EFComboBox code)
+		{
+			EIInfo outBlock = 查询(sql);
+			if (outBlock.sys_info.flag == 0 && outBlock.blk_info[0].Row > 0) 设代码(code, 值(outBlock, 1, 0));
+		}
+
 		public static void 初始默认值(string sql, EFComboBox code, EFTextBox name)
 		{
 			EIInfo outBlock = 查询(sql);
 			if (outBlock.sys_info.flag != 0 || outBlock.blk_info[0].Row == 0) return;
-			设代码(code, outBlock.GetColVal(1, outBlock.blk_info[0].names[0]).Trim());
-			name.Text = outBlock.GetColVal(1, outBlock.blk_info[0].names[1]).Trim();
+			设代码(code, 值(outBlock, 1, 0));
+			name.Text = 值(outBlock, 1, 1);
 		}
 
 		public static void 初始默认值(string sql, EFComboBox code, EFTextBox name, object sender)
@@ -41,50 +65,87 @@ namespace AC
 			初始默认值(sql, code, name);
 		}
 
-		//下拉列表: 显示查询结果供选择, 选中行的第一列放入下拉框, 第二列放入文本框
+		//下拉列表: 选中行的第一列放入下拉框, 其后各列依次放入各文本框
+		public static void 下拉列表(string sql, EFComboBox code)
+		{
+			EIInfo outBlock;
+			int row = 选择(sql, code, out outBlock);
+			if (row > 0) 设代码(code, 值(outBlock, row, 0));
+		}
+
 		public static void 下拉列表(string sql, EFComboBox code, EFTextBox name)
 		{
-			EIInfo outBlock = 查询(sql);
-			int row = 选择(outBlock, code);
-			if (row < 1) return;
-			设代码(code, outBlock.GetColVal(row, outBlock.blk_info[0].names[0]).Trim());
-			name.Text = outBlock.GetColVal(row, outBlock.blk_info[0].names[1]).Trim();
+			下拉列表(sql, code, name, null);
 		}
 
 		public static void 下拉列表(string sql, EFComboBox code, EFTextBox name, object sender)
 		{
-			下拉列表(sql, code, name);
+			EIInfo outBlock;
+			int row = 选择(sql, code, out outBlock);
+			if (row < 1) return;
+			设代码(code, 值(outBlock, row, 0));
+			name.Text = 值(outBlock, row, 1);
 		}
 
-		//选择窗口: 以列的中文名为标题列出各行, 双击或回车选中; 返回所选行 (从1起), 未选返回 -1
-		private static int 选择(EIInfo outBlock, Control at)
+		public static void 下拉列表(string sql, EFComboBox code, EFTextBox col2, EFTextBox col3)
 		{
-			EIInfo.blkinfo blk = outBlock.blk_info[0];
-			if (outBlock.sys_info.flag != 0 || blk.Row == 0)
-			{
-				MessageBox.Show(outBlock.sys_info.flag != 0 ? outBlock.sys_info.msg : "没有可选择的记录!");
-				return -1;
-			}
-			DataGridView list = new DataGridView();
-			list.Dock = DockStyle.Fill;
-			list.ReadOnly = true;
-			list.AllowUserToAddRows = false;
-			list.RowHeadersVisible = false;
-			list.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
-			foreach (string col in blk.names) list.Columns.Add(col, col);
-			for (int i = 1; i <= blk.Row; i++)
-				list.Rows.Add(blk.names.ConvertAll(c => (object)outBlock.GetColVal(i, c).Trim()).ToArray());
-			Form pop = new Form();
-			pop.Text = "请选择";
-			pop.StartPosition = FormStartPosition.Manual;
-			pop.Location = at.PointToScreen(new Point(0, at.Height));
-			pop.Size = new Size(360, 240);
-			pop.Controls.Add(list);
-			list.CellDoubleClick += delegate { pop.DialogResult = DialogResult.OK; };
-			list.KeyDown += delegate(object s, KeyEventArgs e) { if (e.KeyCode == Keys.Enter) { e.Handled = true; pop.DialogResult = DialogResult.OK; } };
-			int row = pop.ShowDialog() == DialogResult.OK && list.CurrentRow != null ? list.CurrentRow.Index + 1 : -1;
-			pop.Dispose();
-			return row;
+			EIInfo outBlock;
+			int row = 选择(sql, code, out outBlock);
+			if (row < 1) return;
+			设代码(code, 值(outBlock, row, 0));
+			col2.Text = 值(outBlock, row, 1);
+			col3.Text = 值(outBlock, row, 2);
+		}
+
+		public static void 下拉列表(string sql, EFComboBox code, EFLabelText col2, EFLabelText col3, EFLabelText col4, EFTextBox col5)
+		{
+			EIInfo outBlock;
+			int row = 选择(sql, code, out outBlock);
+			if (row < 1) return;
+			设代码(code, 值(outBlock, row, 0));
+			col2.EFEnterText = 值(outBlock, row, 1);
+			col3.EFEnterText = 值(outBlock, row, 2);
+			col4.EFEnterText = 值(outBlock, row, 3);
+			col5.Text = 值(outBlock, row, 4);
+		}
+
+		//表格中的下拉列表: 选中行的代码放入当前单元格, 名称放入同一行的名称列
+		public static void 下拉列表(string sql, EFGrid grid, C1.Win.C1FlexGrid.RowColEventArgs e)
+		{
+			下拉列表(sql, grid, null, e);
+		}
+
+		public static void 下拉列表(string sql, EFGrid grid, string nameColumn, C1.Win.C1FlexGrid.RowColEventArgs e)
+		{
+			EIInfo outBlock;
+			int row = 选择(sql, grid, out outBlock);
+			if (row < 1) return;
+			grid[e.Row, e.Col] = 值(outBlock, row, 0);
+			if (nameColumn != null) grid[e.Row, nameColumn] = 值(outBlock, row, 1);
+		}
+
+		//代码对照表: 两列结果 (代码, 名称) 作为表格列的 DataMap
+		public static void acdynsql_Hashtable(string sql, EFGrid grid, string column)
+		{
+			EIInfo outBlock = 查询(sql);
+			Hashtable ht = new Hashtable();
+			for (int i = 1; i <= outBlock.blk_info[0].Row; i++)
+				ht[值(outBlock, i, 0)] = 值(outBlock, i, 1);
+			grid.Cols[column].DataMap = ht;
+		}
+
+		//存在性: 第一行第一列的值 (记录数)
+		public static int 存在性(string sql)
+		{
+			EIInfo outBlock = 查询(sql);
+			return outBlock.blk_info[0].Row == 0 ? 0 : Convert.ToInt32(Convert.ToDecimal(值(outBlock, 1, 0)));
+		}
+
+		//显示中文名称: 查询结果的第一个值放入文本框, 没有时为空
+		public static void 显示中文名称(string sql, EFTextBox name)
+		{
+			EIInfo outBlock = 查询(sql);
+			name.Text = outBlock.blk_info[0].Row == 0 ? "" : 值(outBlock, 1, 0);
 		}
 	}
 }

@@ -1019,10 +1019,11 @@ namespace AC
 
 			Expression=Expression.Replace(" ","");
 
+			string currentOperand;
 			while(Expression!="")
 			{
 				
-				string currentOperand="";
+				currentOperand="";
 
 				if(char.IsNumber(Expression[0]))
 				{

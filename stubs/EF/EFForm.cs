@@ -36,6 +36,16 @@ namespace EF
 	public class EFButtonBar
 	{
 		public delegate void EFDoFnEventHandler(object sender, EF_Args e);
+		public enum EF_BUTTON { EF_BUTTON_INSERT = 1, EF_BUTTON_UPDATE = 2, EF_BUTTON_CANCEL = 3 }
+	}
+
+	// Values of buttonNow (F-key number - 1).
+	public enum Btn { f2 = 1 }
+
+	public static class Button_Status
+	{
+		public const int BUTTON_STATUS_QUERY = 1;
+		public const int BUTTON_STATUS_DO = 3;
 	}
 
 	public delegate void EFDropDownEventHandler(object sender, EventArgs e);
@@ -88,6 +98,8 @@ namespace EF
 			get { return msgLine.Text; }
 			set { msgLine.Text = value; }
 		}
+
+		protected string EFEName { get { return GetType().Name.Substring("Form".Length); } }
 
 		protected void EFCallForm(string formNo, params object[] callParams)
 		{

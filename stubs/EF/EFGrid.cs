@@ -1,6 +1,7 @@
 // Stand-in for the EF framework's grid: the C1 grid with the EF tick column check_option and the
 // counts the designer code sets. Written from the callers in src/.
 using System.ComponentModel;
+using System.Globalization;
 
 namespace EF
 {
@@ -21,6 +22,24 @@ namespace EF
 		public int EFUserCols { get { return Cols.Count - 1; } set { Cols.Count = value + 1; } }
 		public int EFRows { get { return Rows.Count; } set { Rows.Count = value; } }
 		public int EFUserRows { get { return Rows.Count - 1; } set { Rows.Count = value + 1; } }
+
+		// After the code filled the rows itself: shows them and recounts the ticks.
+		public void SetGridStyle() { Refill(); }
+
+		// Appends a totals row (a node row) with the sums of the named columns.
+		public void Sum(params string[] colNames)
+		{
+			int last = Rows.Count;
+			Rows.Count = last + 1;
+			Rows[last].IsNode = true;
+			foreach (string c in colNames)
+			{
+				decimal sum = 0, v;
+				for (int r = 1; r < last; r++)
+					if (!Rows[r].IsNode && decimal.TryParse(GetDataDisplay(r, c), NumberStyles.Any, CultureInfo.InvariantCulture, out v)) sum += v;
+				this[last, c] = sum.ToString(CultureInfo.InvariantCulture);
+			}
+		}
 
 		protected override void OnDataChanged(int row, int col)
 		{

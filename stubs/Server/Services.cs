@@ -1,6 +1,8 @@
 // Stand-in for the Tuxedo server that every screen calls: it does each service's work on a local
 // SQLite file, created from schema.sql when missing. Dispatch by service name:
 //   acapdynsql / acapdynsql1  run the SELECT in column code_class / sql, rows back as block 1;
+//   a service with its own handler: a method of this class named as the service, taking
+//     (SqliteConnection db, EIInfo request, EIInfo reply);
 //   <stem>_inq|_ins|_upd|_del the generic maintenance rule on table t<stem> (see Maintain);
 //   anything else answers flag -1 with a message naming it.
 // Reply: flag = sqlcode = 0 on success; a duplicate key gives sqlcode -1; msg and sqlmes carry
@@ -11,13 +13,14 @@ using System.Data;
 using System.Globalization;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Text.RegularExpressions;
 using EI;
 using Mono.Data.Sqlite;
 
 namespace Server
 {
-	public static class Services
+	public static partial class Services
 	{
 		public static string DatabaseFile = "ac.db";
 
@@ -32,7 +35,10 @@ namespace Server
 				using (SqliteConnection db = Open())
 				{
 					Match m = Regex.Match(name, "^(\\w+)_(inq|ins|upd|del)$");
-					if (name == "acapdynsql" || name == "acapdynsql1")
+					MethodInfo handler = typeof(Services).GetMethod(name, BindingFlags.NonPublic | BindingFlags.Static);
+					if (handler != null)
+						handler.Invoke(null, new object[] { db, request, reply });
+					else if (name == "acapdynsql" || name == "acapdynsql1")
 						DynSql(db, request.GetColVal(1, 1, name == "acapdynsql" ? "code_class" : "sql"), reply);
 					else if (m.Success && Columns(db, Table(m.Groups[1].Value)).Count > 0)
 						Maintain(db, Table(m.Groups[1].Value), m.Groups[2].Value, request, reply);
@@ -40,10 +46,11 @@ namespace Server
 						Fail(reply, -2, "服务 " + name + " 不存在", "");
 				}
 			}
-			catch (SqliteException e)
+			catch (Exception e) when (e is SqliteException || e.InnerException is SqliteException)
 			{
-				bool duplicate = e.Message.Contains("UNIQUE");
-				Fail(reply, duplicate ? -1 : -2, duplicate ? "违反唯一性约束,记录已存在" : "数据库操作失败", e.Message);
+				string text = (e as SqliteException ?? e.InnerException).Message;
+				bool duplicate = text.Contains("UNIQUE");
+				Fail(reply, duplicate ? -1 : -2, duplicate ? "违反唯一性约束,记录已存在" : "数据库操作失败", text);
 			}
 			return reply;
 		}
@@ -65,7 +72,7 @@ namespace Server
 			return Tables.TryGetValue(stem, out table) ? table : "t" + stem;
 		}
 
-		private static void Fail(EIInfo reply, int sqlcode, string msg, string sqlmes)
+		internal static void Fail(EIInfo reply, int sqlcode, string msg, string sqlmes)
 		{
 			reply.sys_info.flag = -1;
 			reply.sys_info.sqlcode = sqlcode;
@@ -84,7 +91,7 @@ namespace Server
 		}
 
 		// Block 1 of the reply gets the rows, under the result's column names in lower case.
-		private static void Query(SqliteConnection db, string sql, Dictionary<string, object> args, EIInfo reply)
+		internal static void Query(SqliteConnection db, string sql, Dictionary<string, object> args, EIInfo reply)
 		{
 			using (SqliteCommand cmd = Command(db, null, sql, args))
 			using (IDataReader r = cmd.ExecuteReader())
@@ -102,7 +109,7 @@ namespace Server
 		//   ins, upd, del  the ticked rows of block 1 (check_option), by the table's primary key, all
 		//   or none. A value a row leaves blank comes from row 1 of a later block (the ledger sent
 		//   once); update_by/update_time (and create_by/create_time on insert) are the caller and now.
-		private static void Maintain(SqliteConnection db, string table, string op, EIInfo request, EIInfo reply)
+		internal static void Maintain(SqliteConnection db, string table, string op, EIInfo request, EIInfo reply)
 		{
 			List<string> columns = Columns(db, table).Keys.ToList();
 			List<string> key = Columns(db, table).Where(c => c.Value).Select(c => c.Key).ToList();
@@ -157,7 +164,7 @@ namespace Server
 		}
 
 		// The table's columns, each with whether it is part of the primary key.
-		private static Dictionary<string, bool> Columns(SqliteConnection db, string table)
+		internal static Dictionary<string, bool> Columns(SqliteConnection db, string table)
 		{
 			var columns = new Dictionary<string, bool>();
 			using (SqliteCommand cmd = Command(db, null, "select name, pk from pragma_table_info(@t)", new Dictionary<string, object> { { "@t", table } }))
@@ -167,13 +174,13 @@ namespace Server
 			return columns;
 		}
 
-		private static int Execute(SqliteConnection db, SqliteTransaction tx, string sql, Dictionary<string, object> args = null)
+		internal static int Execute(SqliteConnection db, SqliteTransaction tx, string sql, Dictionary<string, object> args = null)
 		{
 			using (SqliteCommand cmd = Command(db, tx, sql, args ?? new Dictionary<string, object>()))
 				return cmd.ExecuteNonQuery();
 		}
 
-		private static SqliteCommand Command(SqliteConnection db, SqliteTransaction tx, string sql, Dictionary<string, object> args)
+		internal static SqliteCommand Command(SqliteConnection db, SqliteTransaction tx, string sql, Dictionary<string, object> args)
 		{
 			SqliteCommand cmd = new SqliteCommand(sql, db, tx);
 			foreach (var a in args)
