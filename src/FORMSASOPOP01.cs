@@ -7,7 +7,6 @@ using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
 
-using MMWRLIB;
 
 namespace AC
 {

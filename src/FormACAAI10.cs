@@ -4,7 +4,6 @@ using System.Data;
 using EF;
 using EI;
 using AC;
-using MMWRLIB;
 using C1.Win.C1FlexGrid;
 
 

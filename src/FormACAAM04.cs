@@ -6,7 +6,6 @@ using System.ComponentModel;
 using C1.Win.C1FlexGrid;
 using EF;
 using EI;
-using MMWRLIB;
 
 namespace AC
 {

@@ -6,7 +6,6 @@ using System.Windows.Forms;
 using EF;
 using EI;
 using C1.Win.C1FlexGrid;
-using AC_2007;
 
 namespace AC
 {

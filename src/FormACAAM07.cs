@@ -9,10 +9,7 @@ using System.Text.RegularExpressions;
 using C1.Win.C1FlexGrid;
 using EF;
 using EI;
-using USr;
 using GoldPrinter;
-using MMWRLIB;
-using Class;
 
 namespace AC
 {

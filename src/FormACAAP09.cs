@@ -2,7 +2,6 @@ using System;
 using System.Linq;
 using EF;
 using EI;
-using MMWRLIB;
 
 namespace AC
 {

@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using C1.Win.C1FlexGrid;
 using EF;
 using EI;
-using MMWRLIB;
 
 
 namespace AC
