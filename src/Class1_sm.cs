@@ -75,7 +75,7 @@ namespace AC
 
 		public static void 下拉列表(string sql, EFComboBox code, EFTextBox name)
 		{
-			下拉列表(sql, code, name, null);
+			下拉列表(sql, code, name, (object)null);
 		}
 
 		public static void 下拉列表(string sql, EFComboBox code, EFTextBox name, object sender)

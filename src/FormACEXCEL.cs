@@ -561,7 +561,7 @@ namespace AC
             this.Name = "FormACEXCEL";
             this.EF_DO_F7 += new EF.EFButtonBar.EFDoFnEventHandler(this.FormACEXCEL_EF_DO_F7);
             this.EF_DO_F3 += new EF.EFButtonBar.EFDoFnEventHandler(this.FormACEXCEL_EF_DO_F3);
-            this.EF_START_FORM_BY_EP += new EF.EFForm.EFFormEvent(this.FormACEXCEL_EF_START_FORM_BY_EP);
+            this.EF_START_FORM_BY_EP += new EF.EFForm.EFFormEvent(this.FormACEXCEL_EF_START_FORM_BY_EF);
             this.EF_START_FORM_BY_EF += new EF.EFForm.EFFormEvent(this.FormACEXCEL_EF_START_FORM_BY_EF);
             this.EF_DO_F4 += new EF.EFButtonBar.EFDoFnEventHandler(this.FormACEXCEL_EF_DO_F4);
             this.Load += new System.EventHandler(this.FormACEXCEL_Load);

@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using EF;
@@ -44,6 +45,28 @@ namespace AC.Tests
 			Form.PressKey(key);
 			fill(Grid, Grid.Rows.Count - 1);
 			Form.Confirm();
+		}
+
+		// Runs one of the form's own handlers, as its control would.
+		public void Handle(string handler, object sender)
+		{
+			Form.GetType().GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(Form, new object[] { sender, EventArgs.Empty });
+		}
+
+		// Answers the next pick list: picks its row (from 1), or closes it without a choice (0).
+		public static void PickNext(int row)
+		{
+			Timer t = new Timer { Interval = 50 };
+			t.Tick += delegate
+			{
+				Form pop = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Modal);
+				if (pop == null) return;
+				t.Stop();
+				DataGridView list = pop.Controls.OfType<DataGridView>().First();
+				if (row > 0) list.CurrentCell = list[0, row - 1];
+				pop.DialogResult = row > 0 ? DialogResult.OK : DialogResult.Cancel;
+			};
+			t.Start();
 		}
 
 		public void Dispose() { Form.Close(); }
