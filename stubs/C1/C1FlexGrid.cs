@@ -4,8 +4,11 @@
 // Row 0 is the header row (Rows.Fixed = 1) and holds the captions; data rows are 1..Rows.Count-1.
 // Column 0 is the fixed row-header column (Cols.Fixed = 1); ColumnInfo lists the others.
 // ColumnInfo format (this stand-in's own): one column per line,
-//     name,caption[,type[,width]]
-// type is string (the default), bool (a tick box), int or decimal; width 0 hides the column.
+//     name,caption[,type[,width[,button]]]
+// type is string (the default), bool (a tick box), int or decimal; width 0 hides the column;
+// a 5th field "button" shows the cells as buttons that raise CellButtonClick.
+// Subtotal node rows (IsNode) hold the caption in the Tree.Column cell (column 0 shows in the row
+// header), the group value in the groupOn column and the sum in the totalOn column.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -21,6 +24,50 @@ namespace C1.Win.C1FlexGrid
 	public enum DrawModeEnum { Normal, OwnerDraw }
 	public enum FocusRectEnum { None, Light, Heavy, Solid, Inset, Raised }
 	public enum KeyActionEnum { None, MoveDown, MoveAcross, MoveAcrossOut }
+	public enum AllowMergingEnum { None, Nodes }
+	public enum SubtotalPositionEnum { BelowData, AboveData }
+	public enum AggregateEnum { None, Clear, Sum }
+	public enum DisplayEnum { Stack, None }
+	[Flags] public enum TreeStyleFlags { None = 0, Symbols = 1, Lines = 2, ButtonBar = 4 }
+
+	public class DragRowColEventArgs : EventArgs
+	{
+		public DragRowColEventArgs(int col, int position) { Col = col; Position = position; }
+		public int Col { get; private set; }
+		public int Position { get; private set; }
+	}
+
+	public delegate void DragRowColEventHandler(object sender, DragRowColEventArgs e);
+
+	public class CellStyle
+	{
+		public string Name { get; internal set; }
+		public Type DataType { get; set; } = typeof(string);
+		public string Format { get; set; }
+		public DisplayEnum Display { get; set; }
+		public Color BackColor { get; set; } = Color.Empty;
+	}
+
+	public class CellStyleCollection
+	{
+		private readonly Dictionary<string, CellStyle> styles = new Dictionary<string, CellStyle>();
+		public CellStyle this[string name] { get { return styles[name]; } }
+
+		// A style of that name, new or the one added before.
+		public CellStyle Add(string name)
+		{
+			CellStyle cs;
+			if (!styles.TryGetValue(name, out cs)) styles[name] = cs = new CellStyle { Name = name };
+			return cs;
+		}
+	}
+
+	public class GridTree
+	{
+		public int Column { get; set; }
+		public Color LineColor { get; set; }
+		public TreeStyleFlags Style { get; set; }
+	}
 
 	public class RowColEventArgs : EventArgs
 	{
@@ -36,10 +83,21 @@ namespace C1.Win.C1FlexGrid
 	{
 		internal C1FlexGridBase grid;
 		private bool visible = true;
+		private CellStyle style;
 		public bool Visible
 		{
 			get { return visible; }
-			set { visible = value; if (this is Column && grid != null) grid.Rebuild(); }
+			set { visible = value; Changed(); }
+		}
+		public CellStyle Style
+		{
+			get { return style; }
+			set { style = value; Changed(); }
+		}
+		private void Changed()
+		{
+			if (grid == null) return;
+			if (this is Column) grid.Rebuild(); else grid.Refill();
 		}
 		public bool AllowEditing { get; set; } = true;
 		public object UserData { get; set; }
@@ -56,7 +114,9 @@ namespace C1.Win.C1FlexGrid
 	{
 		public string Name { get; set; }
 		public string Caption { get; set; }
-		public Type DataType { get; set; } = typeof(string);
+		public Column() { Style = new CellStyle(); }
+		public Type DataType { get { return Style.DataType; } set { Style.DataType = value; } }
+		public bool HasButton { get; set; }
 		public int Width { get; set; } = 80;
 		public IDictionary DataMap { get; set; }
 		public int Index { get { return grid.Cols.IndexOf(this); } }
@@ -65,7 +125,7 @@ namespace C1.Win.C1FlexGrid
 	public class RowCollection : IEnumerable
 	{
 		private readonly C1FlexGridBase grid;
-		private readonly List<Row> list = new List<Row>();
+		internal readonly List<Row> list = new List<Row>();
 		internal RowCollection(C1FlexGridBase g) { grid = g; Count = 1; }
 
 		public int Fixed { get { return 1; } set { } }
@@ -73,6 +133,8 @@ namespace C1.Win.C1FlexGrid
 		public Row this[int i] { get { return list[i]; } }
 		public int IndexOf(Row r) { return list.IndexOf(r); }
 		public IEnumerator GetEnumerator() { return list.GetEnumerator(); }
+		public void Insert(int i) { list.Insert(i, new Row { grid = grid }); grid.Refill(); }
+		public void Remove(int i) { list.RemoveAt(i); grid.Refill(); }
 
 		// Setting the count adds blank rows at the end or drops the last ones.
 		public int Count
@@ -134,6 +196,27 @@ namespace C1.Win.C1FlexGrid
 				if (view.CurrentCell is DataGridViewCheckBoxCell) view.CommitEdit(DataGridViewDataErrorContexts.Commit);
 			};
 			view.DataError += (s, e) => e.ThrowException = false;
+			view.CellValidating += (s, e) =>
+			{
+				object v;
+				e.Cancel = view.IsCurrentCellInEditMode && !Util.CellText.TryChange(e.FormattedValue, Cols[e.ColumnIndex + 1].DataType, out v);
+			};
+			view.CellContentClick += (s, e) =>
+			{
+				if (e.RowIndex >= 0 && Cols[e.ColumnIndex + 1].HasButton && CanEdit(e.RowIndex + 1, e.ColumnIndex + 1) && CellButtonClick != null)
+					CellButtonClick(this, new RowColEventArgs(e.RowIndex + 1, e.ColumnIndex + 1));
+			};
+			view.CellFormatting += (s, e) =>
+			{
+				CellStyle cs = e.RowIndex + 1 < Rows.Count ? Rows[e.RowIndex + 1].Style : null;
+				if (cs != null && !cs.BackColor.IsEmpty) e.CellStyle.BackColor = cs.BackColor;
+			};
+			view.ColumnHeaderMouseClick += (s, e) => { if (AllowSorting != AllowSortingEnum.None) Sort(e.ColumnIndex + 1); };
+			view.ColumnDisplayIndexChanged += (s, e) =>
+			{
+				if (!building && afterDragColumn != null)
+					afterDragColumn(this, new DragRowColEventArgs(e.Column.Index + 1, e.Column.DisplayIndex + 1));
+			};
 			Controls.Add(view);
 		}
 
@@ -143,8 +226,31 @@ namespace C1.Win.C1FlexGrid
 		public AllowSortingEnum AllowSorting { get; set; }
 		public DrawModeEnum DrawMode { get; set; }
 		public FocusRectEnum FocusRect { get; set; }
-		public KeyActionEnum KeyActionEnter { get; set; }
+		public KeyActionEnum KeyActionEnter { get; set; } = KeyActionEnum.MoveDown;
+		public KeyActionEnum KeyActionTab { get; set; } = KeyActionEnum.MoveAcross;
 		public bool ShowCursor { get; set; }
+		public bool AllowDelete { get; set; }
+		public AllowMergingEnum AllowMerging { get; set; }
+		public SubtotalPositionEnum SubtotalPosition { get; set; }
+		public string StyleInfo { get; set; }
+		public CellStyleCollection Styles { get; } = new CellStyleCollection();
+		public GridTree Tree { get; } = new GridTree();
+
+		// Off: changes are kept but not painted until it is turned back on.
+		public bool Redraw
+		{
+			get { return redraw; }
+			set { redraw = value; if (value) Refill(); }
+		}
+		private bool redraw = true, building, headers;
+
+		// Dragging columns is turned on when someone listens for it.
+		private DragRowColEventHandler afterDragColumn;
+		public event DragRowColEventHandler AfterDragColumn
+		{
+			add { afterDragColumn += value; view.AllowUserToOrderColumns = true; }
+			remove { afterDragColumn -= value; }
+		}
 		public event RowColEventHandler BeforeEdit;
 		public event RowColEventHandler CellChanged;
 		public event RowColEventHandler CellButtonClick;
@@ -172,6 +278,7 @@ namespace C1.Win.C1FlexGrid
 					c.DataType = type == "bool" ? typeof(bool) : type == "int" ? typeof(int) : type == "decimal" ? typeof(decimal) : typeof(string);
 					c.Width = f.Length > 3 ? int.Parse(f[3].Trim()) : 80;
 					c.Visible = c.Width > 0;
+					c.HasButton = f.Length > 4 && f[4].Trim() == "button";
 				}
 				Rebuild();
 			}
@@ -213,7 +320,7 @@ namespace C1.Win.C1FlexGrid
 			}
 			Rows[row].data[c] = value;
 			OnDataChanged(row, col);
-			if (row <= view.RowCount && col <= view.ColumnCount) view.InvalidateCell(col - 1, row - 1);
+			if (redraw && row <= view.RowCount && col >= 1 && col <= view.ColumnCount) view.InvalidateCell(col - 1, row - 1);
 			if (CellChanged != null) CellChanged(this, new RowColEventArgs(row, col));
 			return true;
 		}
@@ -233,9 +340,13 @@ namespace C1.Win.C1FlexGrid
 
 		public Control Editor { get { return view.EditingControl; } }
 
-		public void FinishEditing(bool cancel)
+		// Ends the edit under way; false when the typed value is rejected (it does not fit the type).
+		public bool FinishEditing(bool cancel)
 		{
-			if (cancel) view.CancelEdit(); else view.EndEdit();
+			if (!cancel) return view.EndEdit();
+			view.CancelEdit();
+			view.EndEdit();
+			return true;
 		}
 
 		public bool StartEditing(int row, int col)
@@ -244,8 +355,120 @@ namespace C1.Win.C1FlexGrid
 			return view.BeginEdit(true);
 		}
 
-		public int Row { get { return view.CurrentCell == null ? -1 : view.CurrentCell.RowIndex + 1; } }
+		public int Row
+		{
+			get { return view.CurrentCell == null ? -1 : view.CurrentCell.RowIndex + 1; }
+			set { Select(value, Col > 0 ? Col : Enumerable.Range(1, Cols.Count - 1).FirstOrDefault(i => Cols[i].Visible)); }
+		}
 		public int Col { get { return view.CurrentCell == null ? -1 : view.CurrentCell.ColumnIndex + 1; } }
+
+		// The far end of the selection: the selected cell furthest from the current one.
+		public int RowSel { get { DataGridViewCell c = SelEnd(); return c == null ? -1 : c.RowIndex + 1; } }
+		public int ColSel { get { DataGridViewCell c = SelEnd(); return c == null ? -1 : c.ColumnIndex + 1; } }
+
+		private DataGridViewCell SelEnd()
+		{
+			DataGridViewCell cur = view.CurrentCell;
+			if (cur == null) return null;
+			return view.SelectedCells.Cast<DataGridViewCell>().Concat(new[] { cur })
+				.OrderByDescending(c => Math.Abs(c.RowIndex - cur.RowIndex) + Math.Abs(c.ColumnIndex - cur.ColumnIndex)).First();
+		}
+
+		// The first row from rowStart whose cell in col is text (fullMatch) or starts with it;
+		// wrap goes on from the first data row. -1 when there is none.
+		public int FindRow(string text, int rowStart, int col, bool caseSensitive, bool fullMatch, bool wrap)
+		{
+			StringComparison cmp = caseSensitive ? StringComparison.Ordinal : StringComparison.OrdinalIgnoreCase;
+			int n = Rows.Count - 1;
+			for (int k = 0; k < n; k++)
+			{
+				int r = rowStart + k;
+				if (r >= Rows.Count) { if (!wrap) break; r = r - Rows.Count + 1; }
+				if (r < 1) continue;
+				string v = Convert.ToString(GetData(r, col)) ?? "";
+				if (fullMatch ? string.Equals(v, text, cmp) : v.StartsWith(text, cmp)) return r;
+			}
+			return -1;
+		}
+
+		// Widths to fit the captions and the cells.
+		public void AutoSizeCols()
+		{
+			view.AutoResizeColumns(DataGridViewAutoSizeColumnsMode.AllCells);
+			foreach (DataGridViewColumn dc in view.Columns) Cols[dc.Index + 1].Width = dc.Width;
+		}
+
+		// Clear removes the node rows; Sum adds a node row to each run of equal values in groupOn
+		// (below or above it, per SubtotalPosition) with the run's total of totalOn.
+		public void Subtotal(AggregateEnum function) { Subtotal(function, 0, 0, 0, null); }
+
+		public void Subtotal(AggregateEnum function, int level, int groupOn, int totalOn, string caption)
+		{
+			List<Row> list = Rows.list;
+			if (function == AggregateEnum.Clear) { list.RemoveAll(r => r.IsNode); Refill(); return; }
+			if (function != AggregateEnum.Sum) return;
+			for (int i = 1; i < list.Count; )
+			{
+				if (list[i].IsNode) { i++; continue; }
+				object key = GetData(i, groupOn);
+				int end = i;
+				decimal sum = 0;
+				for (; end < list.Count && !list[end].IsNode && Equals(Convert.ToString(GetData(end, groupOn)), Convert.ToString(key)); end++)
+				{
+					object v = GetData(end, totalOn);
+					if (v != null && Convert.ToString(v).Trim() != "") sum += Convert.ToDecimal(v, CultureInfo.InvariantCulture);
+				}
+				Row node = new Row { grid = this, IsNode = true };
+				node.data[Cols[Tree.Column]] = caption + key;
+				if (groupOn != Tree.Column) node.data[Cols[groupOn]] = key;
+				node.data[Cols[totalOn]] = sum;
+				list.Insert(SubtotalPosition == SubtotalPositionEnum.AboveData ? i : end, node);
+				i = end + 1;
+			}
+			Refill();
+		}
+
+		// Sorts the data rows by a column, ascending, or descending when already ascending.
+		private void Sort(int col)
+		{
+			FinishEditing(true);
+			List<Row> list = Rows.list;
+			Column c = Cols[col];
+			Func<Row, object> key = r => { object v; return r.data.TryGetValue(c, out v) ? v : null; };
+			Comparer<object> cmp = Comparer<object>.Create((a, b) => a == null ? (b == null ? 0 : -1) : b == null ? 1
+				: a.GetType() == b.GetType() && a is IComparable ? ((IComparable)a).CompareTo(b) : string.CompareOrdinal(a.ToString(), b.ToString()));
+			List<Row> data = list.Skip(1).ToList();
+			bool asc = data.Zip(data.Skip(1), (a, b) => cmp.Compare(key(a), key(b)) <= 0).All(x => x);
+			data = (asc ? data.OrderByDescending(key, cmp) : data.OrderBy(key, cmp)).ToList();
+			list.RemoveRange(1, data.Count);
+			list.AddRange(data);
+			Refill();
+		}
+
+		// Enter and Tab move per KeyActionEnter/KeyActionTab; Delete removes the row when AllowDelete.
+		protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
+		{
+			KeyActionEnum action = keyData == Keys.Enter ? KeyActionEnter : keyData == Keys.Tab ? KeyActionTab : KeyActionEnum.None;
+			if (action != KeyActionEnum.None && Row > 0)
+			{
+				if (view.IsCurrentCellInEditMode && !view.EndEdit()) return true;
+				int r = Row, c = Col;
+				if (action == KeyActionEnum.MoveDown) r++;
+				else
+				{
+					do { c++; if (c >= Cols.Count) { c = 1; r++; } } while (r < Rows.Count && !Cols[c].Visible);
+					if (r >= Rows.Count && action == KeyActionEnum.MoveAcrossOut) return base.ProcessCmdKey(ref msg, keyData);
+				}
+				if (r < Rows.Count) Select(r, c);
+				return true;
+			}
+			if (keyData == Keys.Delete && AllowDelete && !view.IsCurrentCellInEditMode && Row > 0)
+			{
+				Rows.Remove(Row);
+				return true;
+			}
+			return base.ProcessCmdKey(ref msg, keyData);
+		}
 
 		public void Select(int row, int col) { Select(row, col, true); }
 
@@ -259,7 +482,7 @@ namespace C1.Win.C1FlexGrid
 		// handler cancels.
 		internal bool CanEdit(int row, int col)
 		{
-			if (!AllowEditing || !Cols[col].AllowEditing) return false;
+			if (!AllowEditing || !Cols[col].AllowEditing || Rows[row].IsNode) return false;
 			RowColEventArgs e = new RowColEventArgs(row, col);
 			if (BeforeEdit != null) BeforeEdit(this, e);
 			return !e.Cancel;
@@ -279,17 +502,20 @@ namespace C1.Win.C1FlexGrid
 			if (map != null)
 				foreach (DictionaryEntry d in map)
 					if (Equals(Convert.ToString(d.Value), Convert.ToString(value))) value = d.Key;
-			SetData(row, col, value is string && (string)value == "" ? null : value);
+			Util.CellText.TryChange(value, Cols[col].DataType, out value);
+			SetData(row, col, value);
 		}
 
 		internal void Rebuild()
 		{
 			if (Cols == null || Rows == null) return;
+			building = true;
 			view.Columns.Clear();
 			for (int i = 1; i < Cols.Count; i++)
 			{
 				Column c = Cols[i];
-				DataGridViewColumn dc = c.DataType == typeof(bool) ? (DataGridViewColumn)new DataGridViewCheckBoxColumn() : new DataGridViewTextBoxColumn();
+				DataGridViewColumn dc = c.DataType == typeof(bool) ? new DataGridViewCheckBoxColumn()
+					: c.HasButton ? new DataGridViewButtonColumn() : (DataGridViewColumn)new DataGridViewTextBoxColumn();
 				dc.HeaderText = c.Caption;
 				dc.Name = c.Name;
 				dc.Width = Math.Max(c.Width, 20);
@@ -297,14 +523,29 @@ namespace C1.Win.C1FlexGrid
 				dc.SortMode = DataGridViewColumnSortMode.NotSortable;
 				view.Columns.Add(dc);
 			}
+			building = false;
 			Refill();
 		}
 
 		internal void Refill()
 		{
 			if (Rows == null) return;
-			if (view.Columns.Count > 0) view.RowCount = Math.Max(Rows.Count - 1, 0);
-			view.Invalidate();
+			if (view.Columns.Count > 0)
+			{
+				view.RowCount = Math.Max(Rows.Count - 1, 0);
+				// Hidden rows are hidden in the view; column 0 (the row header) shows node captions.
+				for (int i = 1; i < Rows.Count; i++)
+				{
+					Row r = Rows[i];
+					if (((view.Rows.GetRowState(i - 1) & DataGridViewElementStates.Visible) != 0) != r.Visible)
+						view.Rows[i - 1].Visible = r.Visible;
+					object head;
+					if (!r.IsNode || !r.data.TryGetValue(Cols[0], out head)) head = null;
+					if (head != null && !headers) { headers = true; view.RowHeadersWidth = 120; }
+					if (headers) view.Rows[i - 1].HeaderCell.Value = head;
+				}
+			}
+			if (redraw) view.Invalidate();
 			OnDataChanged(-1, -1);
 		}
 	}
