@@ -457,8 +457,9 @@ namespace C1.Win.C1FlexGrid
 				else
 				{
 					do { c++; if (c >= Cols.Count) { c = 1; r++; } } while (r < Rows.Count && !Cols[c].Visible);
-					if (r >= Rows.Count && action == KeyActionEnum.MoveAcrossOut) return base.ProcessCmdKey(ref msg, keyData);
 				}
+				// Past the last row Tab (and MoveAcrossOut) leaves the grid; Enter stays.
+				if (r >= Rows.Count && (keyData == Keys.Tab || action == KeyActionEnum.MoveAcrossOut)) return base.ProcessCmdKey(ref msg, keyData);
 				if (r < Rows.Count) Select(r, c);
 				return true;
 			}
@@ -474,7 +475,7 @@ namespace C1.Win.C1FlexGrid
 
 		public void Select(int row, int col, bool show)
 		{
-			if (row >= 1 && row < Rows.Count && col >= 1 && col < Cols.Count && Cols[col].Visible)
+			if (row >= 1 && row < Rows.Count && col >= 1 && col < Cols.Count && Cols[col].Visible && Rows[row].Visible)
 				view.CurrentCell = view[col - 1, row - 1];
 		}
 
@@ -530,9 +531,9 @@ namespace C1.Win.C1FlexGrid
 		internal void Refill()
 		{
 			if (Rows == null) return;
-			if (view.Columns.Count > 0)
+			if (view.Columns.Count > 0) view.RowCount = Math.Max(Rows.Count - 1, 0);
+			if (view.Columns.Count > 0 && redraw)
 			{
-				view.RowCount = Math.Max(Rows.Count - 1, 0);
 				// Hidden rows are hidden in the view; column 0 (the row header) shows node captions.
 				for (int i = 1; i < Rows.Count; i++)
 				{
