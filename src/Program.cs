@@ -17,7 +17,7 @@ namespace AC
 			Server.Services.DatabaseFile = ConfigurationManager.AppSettings["database"];
 			Application.EnableVisualStyles();
 			EF.EFMainForm main = new EF.EFMainForm();
-			if (args.Length > 0) main.Shown += delegate { EF.EFForm.Open(args[0].ToUpper()); };
+			if (args.Length > 0) main.Shown += delegate { EF.EFMainForm.OpenForm(args[0]); };
 			Application.Run(main);
 		}
 	}

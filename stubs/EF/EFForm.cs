@@ -103,17 +103,18 @@ namespace EF
 
 		protected void EFCallForm(string formNo, params object[] callParams)
 		{
-			Open(formNo, callParams);
+			Open(formNo, "START_EF", callParams);
 		}
 
 		protected void EFXctlForm(string formNo, params object[] callParams)
 		{
-			Open(formNo, callParams);
+			Open(formNo, "START_EF", callParams);
 		}
 
-		// Opens AC.Form<formNo> non-modal; an EF form gets the arguments as callParams and its
-		// EF_START_FORM_BY_EF before its Load.
-		public static Form Open(string formNo, params object[] callParams)
+		// Opens AC.Form<formNo> non-modal; an EF form gets the arguments as callParams and, before
+		// its Load, EF_START_FORM_BY_EF when another form opens it, EF_START_FORM_BY_EP when the
+		// main window does (start = "START_EF" or "START_EP").
+		public static Form Open(string formNo, string start, params object[] callParams)
 		{
 			Type type = Type.GetType("AC.Form" + formNo + ", AC", false, true);
 			if (type == null)
@@ -123,8 +124,8 @@ namespace EF
 			if (ef != null)
 			{
 				ef.ef_args.callParams = (callParams ?? new object[0]).Select(p => Convert.ToString(p)).ToArray();
-				EFFormEvent start = (EFFormEvent)ef.Events["START_EF"];
-				if (start != null) start(ef, ef.ef_args);
+				EFFormEvent handler = (EFFormEvent)ef.Events[string.Intern(start)];
+				if (handler != null) handler(ef, ef.ef_args);
 			}
 			form.Show();
 			return form;
@@ -249,12 +250,18 @@ namespace EF
 			formNo.KeyDown += (s, e) =>
 			{
 				if (e.KeyCode != Keys.Enter) return;
-				try { EFForm.Open(formNo.Text.Trim().ToUpper()); msg.Text = ""; }
+				try { OpenForm(formNo.Text); msg.Text = ""; }
 				catch (Exception ex) { msg.Text = ex.InnerException != null ? ex.InnerException.Message : ex.Message; }
 			};
 			msg.SetBounds(10, 42, 340, 20);
 			Controls.Add(formNo);
 			Controls.Add(msg);
+		}
+
+		// Opens a form by the number typed (or given on the command line).
+		public static Form OpenForm(string formNo)
+		{
+			return EFForm.Open(formNo.Trim().ToUpper(), "START_EP");
 		}
 	}
 }

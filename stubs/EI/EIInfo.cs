@@ -121,7 +121,7 @@ namespace EI
 			}
 		}
 
-		// The grid gets the current block's rows, in its columns of the same names.
+		// The grid gets the current block's rows, in its columns of the same names; rows come unticked.
 		public void GetBlockVal(EF.EFGrid grid) { GetBlockVal(grid, false); }
 
 		// With newColumns the grid first gets the block's columns, captions from colcname.
@@ -133,9 +133,11 @@ namespace EI
 			grid.Rows.Count = 1;
 			grid.Rows.Count = b.Row + 1;
 			for (int c = 1; c < grid.Cols.Count; c++)
-				if (b.names.Contains(grid.Cols[c].Name, StringComparer.OrdinalIgnoreCase))
-					for (int r = 1; r <= b.Row; r++)
+				for (int r = 1; r <= b.Row; r++)
+					if (b.names.Contains(grid.Cols[c].Name, StringComparer.OrdinalIgnoreCase))
 						grid[r, c] = b.Get(r, grid.Cols[c].Name);
+					else if (grid.Cols[c].Name == "check_option")
+						grid[r, c] = false;
 		}
 
 		// Writes block `block` as XML: under the root element `prefix`, one `recordName` element a

@@ -7,7 +7,7 @@ using EF;
 
 namespace AC.Tests
 {
-	// Opens a screen as the program does (EFForm.Open) on a fresh database of the server
+	// Opens a screen as the program does (EFMainForm.OpenForm) on a fresh database of the server
 	// replacement, and reaches its controls and message line.
 	public class Screen : IDisposable
 	{
@@ -25,7 +25,7 @@ namespace AC.Tests
 			EF_Args.formUserName = user;
 		}
 
-		public Screen(string formNo) { Form = (EFForm)EFForm.Open(formNo); }
+		public Screen(string formNo) { Form = (EFForm)EFMainForm.OpenForm(formNo); }
 
 		public T Get<T>(string field)
 		{
