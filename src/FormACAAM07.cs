@@ -743,7 +743,7 @@ namespace AC
             this.efGrid1.Size = new System.Drawing.Size(956, 396);
             this.efGrid1.TabIndex = 0;
             this.efGrid1.CellButtonClick += new C1.Win.C1FlexGrid.RowColEventHandler(this.efGrid1_CellList);
-            this.efGrid1.BeforeEdit += new C1.Win.C1FlexGrid.RowColEventHandler(this.efGrid1_CellList);
+            this.efGrid1.BeforeEdit += new C1.Win.C1FlexGrid.RowColEventHandler(this.efGrid1_BeforeEdit);
             // 
             // FormACAAM07
             // 

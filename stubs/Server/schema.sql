@@ -37,3 +37,90 @@ CREATE TABLE tacaam8 (
   account_perd_status TEXT,
   PRIMARY KEY (company_code, account_perd)
 );
+
+-- ACAAM02, ACAAM04, ACAAM05, ACAAM06, ACAAM07, ACAAM09 (CodeTables1)
+-- departments and responsibility centres; fee_flag Y = 是, N = 否
+CREATE TABLE tacaami (
+  company_code TEXT,
+  dept_l1_code TEXT,
+  dept_l1_name TEXT,
+  resp_code    TEXT,
+  resp_name    TEXT,
+  dept_l2_code TEXT,
+  dept_l2_name TEXT,
+  fee_flag     TEXT,
+  create_by    TEXT,
+  create_time  TEXT,
+  update_by    TEXT,
+  update_time  TEXT,
+  PRIMARY KEY (company_code, dept_l1_code, resp_code)
+);
+
+-- holder-code types (户号类型)
+CREATE TABLE tacaam3 (
+  company_code   TEXT,
+  id_code_type   TEXT,
+  id_code_desc   TEXT,
+  id_code_bits   TEXT,
+  id_code_origin TEXT,
+  create_by      TEXT,
+  create_time    TEXT,
+  update_by      TEXT,
+  update_time    TEXT,
+  PRIMARY KEY (company_code, id_code_type)
+);
+
+-- reference-code types (参号类型)
+CREATE TABLE tacaam4 (
+  company_code  TEXT,
+  ref_type      TEXT,
+  ref_type_desc TEXT,
+  ref_type_bits TEXT,
+  create_by     TEXT,
+  create_time   TEXT,
+  update_by     TEXT,
+  update_time   TEXT,
+  PRIMARY KEY (company_code, ref_type)
+);
+
+-- currencies (币种); 11 is the base currency RMB
+CREATE TABLE tacaam5 (
+  company_code   TEXT,
+  currency_kind  TEXT,
+  currency_cname TEXT,
+  curr_unit      TEXT,
+  create_by      TEXT,
+  create_time    TEXT,
+  update_by      TEXT,
+  update_time    TEXT,
+  PRIMARY KEY (company_code, currency_kind)
+);
+
+-- exchange rates per ledger, currency and period; jz_flag Y once the month's exchange
+-- difference is carried forward
+CREATE TABLE tacaam6 (
+  account_perd   TEXT,
+  company_code   TEXT,
+  currency_kind  TEXT,
+  currency_cname TEXT,
+  start_rate     TEXT,
+  adjust_rate    TEXT,
+  jz_flag        TEXT,
+  create_by      TEXT,
+  create_time    TEXT,
+  update_by      TEXT,
+  update_time    TEXT,
+  PRIMARY KEY (account_perd, company_code, currency_kind)
+);
+
+-- voucher types (凭证分类)
+CREATE TABLE tacaam9 (
+  company_code      TEXT,
+  voucher_type_code TEXT,
+  voucher_type_desc TEXT,
+  create_by         TEXT,
+  create_time       TEXT,
+  update_by         TEXT,
+  update_time       TEXT,
+  PRIMARY KEY (company_code, voucher_type_code)
+);
