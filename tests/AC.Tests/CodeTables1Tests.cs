@@ -129,7 +129,7 @@ namespace AC.Tests
 			}
 		}
 
-		[Fact(Skip = "Class1_sm.下拉列表(sql, code, name) calls 下拉列表(sql, code, name, null), which binds to the two-name-box overload and throws on the null box")]
+		[Fact]
 		public void DepartmentDropDownsListTheLedgersCodesAndFilterTheQuery()
 		{
 			AddLedger("A1", "总公司");
@@ -285,7 +285,7 @@ namespace AC.Tests
 			}
 		}
 
-		[Fact(Skip = "Class1_sm.下拉列表(sql, code, name) calls 下拉列表(sql, code, name, null), which binds to the two-name-box overload and throws on the null box")]
+		[Fact]
 		public void ReferenceTypeDropDownFiltersTheQuery()
 		{
 			AddLedger("A1", "总公司");
@@ -345,7 +345,7 @@ namespace AC.Tests
 			}
 		}
 
-		[Fact(Skip = "Class1_sm.下拉列表(sql, code, name) calls 下拉列表(sql, code, name, null), which binds to the two-name-box overload and throws on the null box")]
+		[Fact]
 		public void CurrencyDropDownFiltersTheQuery()
 		{
 			AddLedger("A1", "总公司");
@@ -416,22 +416,11 @@ namespace AC.Tests
 			});
 		}
 
-		// EFForm.Open raises EF_START_FORM_BY_EF for a form opened from the main window too, where
-		// ACAAM07 reads callParams[0]; so this opens the form as the main window should, without it.
-		private static Screen OpenRatesFromMenu()
-		{
-			Screen s = (Screen)System.Runtime.Serialization.FormatterServices.GetUninitializedObject(typeof(Screen));
-			FormACAAM07 f = new FormACAAM07();
-			typeof(Screen).GetField("Form").SetValue(s, f);
-			f.Show();
-			return s;
-		}
-
 		[Fact]
 		public void RateAddedChangedAndDeleted()
 		{
 			AddLedger("A1", "总公司");
-			using (Screen s = OpenRatesFromMenu())
+			using (Screen s = new Screen("ACAAM07"))
 			{
 				Assert.Equal("A1", s.Get<EFComboBox>("efComboBox1").Text);
 				AddRate(s, "202403", "12", "7.1", " ");
@@ -456,7 +445,7 @@ namespace AC.Tests
 		public void RateDuplicateOrBadPeriodIsRefused()
 		{
 			AddLedger("A1", "总公司");
-			using (Screen s = OpenRatesFromMenu())
+			using (Screen s = new Screen("ACAAM07"))
 			{
 				AddRate(s, "202403", "12", "7.1", " ");
 				AddRate(s, "202413", "12", "7.1", " ");
@@ -471,7 +460,7 @@ namespace AC.Tests
 		public void RateCarriedForwardCannotBeChangedAndKeysStayLocked()
 		{
 			AddLedger("A1", "总公司");
-			using (Screen s = OpenRatesFromMenu())
+			using (Screen s = new Screen("ACAAM07"))
 			{
 				AddRate(s, "202403", "12", "7.1", "Y");
 				AddRate(s, "202404", "12", "7.1", " ");
@@ -488,7 +477,7 @@ namespace AC.Tests
 		public void RateF6OpensTheCarryForwardOfTheLedger()
 		{
 			AddLedger("A1", "总公司");
-			using (Screen s = OpenRatesFromMenu())
+			using (Screen s = new Screen("ACAAM07"))
 			{
 				s.Form.PressKey(6);
 				Form carry = Application.OpenForms.Cast<Form>().Single(f => f.GetType().Name == "FormACAAP33");
@@ -562,7 +551,7 @@ namespace AC.Tests
 				AddCurrency(s, "11", "人民币");
 				AddCurrency(s, "12", "美元");
 			}
-			using (Screen s = OpenRatesFromMenu())
+			using (Screen s = new Screen("ACAAM07"))
 			{
 				s.Form.PressKey(3);
 				int r = s.Grid.Rows.Count - 1;
