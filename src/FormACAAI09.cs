@@ -452,9 +452,9 @@ namespace AC
             this.efGrid1.EFAllowMenuNew = true;
             this.efGrid1.EFAllowMenuSaveAs = true;
             this.efGrid1.EFChoiceCount = 0;
-            this.efGrid1.EFCols = 20;
+            this.efGrid1.EFCols = 21;
             this.efGrid1.EFRows = 1;
-            this.efGrid1.EFUserCols = 19;
+            this.efGrid1.EFUserCols = 20;
             this.efGrid1.EFUserRows = 0;
             this.efGrid1.KeyActionEnter = C1.Win.C1FlexGrid.KeyActionEnum.MoveAcross;
             this.efGrid1.Location = new System.Drawing.Point(16, 194);

@@ -1,0 +1,118 @@
+using System;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using EF;
+using EI;
+using Xunit;
+
+namespace AC.Tests
+{
+	// Each screen opens as the program opens it, on a fresh database holding one ledger linked to the
+	// signed-in user: its Load runs without an error and its ledger box shows that ledger.
+	public class OpenFormsTests
+	{
+		public OpenFormsTests() { Screen.NewDatabase("admin"); }
+
+		// A screen by its number (ledger box named where its Load fills one), or a popup by its class
+		// name, which its caller creates and shows itself.
+		[Theory]
+		[InlineData("ACAAI01", "efCOMPANY_CODE_Q")]
+		[InlineData("ACAAI03", "efCOMPANY_CODE")]
+		[InlineData("ACAAI04", "efCOMPANY_CODE_Q")]
+		[InlineData("ACAAI05", "efCOMPANY_CODE_Q")]
+		[InlineData("ACAAI06", "efCOMPANY_CODE_Q")]
+		[InlineData("ACAAI09", "efCB_COMPANY_CODE")]
+		[InlineData("ACAAI10", "efCB_COMPANY_CODE")]
+		[InlineData("ACAAP14", "efComboBox1")]
+		[InlineData("ACAAP15", "efCB_COMPANY_CODE")]
+		[InlineData("ACAAP21", "efCB_COMPANY_CODE")]
+		[InlineData("ACAAP23", "efCB_COMPANY_CODE")]
+		[InlineData("ACAAP24", "efCB_COMPANY_CODE")]
+		[InlineData("ACAAP31", "efCB_COMPANY_CODE2")]
+		[InlineData("ACAAP32", "efCB_COMPANY_CODE")]
+		[InlineData("ACAAP33", "cob_company_code")]
+		[InlineData("ACAAP41", "efCOMPANY_CODE_Q")]
+		[InlineData("ACAAP42", "efCOMPANY_CODE_Q")]
+		[InlineData("ACAAP51", "efComboBox1")]
+		[InlineData("ACAAP52", "efComboBox1")]
+		[InlineData("ACAAP61", "efCOMPANY_CODE_Q")]
+		[InlineData("ACAAP62", "efCOMPANY_CODE_Q")]
+		[InlineData("ACAAP63", "efCOMPANY_CODE_Q")]
+		[InlineData("TEST", null)]
+		[InlineData("FormACAAP60", null)]
+		[InlineData("FormACAAO20", null)]
+		[InlineData("FormACAAPOP1", null)]
+		[InlineData("FormACAAPOPM", null)]
+		[InlineData("FormACAAPOPY", null)]
+		[InlineData("FormACAAPOPZ", null)]
+		[InlineData("FORMSASOPOP01", null)]
+		public void ScreenOpensAndShowsTheUsersLedger(string form, string ledgerBox)
+		{
+			using (Screen s = new Screen("ACAAM01"))
+				s.AddRow(3, (g, r) => { g[r, "company_code"] = "A1"; g[r, "company_cname"] = "总公司"; });
+			Timer dismiss = DismissMessageBoxes();
+			try
+			{
+				if (form.StartsWith("Form", StringComparison.OrdinalIgnoreCase) || StartOnlyFromCallers.Contains(form))
+				{
+					Form shown = Popup(form.StartsWith("ACAA") ? "Form" + form : form);
+					if (ledgerBox != null)
+						Assert.Equal("A1", ((EFComboBox)shown.GetType().GetField(ledgerBox, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(shown)).Text);
+					Assert.False(shown.IsDisposed);
+					AssertGridsLaidOut(shown);
+					shown.Close();
+					return;
+				}
+				Screen s = new Screen(form);
+				AssertGridsLaidOut(s.Form);
+				if (ledgerBox != null)
+					Assert.Equal("A1", s.Get<EFComboBox>(ledgerBox).Text);
+				// ACAAP31 closes itself when the voucher status list (acaaml_inq) can't be had.
+				bool statusList = EITuxedo.CallService("acaaml_inq", new EIInfo()).sys_info.flag == 0;
+				Assert.Equal(form == "ACAAP31" && !statusList, s.Form.IsDisposed);
+				if (!s.Form.IsDisposed) s.Dispose();
+			}
+			finally { dismiss.Stop(); }
+		}
+
+		// Their EF_START_FORM_BY_EF handlers read what a calling form sends, but the stand-in EFForm.Open
+		// raises that event on an open by number too (no caller, nothing sent), so these are created and
+		// shown without it.
+		private static readonly string[] StartOnlyFromCallers = { "ACAAI01", "ACAAI05", "ACAAI06", "ACAAP33" };
+
+		// new X() and shown, as its caller does (FormACAAP60 with the parms FormACAAI08 gives it).
+		private static Form Popup(string className)
+		{
+			Form form = (Form)Activator.CreateInstance(Type.GetType("AC." + className + ", AC", true));
+			if (form is FormACAAP60)
+				((FormACAAP60)form).parms = new string[] { "A1", "202401", " ", " ", " " };
+			form.Show();
+			return form;
+		}
+
+		// Every grid has its columns from the resources, as many as the designer gives it, each named.
+		private static void AssertGridsLaidOut(Form form)
+		{
+			foreach (FieldInfo f in form.GetType().GetFields(BindingFlags.NonPublic | BindingFlags.Instance).Where(f => f.FieldType == typeof(EFGrid)))
+			{
+				EFGrid grid = (EFGrid)f.GetValue(form);
+				Assert.NotNull(grid.ColumnInfo);
+				Assert.All(Enumerable.Range(1, grid.EFUserCols), c => Assert.NotEqual("", grid.Cols[c].Name));
+			}
+		}
+
+		// Closes the message boxes a Load shows (a service missing from the server replacement).
+		private static Timer DismissMessageBoxes()
+		{
+			Timer t = new Timer { Interval = 50 };
+			t.Tick += delegate
+			{
+				Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Modal);
+				if (box != null) box.Close();
+			};
+			t.Start();
+			return t;
+		}
+	}
+}
