@@ -54,9 +54,9 @@ namespace AC.Tests
 			Timer dismiss = DismissMessageBoxes();
 			try
 			{
-				if (form.StartsWith("Form", StringComparison.OrdinalIgnoreCase) || StartOnlyFromCallers.Contains(form))
+				if (form.StartsWith("Form", StringComparison.OrdinalIgnoreCase))
 				{
-					Form shown = Popup(form.StartsWith("ACAA") ? "Form" + form : form);
+					Form shown = Popup(form);
 					if (ledgerBox != null)
 						Assert.Equal("A1", ((EFComboBox)shown.GetType().GetField(ledgerBox, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(shown)).Text);
 					Assert.False(shown.IsDisposed);
@@ -75,11 +75,6 @@ namespace AC.Tests
 			}
 			finally { dismiss.Stop(); }
 		}
-
-		// Their EF_START_FORM_BY_EF handlers read what a calling form sends, but the stand-in EFForm.Open
-		// raises that event on an open by number too (no caller, nothing sent), so these are created and
-		// shown without it.
-		private static readonly string[] StartOnlyFromCallers = { "ACAAI01", "ACAAI05", "ACAAI06", "ACAAP33" };
 
 		// new X() and shown, as its caller does (FormACAAP60 with the parms FormACAAI08 gives it).
 		private static Form Popup(string className)
