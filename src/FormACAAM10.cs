@@ -493,7 +493,7 @@ namespace AC
             ei_info.SetColName(1, 1, "company_code");
             ei_info.SetColVal(1, 1, "company_code", efComboBox1.Text);
             ei_info.SetColName(1, 2, "voucher_desc_code");
-            ei_info.SetColVal(1, 2, "voucher_desc_code", efComboBox2.Text);
+            ei_info.SetColVal(1, 1, "voucher_desc_code", efComboBox2.Text);
             EIInfo rcv_ei = EITuxedo.CallService("acaama_inq", ei_info);
             rcv_ei.GetBlockVal(efGrid1);
             // On a failed call, is_msg carries the service message, sqlcode and sqlmes. The method

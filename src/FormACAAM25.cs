@@ -178,6 +178,7 @@ namespace AC
             this.efGrid1.ShowCursor = true;
             this.efGrid1.Size = new System.Drawing.Size(950, 399);
             this.efGrid1.TabIndex = 1;
+            this.efGrid1.BeforeEdit += new C1.Win.C1FlexGrid.RowColEventHandler(this.efGrid1_BeforeEdit);
             // 
             // FormACAAM25
             // 

@@ -259,8 +259,8 @@ namespace AC
 		{
 			for (int i =0;i<Grid1.Rows.Count;i++)
 			{
-				// The cell value is compared as text; a null cell would throw on ToString.
-				if (Grid1[i,"check_option"].ToString().Equals("True"))
+				// The cell value is compared as text; a row never ticked (null) is not chosen.
+				if (Convert.ToString(Grid1[i,"check_option"]).Equals("True"))
 				{
 					Grid1[i,col_name] = str;
 				}

@@ -57,7 +57,7 @@ namespace AC
         {
             for (int i = 0; i < Grid1.Rows.Count; i++)
             {
-                if (Grid1[i, "check_option"].ToString().Equals("True"))
+                if (Convert.ToString(Grid1[i, "check_option"]).Equals("True"))
                 {
                     Grid1[i, col_name] = str;
                 }

@@ -37,3 +37,96 @@ CREATE TABLE tacaam8 (
   account_perd_status TEXT,
   PRIMARY KEY (company_code, account_perd)
 );
+
+-- FormACAAM10, FormACAAM11, FormACAAM12, FormACAAM25, FormACAAM27, FormACAAP09, FormACAAP22
+-- standard voucher summaries (凭证摘要, FormACAAM10)
+CREATE TABLE tacaama (
+  company_code      TEXT,
+  voucher_desc_code TEXT,
+  voucher_desc      TEXT,
+  update_by         TEXT,
+  update_time       TEXT,
+  PRIMARY KEY (company_code, voucher_desc_code)
+);
+
+-- bank accounts (银行帐号, FormACAAM11)
+CREATE TABLE tacaamg (
+  company_code      TEXT,
+  bank_account_code TEXT,
+  bank_account      TEXT,
+  bank_name         TEXT,
+  bank_code         TEXT,
+  bank_address      TEXT,
+  account_name      TEXT,
+  currency_kind     TEXT,
+  create_by         TEXT,
+  create_time       TEXT,
+  update_by         TEXT,
+  update_time       TEXT,
+  PRIMARY KEY (company_code, bank_account_code)
+);
+
+-- tax rates (税率, FormACAAM12)
+CREATE TABLE tacaamh (
+  company_code  TEXT,
+  tax_rate_code TEXT,
+  tax_rate_desc TEXT,
+  tax_rate      TEXT,
+  update_by     TEXT,
+  update_time   TEXT,
+  PRIMARY KEY (company_code, tax_rate_code)
+);
+
+-- land codes (土地编码, FormACAAM25); ground_area in square metres
+CREATE TABLE tacaamq (
+  company_code      TEXT,
+  ground_code       TEXT,
+  ground_area       TEXT,
+  ground_date_start TEXT,
+  ground_date_end   TEXT,
+  update_by         TEXT,
+  update_time       TEXT,
+  PRIMARY KEY (company_code, ground_code)
+);
+
+-- HR departments and their responsibility centres (FormACAAM27; FormACAAP62 joins dept_c)
+CREATE TABLE tacaad1 (
+  company_code TEXT,
+  dept_c       TEXT,
+  dept_name    TEXT,
+  resp_code    TEXT,
+  resp_name    TEXT,
+  create_by    TEXT,
+  create_time  TEXT,
+  update_by    TEXT,
+  update_time  TEXT,
+  PRIMARY KEY (company_code, dept_c)
+);
+
+-- the per-ledger list FormACAAP09 shows (acaa96_inq); no screen maintains it
+CREATE TABLE tacaa96 (
+  company_code TEXT,
+  data_code    TEXT,
+  data_cname   TEXT,
+  data_value   TEXT,
+  remark       TEXT,
+  create_by    TEXT,
+  update_by    TEXT,
+  update_time  TEXT,
+  PRIMARY KEY (company_code, data_code)
+);
+
+-- bank opening and closing balances per reconciliation period (银行余额, FormACAAP22)
+CREATE TABLE tacaa33 (
+  company_code       TEXT,
+  bank_account_code  TEXT,
+  check_account_perd TEXT,
+  bank_account       TEXT,
+  bank_name          TEXT,
+  currency_kind      TEXT,
+  start_balance      TEXT,
+  end_balance        TEXT,
+  update_by          TEXT,
+  update_time        TEXT,
+  PRIMARY KEY (company_code, bank_account_code, check_account_perd)
+);

@@ -24,7 +24,7 @@ namespace AC.Tests
 			EF_Args.formUserName = user;
 		}
 
-		public Screen(string formNo) { Form = (EFForm)EFForm.Open(formNo); }
+		public Screen(string formNo, params object[] callParams) { Form = (EFForm)EFForm.Open(formNo, callParams); }
 
 		public T Get<T>(string field)
 		{
