@@ -51,6 +51,7 @@ namespace AC.Tests
 			return seen;
 		}
 
+		// The user opens a combo: EF raises its drop-down event once the list would show.
 		private static void DropDown(EFComboBox box)
 		{
 			typeof(EFComboBox).GetMethod("OnDropDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(box, new object[] { EventArgs.Empty });
@@ -411,11 +412,19 @@ namespace AC.Tests
 				rows.SetColVal(r, "data_cname", data[r - 1, 2]);
 			}
 			Assert.Equal(0, EITuxedo.CallService("acaa96_ins", rows).sys_info.flag);
+			AddLedger("B2", "分公司");
 			using (Screen s = new Screen("ACAAP09"))
 			{
 				s.Form.PressKey(2);
 				Assert.Equal("查询成功,总行数为2！", s.Msg);
 				Assert.Equal("二", s.Grid[2, "data_cname"]);
+
+				Answer(() => DropDown(s.Get<EFComboBox>("efComboBox1")), 2);
+				Assert.Equal("B2", s.Get<EFComboBox>("efComboBox1").Text);
+				Assert.Equal("分公司", s.Get<EFTextBox>("efTextBox1").Text);
+				s.Form.PressKey(2);
+				Assert.Equal("查询成功,总行数为1！", s.Msg);
+				Assert.Equal("三", s.Grid[1, "data_cname"]);
 			}
 		}
 
