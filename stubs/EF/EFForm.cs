@@ -17,12 +17,12 @@ namespace EF
 	}
 
 	// The arguments of every F-key and start handler; the form's own ef_args is the same object.
-	// The static fields are the mailboxes forms use to hand values to each other.
+	// The static fields are the mailboxes forms use to hand values to each other; " " is empty.
 	public class EF_Args : EventArgs
 	{
-		public static string common_parameter_1, common_parameter_2, common_parameter_3,
-			common_parameter_4, common_parameter_5, common_parameter_6,
-			common_parameter_7, common_parameter_8, common_parameter_9;
+		public static string common_parameter_1 = " ", common_parameter_2 = " ", common_parameter_3 = " ",
+			common_parameter_4 = " ", common_parameter_5 = " ", common_parameter_6 = " ",
+			common_parameter_7 = " ", common_parameter_8 = " ", common_parameter_9 = " ";
 		public static object common_object_1;
 		public static string formUserId = "";
 		public static string formUserName = "";
@@ -131,13 +131,14 @@ namespace EF
 			return form;
 		}
 
-		// One key of the bar, as the button or the key F2..F11 does it.
+		// One key of the bar, as the button or the key F2..F11 does it. A key the form can cancel
+		// waits for confirm or cancel after its PRE.
 		public void PressKey(int n)
 		{
 			if (pending != 0 || !keys[n].Enabled) return;
 			ef_args.buttonNow = n - 1;
 			ef_args.buttonStatusHold = false;
-			if (Raise("PRE", n))
+			if (Raise("PRE", n) || Events[Key("CANCEL", n)] != null)
 			{
 				if (ef_args.buttonStatusHold) { Finish(); return; }
 				pending = n;

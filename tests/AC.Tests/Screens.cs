@@ -25,7 +25,11 @@ namespace AC.Tests
 			EF_Args.formUserName = user;
 		}
 
-		public Screen(string formNo) { Form = (EFForm)EFMainForm.OpenForm(formNo); }
+		// Opens the form as the main window does, or, given values, as another form passing them does.
+		public Screen(string formNo, params object[] callParams)
+		{
+			Form = (EFForm)(callParams.Length > 0 ? EFForm.Open(formNo, "START_EF", callParams) : EFMainForm.OpenForm(formNo));
+		}
 
 		public T Get<T>(string field)
 		{
