@@ -498,10 +498,12 @@ namespace AC
 
         private void efGrid1_CellList(object sender, RowColEventArgs e)
         {            
+            EF.EF_Args.common_parameter_6 = efComboBox1.Text;
+            EF.EF_Args.common_parameter_7 = " ";
             if (efGrid1.Cols[e.Col].Name == "account_title_code_d")
             {
 
-                FormACAMX02 pop = new FormACAMX02();
+                FormACAAPOPX pop = new FormACAAPOPX();
                 pop.ShowDialog();
 
                 if (pop.DialogResult == DialogResult.OK) efGrid1[e.Row, e.Col] = pop.GetResult();
@@ -510,7 +512,7 @@ namespace AC
             }
             else if (efGrid1.Cols[e.Col].Name == "account_title_code_1")
             {
-                FormACAMX02 pop = new FormACAMX02();
+                FormACAAPOPX pop = new FormACAAPOPX();
                 pop.ShowDialog();
 
                 if (pop.DialogResult == DialogResult.OK) efGrid1[e.Row, e.Col] = pop.GetResult();
@@ -518,7 +520,7 @@ namespace AC
             }
             else if (efGrid1.Cols[e.Col].Name == "account_title_code_c")
             {
-                FormACAMX02 pop = new FormACAMX02();
+                FormACAAPOPX pop = new FormACAAPOPX();
                 pop.ShowDialog();
 
                 if (pop.DialogResult == DialogResult.OK) efGrid1[e.Row, e.Col] = pop.GetResult();

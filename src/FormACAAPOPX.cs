@@ -49,6 +49,10 @@ namespace AC
 		{
 		    return list;
 		}
+
+		// FormACAAM22 reads the chosen code and name under these names.
+		public string GetResult() { return list[0]; }
+		public string GetResult2() { return list[1]; }
 	
 		private void FormACAAPOPX_Load(object sender, System.EventArgs e)
 		{
@@ -116,6 +120,7 @@ namespace AC
            if(!(efGrid1[i,"del_flag"].ToString().Equals(""))) 
             list[11] = efGrid1[i,"del_flag"].ToString() ;
 
+ 		   DialogResult = DialogResult.OK;
  		   Close();
 		}	
 
