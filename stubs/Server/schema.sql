@@ -37,3 +37,136 @@ CREATE TABLE tacaam8 (
   account_perd_status TEXT,
   PRIMARY KEY (company_code, account_perd)
 );
+
+-- Accounts: chart of accounts and balances (ACAAM03, ACAAPOPX, ACAAM18, ACAAM19, ACAAM20,
+-- ACAAM22, ACAAM29)
+
+-- chart of accounts (会计科目); code = 4 characters for level 1 plus 3 a level; flags Y or ' ';
+-- title_balance_flag 1 = 借, 2 = 贷; del_flag Y = deleted
+CREATE TABLE tacaam2 (
+  company_code        TEXT,
+  account_title_code  TEXT,
+  account_title_cname TEXT,
+  account_title_ename TEXT,
+  id_code_type        TEXT,
+  id_code_desc        TEXT,
+  ref_code_type       TEXT,
+  ref_code_desc       TEXT,
+  title_balance_flag  TEXT,
+  qty_flag            TEXT,
+  qty_unit            TEXT,
+  exchange_adjust     TEXT,
+  start_use_flag      TEXT,
+  voucher_or_not_flag TEXT,
+  end_balance_flag    TEXT,
+  del_flag            TEXT DEFAULT ' ',
+  currency_kind       TEXT,
+  create_by           TEXT,
+  create_time         TEXT,
+  update_by           TEXT,
+  update_time         TEXT,
+  PRIMARY KEY (company_code, account_title_code)
+);
+
+-- currencies (币种): shared with the currency screens (ACAAM06); ACAAM03 reads the name only
+CREATE TABLE IF NOT EXISTS tacaam5 (
+  company_code   TEXT,
+  currency_kind  TEXT,
+  currency_cname TEXT,
+  curr_unit      TEXT,
+  update_by      TEXT,
+  update_time    TEXT,
+  PRIMARY KEY (company_code, currency_kind)
+);
+
+-- general-ledger balances by holder (总帐表1, 户号); id_code ' ' when the account has none;
+-- amounts in yuan, _foreign in the account's currency; debit_credit_* 1 = 借, 2 = 贷, 3 = 平
+CREATE TABLE tacaa05 (
+  company_code          TEXT,
+  account_perd          TEXT,
+  account_title_code    TEXT,
+  account_title_cname   TEXT,
+  id_code               TEXT,
+  id_desc               TEXT,
+  debit_credit_start    TEXT,
+  start_balance         NUMERIC DEFAULT 0,
+  start_balance_foreign NUMERIC DEFAULT 0,
+  start_qty             NUMERIC DEFAULT 0,
+  debit_amt             NUMERIC DEFAULT 0,
+  debit_amt_foreign     NUMERIC DEFAULT 0,
+  debit_qty             NUMERIC DEFAULT 0,
+  credit_amt            NUMERIC DEFAULT 0,
+  credit_amt_foreign    NUMERIC DEFAULT 0,
+  credit_qty            NUMERIC DEFAULT 0,
+  debit_credit_end      TEXT,
+  end_balance           NUMERIC DEFAULT 0,
+  end_balance_foreign   NUMERIC DEFAULT 0,
+  end_qty               NUMERIC DEFAULT 0,
+  update_by             TEXT,
+  update_time           TEXT,
+  PRIMARY KEY (company_code, account_perd, account_title_code, id_code)
+);
+
+-- general-ledger balances by reference (总帐表2, 参号): tacaa05 with ref_code, ref_desc
+CREATE TABLE tacaa06 (
+  company_code          TEXT,
+  account_perd          TEXT,
+  account_title_code    TEXT,
+  account_title_cname   TEXT,
+  id_code               TEXT,
+  id_desc               TEXT,
+  ref_code              TEXT,
+  ref_desc              TEXT,
+  debit_credit_start    TEXT,
+  start_balance         NUMERIC DEFAULT 0,
+  start_balance_foreign NUMERIC DEFAULT 0,
+  start_qty             NUMERIC DEFAULT 0,
+  debit_amt             NUMERIC DEFAULT 0,
+  debit_amt_foreign     NUMERIC DEFAULT 0,
+  debit_qty             NUMERIC DEFAULT 0,
+  credit_amt            NUMERIC DEFAULT 0,
+  credit_amt_foreign    NUMERIC DEFAULT 0,
+  credit_qty            NUMERIC DEFAULT 0,
+  debit_credit_end      TEXT,
+  end_balance           NUMERIC DEFAULT 0,
+  end_balance_foreign   NUMERIC DEFAULT 0,
+  end_qty               NUMERIC DEFAULT 0,
+  update_by             TEXT,
+  update_time           TEXT,
+  PRIMARY KEY (company_code, account_perd, account_title_code, id_code, ref_code)
+);
+
+-- per ledger and year: first-level account -> debit account / credit account (ACAAM22)
+CREATE TABLE tacaam7 (
+  company_code         TEXT,
+  account_year         TEXT,
+  account_title_code_1 TEXT,
+  account_title_code_d TEXT,
+  account_title_code_c TEXT,
+  update_by            TEXT,
+  update_time          TEXT,
+  PRIMARY KEY (company_code, account_year, account_title_code_1)
+);
+
+-- account -> debit account with cost-centre flag (ACAAM19)
+CREATE TABLE tacaamn (
+  company_code        TEXT,
+  account_title_code  TEXT,
+  debit_account_title TEXT,
+  fee_flag            TEXT,
+  update_by           TEXT,
+  update_time         TEXT,
+  PRIMARY KEY (company_code, account_title_code, fee_flag)
+);
+
+-- responsibility centre <-> account with fee flag (ACAAM20)
+CREATE TABLE tacaamp (
+  company_code       TEXT,
+  resp_code          TEXT,
+  account_title_code TEXT,
+  fee_flag           TEXT,
+  fee_flag_desc      TEXT,
+  update_by          TEXT,
+  update_time        TEXT,
+  PRIMARY KEY (company_code, resp_code, account_title_code)
+);

@@ -69,6 +69,20 @@ namespace AC.Tests
 			t.Start();
 		}
 
+		// Hands the next modal dialog (a picker the screen opens) to answer, which picks or closes it.
+		public static void OnNextDialog(Action<Form> answer)
+		{
+			Timer t = new Timer { Interval = 50 };
+			t.Tick += delegate
+			{
+				Form pop = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Modal);
+				if (pop == null) return;
+				t.Stop();
+				answer(pop);
+			};
+			t.Start();
+		}
+
 		public void Dispose() { Form.Close(); }
 	}
 }
