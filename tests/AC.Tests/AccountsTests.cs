@@ -158,5 +158,321 @@ namespace AC.Tests
 				Assert.Equal(3, s.Grid.Rows.Count);
 			}
 		}
+
+		[Fact]
+		public void PickerListsTheFirstLevelOpensSubAccountsOnClickAndReturnsThePickedAccount()
+		{
+			AddAccounts("1001", "现金", "1002", "银行存款", "1002001", "工行");
+			using (Screen s = new Screen("ACAAM18"))
+			{
+				string[] shown = null;
+				Screen.OnNextDialog(pop =>
+				{
+					EFGrid grid = (EFGrid)pop.GetType().GetField("efGrid1", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(pop);
+					shown = new[] { (grid.Rows.Count - 1).ToString() };
+					grid.Row = 2;
+					pop.GetType().GetMethod("efGrid1_Click_1", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(pop, new object[] { grid, EventArgs.Empty });
+					shown = new[] { shown[0], (grid.Rows.Count - 1).ToString(), Convert.ToString(grid[3, "account_title_code"]) };
+					grid.Row = 3;
+					pop.GetType().GetMethod("efGrid1_DoubleClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(pop, new object[] { grid, EventArgs.Empty });
+				});
+				s.Handle("efButton1_Click", null);
+				Assert.Equal(new[] { "2", "3", "1002001" }, shown);
+				Assert.Equal("1002001", Text(s, "efACCOUNT_TITLE_CODE"));
+				Assert.Equal("工行", Text(s, "ef_ACCOUNT_TITLE_CNAME"));
+			}
+		}
+
+		// A balance row of ACAAM18's grid on tab 1 (efGrid1) or 2 (efGrid2).
+		private static void BalanceRow(EFGrid g, string code, string id, string start, string debit, string refCode = null)
+		{
+			g.Rows.Count++;
+			int r = g.Rows.Count - 1;
+			g[r, "check_option"] = true;
+			g[r, "company_code"] = "A1";
+			g[r, "account_perd"] = "202401";
+			g[r, "account_title_code"] = code;
+			g[r, "id_code"] = id;
+			if (refCode != null) g[r, "ref_code"] = refCode;
+			g[r, "start_balance"] = start;
+			g[r, "debit_amt"] = debit;
+		}
+
+		[Fact]
+		public void HolderBalancesAddedChangedAndDeletedComeBackAsStored()
+		{
+			using (Screen s = new Screen("ACAAM18"))
+			{
+				Type(s, "efACCOUNT_TITLE_CODE", "1002");
+				Type(s, "ef_ACCOUNT_PERD", "202401");
+				s.Form.PressKey(3);
+				BalanceRow(s.Grid, "1002001", "C01", "100", "20");
+				BalanceRow(s.Grid, "1002002", "", "50", "0");
+				s.Form.Confirm();
+				Assert.Equal("新增成功！", s.Msg);
+				Assert.Equal(3, s.Grid.Rows.Count);
+				Assert.Equal("20", s.Grid[1, "debit_amt"]);
+				Assert.Equal("admin", s.Grid[2, "update_by"]);
+
+				s.Form.PressKey(4);
+				s.Grid[2, "check_option"] = true;
+				s.Grid[2, "credit_amt"] = "30";
+				s.Form.Confirm();
+				Assert.Equal("修改成功！", s.Msg);
+				Assert.Equal("30", s.Grid[2, "credit_amt"]);
+
+				s.Form.PressKey(5);
+				s.Grid[1, "check_option"] = true;
+				s.Form.Confirm();
+				Assert.Equal("删除成功！", s.Msg);
+				Assert.Equal(2, s.Grid.Rows.Count);
+				Assert.Equal("1002002", s.Grid[1, "account_title_code"]);
+			}
+		}
+
+		[Fact]
+		public void BalanceAddWithoutAccountOrTwiceIsRefusedAndChangeOrDeleteWithoutTickDoesNothing()
+		{
+			using (Screen s = new Screen("ACAAM18"))
+			{
+				Type(s, "ef_ACCOUNT_PERD", "202401");
+				s.Form.PressKey(3);
+				BalanceRow(s.Grid, "1002001", "C01", "100", "0");
+				s.Form.Confirm();
+				Assert.Equal("请输入会计科目代码!", s.Msg);
+				Type(s, "efACCOUNT_TITLE_CODE", "1002");
+				s.Form.Confirm();
+				Assert.Equal("新增成功！", s.Msg);
+				s.Form.PressKey(3);
+				BalanceRow(s.Grid, "1002001", "C01", "5", "0");
+				s.Form.Confirm();
+				Assert.Equal("新增失败！[违反唯一性约束,记录已存在]", s.Msg);
+				s.Form.Cancel();
+
+				s.Form.PressKey(2);
+				s.Form.PressKey(4);
+				s.Form.Confirm();
+				Assert.Equal("操作前请先选择记录！", s.Msg);
+				s.Form.Cancel();
+				s.Form.PressKey(5);
+				s.Form.Confirm();
+				Assert.Equal("没有找到要处理的记录", s.Msg);
+				s.Form.PressKey(2);
+				Assert.Equal(2, s.Grid.Rows.Count);
+			}
+		}
+
+		[Fact]
+		public void ReferenceBalancesAddedOnTheSecondTabComeBackByReference()
+		{
+			using (Screen s = new Screen("ACAAM18"))
+			{
+				EFGrid g2 = s.Get<EFGrid>("efGrid2");
+				Type(s, "efACCOUNT_TITLE_CODE", "1002");
+				Type(s, "ef_ACCOUNT_PERD", "202401");
+				s.Form.PressKey(9);
+				BalanceRow(g2, "1002001", "C01", "100", "0", "R1");
+				BalanceRow(g2, "1002001", "C01", "40", "0", "R2");
+				s.Form.Confirm();
+				Assert.Equal("新增成功！", s.Msg);
+				Type(s, "efref_code", "R2");
+				s.Form.PressKey(8);
+				Assert.Equal(2, g2.Rows.Count);
+				Assert.Equal("40", g2[1, "start_balance"]);
+				s.Form.PressKey(11);
+				g2[1, "check_option"] = true;
+				s.Form.Confirm();
+				Assert.Equal("删除成功！", s.Msg);
+				Assert.Equal(1, g2.Rows.Count);
+			}
+		}
+
+		// An opening balance through ACAAM29's record area (F3 on tab 1, F9 on tab 2).
+		private static void AddOpening(Screen s, int key, string code, string name, string id, string start, string refCode = "")
+		{
+			s.Form.PressKey(key);
+			Type(s, "efACCOUNT_TITLE_CODE", code);
+			Type(s, "ef_ACCOUNT_TITLE_CNAME", name);
+			Type(s, "efACCOUNT_PERD", "202401");
+			Type(s, "efid_code", id);
+			Type(s, "efref_code", refCode);
+			Type(s, "ef_START_BALANCE", start);
+			s.Form.Confirm();
+		}
+
+		[Fact]
+		public void OpeningBalancesAddUpIntoTheirParentAccountsUpToTheChosenLevel()
+		{
+			AddAccounts("1002", "银行存款", "1002001", "工行", "1002002", "建行");
+			using (Screen s = new Screen("ACAAM29"))
+			{
+				Type(s, "ef_ACCOUNT_PERD", "202401");
+				s.Get<ComboBox>("efComboBox1").SelectedIndex = 3;
+				AddOpening(s, 3, "1002001", "工行", "C01", "100");
+				Assert.Equal("新增成功！", s.Msg);
+				AddOpening(s, 3, "1002002", "建行", "", "50.5");
+				Assert.Equal("新增成功！", s.Msg);
+				Assert.Equal(4, s.Grid.Rows.Count);
+				Assert.Equal("1002", s.Grid[1, "account_title_code"]);
+				Assert.Equal("银行存款", s.Grid[1, "account_title_cname"]);
+				Assert.Equal("150.5", s.Grid[1, "start_balance"]);
+				Assert.Equal("100", s.Grid[2, "end_balance"]);
+				Assert.Equal("1", s.Grid[2, "debit_credit_start"]);
+				AddOpening(s, 3, "1002002", "建行", "", "1");
+				Assert.Equal("新增失败！[违反唯一性约束,记录已存在]", s.Msg);
+				s.Form.Cancel();
+
+				s.Get<ComboBox>("efComboBox1").SelectedIndex = 0;
+				s.Form.PressKey(2);
+				Assert.Equal(2, s.Grid.Rows.Count);
+				Assert.Equal("150.5", s.Grid[1, "start_balance"]);
+			}
+		}
+
+		[Fact]
+		public void OpeningBalanceChangedAndDeletedFromTheGridWhileParentRowsAreNotStored()
+		{
+			AddAccounts("1002", "银行存款", "1002001", "工行");
+			using (Screen s = new Screen("ACAAM29"))
+			{
+				Type(s, "ef_ACCOUNT_PERD", "202401");
+				s.Get<ComboBox>("efComboBox1").SelectedIndex = 3;
+				AddOpening(s, 3, "1002001", "工行", "C01", "100");
+				s.Form.PressKey(4);
+				s.Grid[1, "check_option"] = true;
+				s.Form.Confirm();
+				Assert.Equal("修改失败1403", s.Msg);
+				s.Grid[1, "check_option"] = false;
+				s.Grid[2, "check_option"] = true;
+				s.Grid[2, "start_balance"] = "80";
+				s.Form.Confirm();
+				Assert.Equal("修改成功！", s.Msg);
+				Assert.Equal("80", s.Grid[1, "start_balance"]);
+
+				s.Form.PressKey(5);
+				s.Grid[2, "check_option"] = true;
+				s.Form.Confirm();
+				Assert.Equal("删除成功！", s.Msg);
+				Assert.Equal(1, s.Grid.Rows.Count);
+			}
+		}
+
+		[Fact]
+		public void ReferenceOpeningBalanceAddedOnTheSecondTabShowsWithItsParent()
+		{
+			AddAccounts("1002", "银行存款", "1002001", "工行");
+			using (Screen s = new Screen("ACAAM29"))
+			{
+				Type(s, "ef_ACCOUNT_PERD", "202401");
+				s.Get<ComboBox>("efComboBox1").SelectedIndex = 3;
+				AddOpening(s, 9, "1002001", "工行", "C01", "-20", "R1");
+				Assert.Equal("新增成功！", s.Msg);
+				EFGrid g2 = s.Get<EFGrid>("efGrid2");
+				Assert.Equal(3, g2.Rows.Count);
+				Assert.Equal("R1", g2[2, "ref_code"]);
+				Assert.Equal("2", g2[2, "debit_credit_start"]);
+				Assert.Equal("-20", g2[1, "start_balance"]);
+			}
+		}
+
+		[Fact]
+		public void RuleAddedWithAccountsFromThePickerComesBackWithTheirNames()
+		{
+			AddAccounts("1001", "现金", "1002", "银行存款", "5101", "收入");
+			using (Screen s = new Screen("ACAAM22"))
+			{
+				Assert.Equal("A1", Text(s, "efComboBox1"));
+				s.Form.PressKey(3);
+				int r = s.Grid.Rows.Count - 1;
+				foreach (var cell in new[] { Tuple.Create("account_title_code_1", 3), Tuple.Create("account_title_code_d", 1), Tuple.Create("account_title_code_c", 2) })
+				{
+					PickAccount(cell.Item2);
+					s.Get<EFGrid>("efGrid1").GetType();
+					s.Form.GetType().GetMethod("efGrid1_CellList", BindingFlags.NonPublic | BindingFlags.Instance)
+						.Invoke(s.Form, new object[] { s.Grid, new C1.Win.C1FlexGrid.RowColEventArgs(r, s.Grid.Cols[cell.Item1].Index) });
+				}
+				Assert.Equal("收入", s.Grid[r, "account_code_cname"]);
+				s.Form.Confirm();
+				Assert.StartsWith("新增成功！ 重新", s.Msg);
+				Assert.Equal("5101", s.Grid[1, "account_title_code_1"]);
+				Assert.Equal("现金", s.Grid[1, "d_account_code_name"]);
+				Assert.Equal("银行存款", s.Grid[1, "c_account_code_name"]);
+				Assert.Equal(DateTime.Now.Year.ToString(), s.Grid[1, "account_year"]);
+
+				s.Form.PressKey(3);
+				r = s.Grid.Rows.Count - 1;
+				s.Grid[r, "account_title_code_1"] = "5101";
+				s.Grid[r, "account_title_code_d"] = "1001";
+				s.Grid[r, "account_title_code_c"] = "1002";
+				s.Form.Confirm();
+				Assert.Equal("新增失败！违反唯一性原则！", s.Msg);
+				s.Grid[r, "account_title_code_1"] = "9999";
+				s.Form.Confirm();
+				Assert.Equal("该一级会计科目错误，请输入正确的一级会计科目!", s.Msg);
+			}
+		}
+
+		[Fact]
+		public void RuleChangedAndDeletedComeBackAsStored()
+		{
+			AddAccounts("1001", "现金", "1002", "银行存款", "5101", "收入");
+			using (Screen s = new Screen("ACAAM22"))
+			{
+				s.AddRow(3, (g, r) => { g[r, "account_title_code_1"] = "5101"; g[r, "account_title_code_d"] = "1001"; g[r, "account_title_code_c"] = "1002"; });
+				s.Form.PressKey(4);
+				s.Grid[1, "check_option"] = true;
+				s.Grid[1, "account_title_code_d"] = "1002";
+				s.Form.Confirm();
+				Assert.StartsWith("修改成功！", s.Msg);
+				Assert.Equal("银行存款", s.Grid[1, "d_account_code_name"]);
+				s.Form.PressKey(5);
+				s.Grid[1, "check_option"] = true;
+				s.Form.Confirm();
+				Assert.StartsWith("删除成功！", s.Msg);
+				Assert.Equal(1, s.Grid.Rows.Count);
+			}
+		}
+
+		[Fact]
+		public void DebitAccountMappingAddedWithThePickerComesBackWithBothNames()
+		{
+			AddAccounts("1001", "现金", "5101", "收入");
+			using (Screen s = new Screen("ACAAM19"))
+			{
+				s.Form.PressKey(3);
+				int r = s.Grid.Rows.Count - 1;
+				PickAccount(2);
+				s.Form.GetType().GetMethod("efGrid1_CellButtonClick", BindingFlags.NonPublic | BindingFlags.Instance)
+					.Invoke(s.Form, new object[] { s.Grid, new C1.Win.C1FlexGrid.RowColEventArgs(r, s.Grid.Cols["account_title_code"].Index) });
+				s.Grid[r, "debit_account_title"] = "1001";
+				s.Grid[r, "fee_flag"] = "1";
+				s.Form.Confirm();
+				Assert.StartsWith("新增成功！", s.Msg);
+				Assert.Equal("5101", s.Grid[1, "account_title_code"]);
+				Assert.Equal("收入", s.Grid[1, "account_title_cname"]);
+				Assert.Equal("现金", s.Grid[1, "account_title_cname_d"]);
+				s.AddRow(3, (g, row) => { g[row, "account_title_code"] = "5101"; g[row, "debit_account_title"] = "1001"; g[row, "fee_flag"] = "1"; });
+				Assert.Equal("新增失败！违反唯一性原则!", s.Msg);
+			}
+		}
+
+		[Fact]
+		public void CentreAccountAddedComesBackWithTheAccountName()
+		{
+			AddAccounts("5101", "收入");
+			using (Screen s = new Screen("ACAAM20"))
+			{
+				// Its ledger list SQL has a full-width space before "order by", which the database
+				// refuses, so neither the default nor the list fills the ledger; it is set here.
+				ComboBox ledger = s.Get<ComboBox>("efComboBox2");
+				Assert.Equal("", ledger.Text);
+				ledger.SelectedIndex = ledger.Items.Add("A1");
+				s.AddRow(3, (g, r) => { g[r, "resp_code"] = "R000001"; g[r, "account_title_code"] = "5101"; g[r, "fee_flag"] = "Y"; });
+				Assert.StartsWith("新增成功！ 重新", s.Msg);
+				s.Form.PressKey(2);
+				Assert.Equal("R000001", s.Grid[1, "resp_code"]);
+				Assert.Equal("收入", s.Grid[1, "account_title_cname"]);
+			}
+		}
 	}
 }
