@@ -15,6 +15,9 @@ namespace AC.Tests
 		public AccountsTests()
 		{
 			Screen.NewDatabase("admin");
+			// The pickers treat " " as an empty mailbox; the EF stand-in starts them null, and
+			// ACAAPOPX reads common_parameter_7 even when its caller sets only the ledger.
+			EF_Args.common_parameter_7 = " ";
 			using (Screen s = new Screen("ACAAM01"))
 				s.AddRow(3, (g, r) => { g[r, "company_code"] = "A1"; g[r, "company_cname"] = "总公司"; });
 			// The currency list belongs to the currency screens; one currency is stored the way they store it.
@@ -472,6 +475,122 @@ namespace AC.Tests
 				s.Form.PressKey(2);
 				Assert.Equal("R000001", s.Grid[1, "resp_code"]);
 				Assert.Equal("收入", s.Grid[1, "account_title_cname"]);
+			}
+		}
+
+		[Fact]
+		public void AccountWithoutCurrencyOrWithQtyUnitAndFlagOutOfStepIsRefused()
+		{
+			using (Screen s = new Screen("ACAAM03"))
+			{
+				s.Form.PressKey(4);
+				s.Form.Confirm();
+				Assert.Equal("操作前请先选择数据!", s.Msg);
+				s.Form.Cancel();
+				s.Form.PressKey(3);
+				Type(s, "efTB_ACCOUNT_TITLE_CODE", "1001");
+				s.Form.Confirm();
+				Assert.Equal("请先选择币种！", s.Msg);
+				Screen.PickNext(1);
+				s.Handle("efCB_CURRENCY_KIND_EFDropDownEvent", s.Get<Control>("efCB_CURRENCY_CNAME"));
+				s.Get<CheckBox>("efCB_QTY_FLAG").Checked = true;
+				s.Form.Confirm();
+				Assert.Equal("请输入数量单位！", s.Msg);
+				s.Get<CheckBox>("efCB_QTY_FLAG").Checked = false;
+				Type(s, "efTB_QYT_UNIT", "吨");
+				s.Form.Confirm();
+				Assert.Equal("数量标记未选中，不能输入数量单位！", s.Msg);
+				s.Get<CheckBox>("efCB_QTY_FLAG").Checked = true;
+				s.Form.Confirm();
+				Assert.Equal("新增成功！", s.Msg);
+			}
+		}
+
+		// Periods through the period screen (ACAAM08).
+		private static void AddPeriods(params string[] periodStatus)
+		{
+			using (Screen s = new Screen("ACAAM08"))
+				for (int i = 0; i < periodStatus.Length; i += 2)
+					s.AddRow(3, (g, r) => { g[r, "account_perd"] = periodStatus[i]; g[r, "account_perd_status"] = periodStatus[i + 1]; });
+		}
+
+		[Fact]
+		public void BalancePeriodListOffersThisYearsPeriodsOnly()
+		{
+			string year = DateTime.Now.Year.ToString();
+			AddPeriods((DateTime.Now.Year - 1) + "12", "C", year + "01", "C", year + "02", "O");
+			using (Screen s = new Screen("ACAAM18"))
+			{
+				Screen.PickNext(2);
+				s.Handle("ef_ACCOUNT_PERD_EFDropDownEvent", s.Get<Control>("ef_ACCOUNT_PERD"));
+				Assert.Equal(year + "02", Text(s, "ef_ACCOUNT_PERD"));
+			}
+		}
+
+		[Fact]
+		public void OpeningRecordTakesItsAccountFromThePickerAndOpensTheHolderOnlyWhereTheAccountHasOne()
+		{
+			AddPeriods("202401", "C", "202402", "O");
+			using (Screen s = new Screen("ACAAM03"))
+			{
+				Assert.Equal("新增成功！", AddAccount(s, "1122", "应收账款", "1"));
+				Assert.Equal("新增成功！", AddAccount(s, "1001", "现金"));
+			}
+			using (Screen s = new Screen("ACAAM29"))
+			{
+				Screen.PickNext(1);
+				s.Handle("efACCOUNT_PERD_EFDropDownEvent", s.Get<Control>("efACCOUNT_PERD"));
+				Assert.Equal("202402", Text(s, "efACCOUNT_PERD"));
+				PickAccount(2);
+				s.Handle("efButton1_Click", null);
+				Assert.Equal("1122", Text(s, "efACCOUNT_TITLE_CODE"));
+				Assert.Equal("应收账款", Text(s, "ef_ACCOUNT_TITLE_CNAME"));
+				Assert.False(s.Get<TextBox>("efid_code").ReadOnly);
+				Type(s, "efACCOUNT_TITLE_CODE", "");
+				PickAccount(1);
+				s.Handle("efButton1_Click", null);
+				Assert.Equal("1001", Text(s, "efACCOUNT_TITLE_CODE"));
+				Assert.True(s.Get<TextBox>("efid_code").ReadOnly);
+			}
+		}
+
+		[Fact]
+		public void MappingFilterPickedFromThePickerNarrowsTheQuery()
+		{
+			AddAccounts("1001", "现金", "5101", "收入", "5102", "其他收入");
+			using (Screen s = new Screen("ACAAM19"))
+			{
+				s.AddRow(3, (g, r) => { g[r, "account_title_code"] = "5101"; g[r, "debit_account_title"] = "1001"; g[r, "fee_flag"] = "1"; });
+				s.AddRow(3, (g, r) => { g[r, "account_title_code"] = "5102"; g[r, "debit_account_title"] = "1001"; g[r, "fee_flag"] = "1"; });
+				PickAccount(3);
+				s.Handle("efTextBox3_DoubleClick", null);
+				Assert.Equal("5102", Text(s, "efTextBox3"));
+				s.Form.PressKey(2);
+				Assert.Equal(2, s.Grid.Rows.Count);
+				Assert.Equal("其他收入", s.Grid[1, "account_title_cname"]);
+			}
+		}
+
+		[Fact]
+		public void CentreAccountFilterPickerStartsAtTheSecondLevelUnderItsCode()
+		{
+			AddAccounts("1301", "待摊费用", "1301001", "保险费", "1301002", "租金", "1301001001", "财产险");
+			using (Screen s = new Screen("ACAAM20"))
+			{
+				ComboBox ledger = s.Get<ComboBox>("efComboBox2");
+				ledger.SelectedIndex = ledger.Items.Add("A1");
+				int listed = 0;
+				Screen.OnNextDialog(pop =>
+				{
+					EFGrid grid = (EFGrid)pop.GetType().GetField("efGrid1", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(pop);
+					listed = grid.Rows.Count - 1;
+					grid.Row = 1;
+					pop.GetType().GetMethod("efGrid1_DoubleClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(pop, new object[] { grid, EventArgs.Empty });
+				});
+				s.Handle("efTextBox2_DoubleClick", null);
+				Assert.Equal(1, listed);
+				Assert.Equal("1301001", Text(s, "efTextBox2"));
+				Assert.Equal("保险费", Text(s, "efTextBox3"));
 			}
 		}
 	}
