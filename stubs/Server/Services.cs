@@ -87,7 +87,8 @@ namespace Server
 				Fail(reply, -2, "只能执行查询语句", "");
 				return;
 			}
-			Query(db, sql, new Dictionary<string, object>(), reply);
+			// A full-width space (U+3000) in the client's SQL is a space to the database.
+			Query(db, sql.Replace('\u3000', ' '), new Dictionary<string, object>(), reply);
 		}
 
 		// Block 1 of the reply gets the rows, under the result's column names in lower case.
