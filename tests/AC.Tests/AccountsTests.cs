@@ -465,11 +465,7 @@ namespace AC.Tests
 			AddAccounts("5101", "收入");
 			using (Screen s = new Screen("ACAAM20"))
 			{
-				// Its ledger list SQL has a full-width space before "order by", which the database
-				// refuses, so neither the default nor the list fills the ledger; it is set here.
-				ComboBox ledger = s.Get<ComboBox>("efComboBox2");
-				Assert.Equal("", ledger.Text);
-				ledger.SelectedIndex = ledger.Items.Add("A1");
+				Assert.Equal("A1", s.Get<ComboBox>("efComboBox2").Text);
 				s.AddRow(3, (g, r) => { g[r, "resp_code"] = "R000001"; g[r, "account_title_code"] = "5101"; g[r, "fee_flag"] = "Y"; });
 				Assert.StartsWith("新增成功！ 重新", s.Msg);
 				s.Form.PressKey(2);
