@@ -473,7 +473,7 @@ namespace AC.Tests
 			}
 		}
 
-		[Fact(Skip = "FormACAAP33 has no resx yet (its grids' ColumnInfo)")]
+		[Fact]
 		public void RateF6OpensTheCarryForwardOfTheLedger()
 		{
 			AddLedger("A1", "总公司");
