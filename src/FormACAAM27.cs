@@ -43,6 +43,7 @@ namespace AC
 		private void FormACAAM27_EF_DO_F2(object sender, EF.EF_Args e)
 		{
 			query_total();	
+			EFMsgInfo = is_msg;
 		}
 
 		private void FormACAAM27_EF_PRE_DO_F3(object sender, EF.EF_Args e)

@@ -379,6 +379,8 @@ namespace AC.Tests
 
 				OnRows(s, 5, new[] { 1 });
 				Assert.Equal("删除成功！ 重新查询成功,没有查询到记录！", s.Msg);
+				s.Form.PressKey(2);
+				Assert.Equal("查询成功,没有查询到记录！", s.Msg);
 			}
 		}
 
