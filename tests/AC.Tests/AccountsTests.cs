@@ -48,7 +48,7 @@ namespace AC.Tests
 			return s.Msg;
 		}
 
-		private static void AddAccounts(params string[] codeNames)
+		internal static void AddAccounts(params string[] codeNames)
 		{
 			using (Screen s = new Screen("ACAAM03"))
 				for (int i = 0; i < codeNames.Length; i += 2)
