@@ -339,3 +339,75 @@ CREATE TABLE tacaamp (
   update_time        TEXT,
   PRIMARY KEY (company_code, resp_code, account_title_code)
 );
+
+-- FormACAAP11, FormACAAP13, FormACAAP05, FormACAAP06, FormACAAP12, FormACAAI07, FormACAAI08, FormACAAI12 (Vouchers)
+-- voucher statuses (no screen maintains them): 10 录入 entered, 20 审核 approved, 30 记帐 posted, 90 作废 void
+CREATE TABLE tacaaml (
+  vchr_status      TEXT PRIMARY KEY,
+  vchr_status_desc TEXT
+);
+INSERT INTO tacaaml VALUES ('10', '录入'), ('20', '审核'), ('30', '记帐'), ('90', '作废');
+
+-- voucher headers; voucher_no = type code + 6-digit sequence per ledger, period and type;
+-- voucher_no_r: the voucher a red reversal (ACAAP12) reverses
+CREATE TABLE tacaa07 (
+  company_code      TEXT,
+  account_perd      TEXT,
+  voucher_no        TEXT,
+  voucher_date      TEXT,
+  voucher_type_code TEXT,
+  account_year      TEXT,
+  system_id         TEXT,
+  proce_code        TEXT,
+  vchr_status       TEXT,
+  del_flag          TEXT DEFAULT ' ',
+  voucher_affix_num TEXT,
+  voucher_desc      TEXT,
+  input_voucher_id  TEXT,
+  input_voucher     TEXT,
+  check_memb        TEXT DEFAULT ' ',
+  posting_memb      TEXT DEFAULT ' ',
+  pay_memb          TEXT DEFAULT ' ',
+  order_no_bill     TEXT,
+  voucher_no_r      TEXT,
+  create_by         TEXT,
+  create_time       TEXT,
+  update_by         TEXT,
+  update_time       TEXT,
+  PRIMARY KEY (company_code, account_perd, voucher_no)
+);
+
+-- voucher lines, numbered from 1; debit_credit 1 = 借, 2 = 贷
+CREATE TABLE tacaa08 (
+  company_code       TEXT,
+  account_perd       TEXT,
+  voucher_no         TEXT,
+  voucher_seq_no     INTEGER,
+  voucher_date       TEXT,
+  account_title_code TEXT,
+  debit_credit       TEXT,
+  rmb_amt            REAL,
+  add_desc           TEXT,
+  qty                REAL,
+  qty_unit           TEXT,
+  currency_kind      TEXT,
+  crrn_rate          REAL,
+  foreign_amt        REAL,
+  id_code            TEXT,
+  id_code_type       TEXT,
+  id_desc            TEXT,
+  ref_code           TEXT,
+  ref_code_type      TEXT,
+  ref_desc           TEXT,
+  resp_code          TEXT,
+  remark             TEXT,
+  voucher_type_code  TEXT,
+  system_id          TEXT,
+  proce_code         TEXT,
+  del_flag           TEXT,
+  create_by          TEXT,
+  create_time        TEXT,
+  update_by          TEXT,
+  update_time        TEXT,
+  PRIMARY KEY (company_code, account_perd, voucher_no, voucher_seq_no)
+);
