@@ -156,11 +156,11 @@ namespace AC
 				// per 100 ticked rows.
 				if(i_cont == 100)
 				{
-					// A nonzero flag is taken as success for a full batch: a fresh block is
-					// started and sending goes on. A zero flag stops the loop, and the final send
-					// below is skipped.
+					// A zero flag is success for a full batch: a fresh block is started and
+					// sending goes on. A nonzero flag stops the loop, and the final send below
+					// is skipped.
 					inq_info = EITuxedo.CallService("acaa01_au_upd",pub_info);
-					if(inq_info.sys_info.flag!=0)
+					if(inq_info.sys_info.flag==0)
 					{
 						pub_info = new EIInfo();
 						pub_info.SetColName(1,1,"company_code");
@@ -247,7 +247,7 @@ namespace AC
 				if(i_cont == 100)
 				{
 					inq_info = EITuxedo.CallService("acaa01_au_c_upd",pub_info);
-					if(inq_info.sys_info.flag!=0)
+					if(inq_info.sys_info.flag==0)
 					{
 						pub_info = new EIInfo();
 						pub_info.SetColName(1,1,"company_code");
