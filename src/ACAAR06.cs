@@ -9,6 +9,44 @@ using System.Windows.Forms;
 namespace AC
 {
 	/// <summary>
+	/// Typed Crystal Reports wrapper that loads the embedded ACAAR06.rpt layout.
+	/// </summary>
+	public class ACAAR06 : CrystalDecisions.CrystalReports.Engine.ReportClass
+	{
+		public ACAAR06()
+		{
+		}
+		public override string ResourceName
+		{
+			get
+			{
+				return "ACAAR06.rpt";
+			}
+			set
+			{
+			}
+		}
+	}
+	/// <summary>
+	/// Typed Crystal Reports wrapper that loads the embedded ACAAR06_B.rpt layout.
+	/// </summary>
+	public class ACAAR06_B : CrystalDecisions.CrystalReports.Engine.ReportClass
+	{
+		public ACAAR06_B()
+		{
+		}
+		public override string ResourceName
+		{
+			get
+			{
+				return "ACAAR06_B.rpt";
+			}
+			set
+			{
+			}
+		}
+	}
+	/// <summary>
 	/// Typed Crystal Reports wrapper that loads the embedded ACAAR08.rpt layout.
 	/// </summary>
 	public class ACAAR08 : CrystalDecisions.CrystalReports.Engine.ReportClass

@@ -47,8 +47,8 @@ namespace AC
 
             EIInfo p_EI = new EIInfo();
 
-            // The user name is read once here, when the form is constructed.
-            帐套 = "select company_code, company_cname from tacaam1 where company_code in ( select company_code from tacaamk where user_id = '" + SqlText(p_EI.sys_info.username) + "')";
+            // The user id is read once here, when the form is constructed.
+            帐套 = "select company_code, company_cname from tacaam1 where company_code in ( select company_code from tacaamk where user_id = '" + SqlText(p_EI.sys_info.userid) + "')";
         }
 
         private void FormACAAR04_EF_DO_F2(object sender, EF_Args e)
@@ -182,6 +182,7 @@ namespace AC
             this.efComboBox1.Name = "efComboBox1";
             this.efComboBox1.Size = new System.Drawing.Size(95, 20);
             this.efComboBox1.TabIndex = 4;
+            this.efComboBox1.EFDropDownEvent += new EF.EFDropDownEventHandler(this.efComboBox1_EFDropDownEvent);
   
             this.efTextBox2.EFEname = null;
             this.efTextBox2.EFLeaveExpression = ".*";
@@ -218,6 +219,8 @@ namespace AC
             this.Controls.Add(this.crystalReportViewer1);
             this.Controls.Add(this.efGroupBox1);
             this.Name = "FormACAAR04";
+            this.Load += new System.EventHandler(this.FormACAAR04_Load);
+            this.EF_DO_F2 += new EF.EFButtonBar.EFDoFnEventHandler(this.FormACAAR04_EF_DO_F2);
 
             this.Controls.SetChildIndex(this.efGroupBox1, 0);
             this.Controls.SetChildIndex(this.crystalReportViewer1, 0);
