@@ -47,7 +47,7 @@ namespace AC
 			this.ClientSize = new System.Drawing.Size(1016, 734);
 			this.Controls.Add(this.crystalReportViewer1);
 			this.Name = "FormAARP25";
-			this.Load += new System.EventHandler(this.FormAARP25_Load);
+			this.EF_START_FORM_BY_EF += new EF.EFForm.EFFormEvent(this.FormAARP25_Load);
 			this.Controls.SetChildIndex(this.crystalReportViewer1, 0);
 			this.ResumeLayout(false);
 
