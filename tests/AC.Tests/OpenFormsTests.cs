@@ -70,6 +70,8 @@ namespace AC.Tests
 		[InlineData("ACAAR27", null)]
 		[InlineData("ACAARP25", null)]
 		[InlineData("ACAARR", null)]
+		[InlineData("ACAAI04B", null)]
+		[InlineData("ACAAI09B", null)]
 		[InlineData("TEST", null)]
 		[InlineData("FormACAAP60", null)]
 		[InlineData("FormACAAO20", null)]

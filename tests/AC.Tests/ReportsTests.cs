@@ -94,6 +94,32 @@ namespace AC.Tests
 			rr.Close();
 		}
 
+		// The 借贷两栏式 box of ACAAI04 and ACAAI09 opens the two-column view (ACAAI04B, ACAAI09B) of the
+		// caller's query in the chosen view: 金额 the amounts, 数量 the quantities, 金额数量 both.
+		[Theory]
+		[InlineData("ACAAI04", 0, "acaai04_inq_t")]
+		[InlineData("ACAAI04", 1, "acaai04_inq_t")]
+		[InlineData("ACAAI09", 2, "acaai09_inq")]
+		[InlineData("ACAAI09", 1, "acaai09_inq")]
+		public void TwoColumnBoxShowsTheChosenView(string caller, int view, string service)
+		{
+			Form b;
+			using (Screen s = new Screen(caller))
+			{
+				s.Get<EFComboBox>("efCB_VIEW_FLAG").SelectedIndex = view;
+				s.Get<EFCheckBox>("efCheckBox1").Checked = true;
+				b = Application.OpenForms.Cast<Form>().Last(f => f.GetType().Name == "Form" + caller + "B");
+			}
+			EFGrid g = (EFGrid)b.GetType().GetField("efGrid1", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(b);
+			Assert.Equal(view != 1, g.Cols["start_debit"].Visible);
+			Assert.Equal(view != 1, g.Cols["end_credit"].Visible);
+			Assert.Equal(view != 0, g.Cols["debit_qty"].Visible);
+			Assert.Equal(view != 0, g.Cols["end_qty"].Visible);
+			// The rows come from the caller's own service, not in the server replacement yet.
+			Assert.Contains(service, (string)typeof(EFForm).GetProperty("EFMsgInfo", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(b));
+			b.Close();
+		}
+
 		// The newest open form of that type (the one the print key opened).
 		private static T Opened<T>() where T : Form
 		{
