@@ -101,24 +101,23 @@ namespace EI
 			blk_info[blk_info.Length - 1] = new blkinfo();
 		}
 
-		public void SetColName(int col, string colName) { SetColName(1, col, colName); }
+		// The forms without a block write the newest block (block 1 until AddNewBlock).
+		public void SetColName(int col, string colName) { SetColName(blk_info.Length, col, colName); }
 		public void SetColName(int block, int col, string colName) { blk_info[block - 1].Name(col, colName); }
-		public void SetColVal(int row, string colName, object value) { SetColVal(1, row, colName, value); }
+		public void SetColVal(int row, string colName, object value) { SetColVal(blk_info.Length, row, colName, value); }
 		public void SetColVal(int block, int row, string colName, object value) { blk_info[block - 1].Set(row, colName, value); }
-		public void SetColVal(int row, int col, string value) { SetColVal(1, row, col, value); }
+		public void SetColVal(int row, int col, string value) { SetColVal(blk_info.Length, row, col, value); }
 		public void SetColVal(int block, int row, int col, string value) { SetColVal(block, row, blk_info[block - 1].names[col - 1], value); }
 		public string GetColVal(int row, string colName) { return GetColVal(blk_now + 1, row, colName); }
 		public string GetColVal(int block, int row, string colName) { return blk_info[block - 1].Get(row, colName); }
 
-		// Block 1 becomes the grid: every column but the fixed one, every data row.
+		// The newest block gets the grid: every column but the fixed one, every data row; columns
+		// already named in the block stay.
 		public void SetBlockVal(EF.EFGrid grid)
 		{
 			for (int c = 1; c < grid.Cols.Count; c++)
-			{
-				SetColName(c, grid.Cols[c].Name);
 				for (int r = 1; r < grid.Rows.Count; r++)
 					SetColVal(r, grid.Cols[c].Name, grid[r, c]);
-			}
 		}
 
 		// The grid gets the current block's rows, in its columns of the same names; rows come unticked.

@@ -162,17 +162,14 @@ namespace Server
 		}
 
 		// The request of ACAAP11/ACAAP13: header values on row 1 of block 1, the grid's lines (ticked)
-		// in the block that carries account_title_code (block 1 when the grid's rows were copied into
-		// it over the header, so a header value the grid also names is read from the lines).
+		// in block 2.
 		private static void SaveVoucher(SqliteConnection db, EIInfo request, EIInfo reply, bool amend)
 		{
-			EIInfo.blkinfo head = request.blk_info[0];
-			EIInfo.blkinfo lines = request.blk_info.LastOrDefault(b => b.names.Contains("account_title_code", StringComparer.OrdinalIgnoreCase)) ?? head;
+			EIInfo.blkinfo head = request.blk_info[0], lines = request.blk_info[request.blk_info.Length - 1];
 			string company = head.Get(1, "company_code").Trim(), perd = head.Get(1, "account_perd").Trim(), type = head.Get(1, "voucher_type_code").Trim();
 			var rows = Enumerable.Range(1, lines.Row).Where(r => Regex.IsMatch(lines.Get(r, "check_option").Trim(), "^(True|true|1|Y)$")
 				&& lines.Get(r, "account_title_code").Trim() != "").ToList();
-			string no = amend ? Enumerable.Range(1, lines.Row).Select(r => lines.Get(r, "voucher_no").Trim()).Concat(new[] { head.Get(1, "voucher_no").Trim() })
-				.FirstOrDefault(n => n != "") ?? "" : "";
+			string no = amend ? head.Get(1, "voucher_no").Trim() : "";
 			string date = head.Get(1, "voucher_date").Trim();
 			if (date.Length != 8 || !date.StartsWith(perd)) date = DefaultDate(perd);
 			string now = DateTime.Now.ToString("yyyyMMddHHmmss"), user = request.sys_info.userid;

@@ -126,9 +126,15 @@ namespace AC.Tests
 			{
 				Assert.Equal("A1", Text(s, "efCB_COMPANY_CODE"));
 				Assert.Equal(Perd, Text(s, "efCB_ACCOUNT_PERIOD"));
-				Assert.Equal("新增凭证成功！凭证号=1000001", AddVoucher(s, "1001", "借", "250.5", "2001", "贷", "250.5"));
+				s.Get<Control>("efCB_VOUCHER_TYPE_CODE").Text = "1";
+				s.Form.PressKey(3);
 				Assert.Equal(DateTime.Today.ToString("yyyyMMdd"), Entered(s, "efLT_VOUCHER_DATE"));
+				Lines(s, "1001", "借", "250.5", "2001", "贷", "250.5");
+				s.Get<EFLabelText>("efLT_VOUCHER_DATE").EFEnterText = Perd + "03";
+				s.Form.Confirm();
+				Assert.Equal("新增凭证成功！凭证号=1000001", s.Msg);
 				s.Form.PressKey(2);
+				Assert.Equal(Perd + "03", Entered(s, "efLT_VOUCHER_DATE"));
 				Assert.Equal("查询成功，共查询到2条明细记录！", s.Msg);
 				Assert.Equal("10", Entered(s, "efLT_VOUCHER_STATUS"));
 				Assert.Equal("录入", Entered(s, "efCB_VCHR_STATUS_DESC"));
