@@ -1,3 +1,5 @@
+using System.Linq;
+using System.Reflection;
 using EF;
 using Xunit;
 
@@ -25,6 +27,31 @@ namespace AC.Tests
 				g1.FinishEditing(true);
 				s.Form.Cancel();
 				Assert.False(g1.StartEditing(1, g1.Cols["account_year"].Index));
+			}
+		}
+
+		[Fact]
+		public void TotalsOfTheHolderBalancesSumEachAccountAboveItsRows()
+		{
+			using (Screen s = new Screen("ACAAI09"))
+			{
+				EFGrid g = s.Grid;
+				string[][] rows = { new[] { "1001", "10" }, new[] { "1001", "20.5" }, new[] { "1002", "5" } };
+				g.Rows.Count = rows.Length + 1;
+				for (int r = 1; r <= rows.Length; r++)
+				{
+					g[r, "account_title_code"] = rows[r - 1][0];
+					g[r, "debit_amt"] = rows[r - 1][1];
+				}
+				MethodInfo totals = s.Form.GetType().GetMethod("UpdateTotals", BindingFlags.NonPublic | BindingFlags.Instance);
+				totals.Invoke(s.Form, null);
+				totals.Invoke(s.Form, null);
+				int[] nodes = Enumerable.Range(1, g.Rows.Count - 1).Where(r => g.Rows[r].IsNode).ToArray();
+				Assert.Equal(new[] { 1, 4 }, nodes);
+				Assert.Equal(30.5m, System.Convert.ToDecimal(g[1, "debit_amt"]));
+				Assert.Equal("1002", g[4, "account_title_code"]);
+				Assert.Equal(5m, System.Convert.ToDecimal(g[4, "debit_amt"]));
+				Assert.Equal(6, g.Rows.Count);
 			}
 		}
 	}
