@@ -58,6 +58,9 @@ namespace AC
 
         private void FormACEXCEL_EF_START_FORM_BY_EF(object sender, EF.EF_Args i_args)
         {
+              // F4 stores the sheet's bank statement lines, checked by acaa31_check, through the
+              // insert service of the same lines.
+              Insert_QC_Table_Servicename = "acaa31_ins";
               MMWRLib.Init_efGrid(efGrid1);
         }
 

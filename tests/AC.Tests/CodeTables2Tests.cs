@@ -20,7 +20,7 @@ namespace AC.Tests
 			AddLedger("A1", "总公司");
 		}
 
-		private static void AddLedger(string code, string name)
+		internal static void AddLedger(string code, string name)
 		{
 			using (Screen s = new Screen("ACAAM01"))
 				s.AddRow(3, (g, r) => { g[r, "company_code"] = code; g[r, "company_cname"] = name; });
@@ -142,7 +142,7 @@ namespace AC.Tests
 
 		// ---- ACAAM11 银行帐号 ----
 
-		private static void AddAccount(Screen s, string code, string account)
+		internal static void AddAccount(Screen s, string code, string account)
 		{
 			s.AddRow(3, (g, r) => { g[r, "bank_account_code"] = code; g[r, "bank_account"] = account; g[r, "bank_name"] = "工商银行"; g[r, "currency_kind"] = "RMB"; });
 		}

@@ -78,6 +78,7 @@ namespace AC.Tests
 		[InlineData("ACAAR27", null)]
 		[InlineData("ACAARP25", null)]
 		[InlineData("ACAARR", null)]
+		[InlineData("ACEXCEL", null)]
 		[InlineData("ACAAI04B", null)]
 		[InlineData("ACAAI09B", null)]
 		[InlineData("TEST", null)]
