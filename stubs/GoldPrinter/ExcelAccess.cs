@@ -37,7 +37,7 @@ namespace GoldPrinter
 		public void SetFont(int startRow, int startCol, int endRow, int endCol, Font font)
 		{
 			IFont f = book.CreateFont();
-			f.FontName = font.Name;
+			f.FontName = font.OriginalFontName ?? font.Name;
 			f.FontHeightInPoints = font.SizeInPoints;
 			f.IsBold = font.Bold;
 			f.IsItalic = font.Italic;

@@ -93,7 +93,8 @@ namespace AC.Tests
 		}
 
 		// F4 checks the statement (acaa31_check) and stores the rows through acaa31_ins; the bank
-		// reconciliation query (acaa31_inq, as ACAAP24 asks) then finds them. Both services are the
+		// reconciliation query (acaa31_inq, as ACAAP24 asks for the unreconciled lines as entered) then
+		// finds them. Both services are the
 		// bank-reconciliation group's: until they are in the server replacement the check fails and
 		// the form refuses the import as it does for a statement already there.
 		[Fact]
@@ -127,7 +128,7 @@ namespace AC.Tests
 			query.SetColVal(1, 1, "bank_account_code", "B01");
 			query.SetColVal(1, 1, "account_perd", "202401");
 			query.SetColVal(1, 1, "flag", "W");
-			query.SetColVal(1, 1, "check_mode", "1");
+			query.SetColVal(1, 1, "check_mode", "0");
 			query.SetColVal(1, 1, "currency_kind", "RMB");
 			EIInfo found = EITuxedo.CallService("acaa31_inq", query);
 			Assert.Equal(0, found.sys_info.flag);
