@@ -93,10 +93,9 @@ namespace AC.Tests
 		}
 
 		// F4 checks the statement (acaa31_check) and stores the rows through acaa31_ins; the bank
-		// reconciliation query (acaa31_inq, as ACAAP24 asks for the unreconciled lines as entered) then
-		// finds them. Both services are the
-		// bank-reconciliation group's: until they are in the server replacement the check fails and
-		// the form refuses the import as it does for a statement already there.
+		// reconciliation query (acaa31_inq, as ACAAP24 asks for unreconciled lines as entered) then
+		// finds them. Both services are the bank-reconciliation group's: until they are in the server
+		// replacement the check fails and the form refuses the import as for a statement already there.
 		[Fact]
 		public void F4StoresTheLoadedStatementForTheReconciliationQuery()
 		{
