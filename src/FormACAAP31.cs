@@ -568,7 +568,7 @@ namespace AC
             is_posting_date_to = efDP_VOUCHER_DATE_TO.Value.ToString("yyyyMMdd");
 
             // Queries are limited to a single accounting period.
-            if (efDP_VOUCHER_DATE_FROM.ToString().Trim().Substring(0, 6) != efDP_VOUCHER_DATE_TO.ToString().Substring(0, 6))
+            if (is_posting_date_from.Substring(0, 6) != is_posting_date_to.Substring(0, 6))
             {
                 base.EFMsgInfo = "凭证日期不能跨会计期！";
                 return  -1 ;

@@ -306,7 +306,7 @@ namespace AC
             EIInfo eio = EITuxedo.CallService("acaap32_inq", eii);
             if (eio.sys_info.flag != 0)
             {
-                this.EFMsgInfo = "查询失败!" + eio.sys_info.msg;
+                this.EFMsgInfo = ii_service_msg = "查询失败!" + eio.sys_info.msg;
                 return -1;
             }
             if (eio.sys_info.flag == 0)

@@ -180,6 +180,7 @@ namespace AC
             this.EF_DO_F5 += new EF.EFButtonBar.EFDoFnEventHandler(this.FormACAAP41_EF_DO_F5);
             this.EF_DO_F4 += new EF.EFButtonBar.EFDoFnEventHandler(this.FormACAAP41_EF_DO_F4);
             this.Load += new System.EventHandler(this.FormACAAP41_Load);
+            this.EF_DO_F2 += new EF.EFButtonBar.EFDoFnEventHandler(this.FormACAAP41_EF_DO_F2);
             this.Controls.SetChildIndex(this.efGroupBox1, 0);
             this.Controls.SetChildIndex(this.efGroupBox2, 0);
             this.efGroupBox1.ResumeLayout(false);

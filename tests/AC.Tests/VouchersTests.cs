@@ -31,7 +31,7 @@ namespace AC.Tests
 					"voucher_or_not_flag", "Y", "currency_kind", "11", "create_by", "admin");
 		}
 
-		private static EIInfo Call(string service, params string[] nameValues)
+		internal static EIInfo Call(string service, params string[] nameValues)
 		{
 			EIInfo ei = new EIInfo();
 			for (int i = 0; i < nameValues.Length; i += 2)
@@ -72,7 +72,7 @@ namespace AC.Tests
 			return s.Msg;
 		}
 
-		private static void AddVouchers(int count)
+		internal static void AddVouchers(int count)
 		{
 			using (Screen s = new Screen("ACAAP11"))
 				for (int i = 0; i < count; i++)
