@@ -578,7 +578,7 @@ namespace AC
                 return ;
             }
             string ls_form_no = "ACAAI07";
-            object[] ls_parameter = new object[3];
+            object[] ls_parameter = new object[] { "", "", "", " ", " " };
             ls_parameter[0] = efCOMPANY_CODE_Q.Text.Trim();
             ls_parameter[1] = efGrid1.GetDataDisplay(efGrid1.RowSel, "account_perd");
             ls_parameter[2] = efGrid1.GetDataDisplay(efGrid1.RowSel, "voucher_no");

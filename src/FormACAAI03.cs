@@ -393,6 +393,7 @@ namespace AC
                     else
                         is_msg = "查询成功,总行数为" + OEv.blk_info[0].Row + "！";
                 }
+                EFMsgInfo = is_msg;
             }
         }
 

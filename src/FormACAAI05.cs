@@ -675,7 +675,7 @@ namespace AC
 		private void FormACAAI05_EF_DO_F3(object sender, EF.EF_Args e)
 		{
 			// Opens ACAAI07 with the company, period and voucher number of the selected row.
-			string[] send_parameter2 = new string[4] {this.efCOMPANY_CODE_Q.Text.Trim(),this.efGrid1.GetDataDisplay(this.efGrid1.RowSel,"account_perd"),this.efGrid1.GetDataDisplay(this.efGrid1.RowSel,"voucher_no"),this.efCOMPANY_CNAME.Text} ;
+			string[] send_parameter2 = new string[5] {this.efCOMPANY_CODE_Q.Text.Trim(),this.efGrid1.GetDataDisplay(this.efGrid1.RowSel,"account_perd"),this.efGrid1.GetDataDisplay(this.efGrid1.RowSel,"voucher_no")," ",this.efCOMPANY_CNAME.Text} ;
 			this.EFCallForm("ACAAI07",send_parameter2);
 		}
 

@@ -793,17 +793,15 @@ namespace AC
             result1[1] = " ";
             result_ref = result1;
 
-            // The reference-code popup gets the account set, the two values kept from the account
-            // popup and the account code. Its result holds the reference code and its description.
+            // The reference-code popup gets the account set and the two values kept from the account
+            // popup, in its slots 8 and 9. Its result holds the reference code and its description.
             FormACAAPOPZ form4 = new FormACAAPOPZ();
             EF_Args.common_parameter_6 = " ";
             EF_Args.common_parameter_6 = this.efCOMPANY_CODE_Q.Text.ToString();
-            EF_Args.common_parameter_7 = " ";
-            EF_Args.common_parameter_7 = this.efTextBox4.Text.ToString();
             EF_Args.common_parameter_8 = " ";
-            EF_Args.common_parameter_8 = this.efTextBox5.Text.ToString();
+            EF_Args.common_parameter_8 = this.efTextBox4.Text.ToString();
             EF_Args.common_parameter_9 = " ";
-            EF_Args.common_parameter_9 = this.efTB_ACCOUNT_TITLE_CODE.Text.ToString();
+            EF_Args.common_parameter_9 = this.efTextBox5.Text.ToString();
            
             form4.ShowDialog();
             result_ref = form4.Get_result();

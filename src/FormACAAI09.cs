@@ -1140,7 +1140,7 @@ namespace AC
             // Reads the cursor row while the check above uses RowSel; the two can differ when a
             // range is selected.
             EF_Args.common_parameter_4 = efGrid1[efGrid1.Row, "account_title_code"].ToString().Trim();
-            EF_Args.common_parameter_5 = ii_posting_flag.ToString();
+            EF_Args.common_parameter_5 = (1 - ii_posting_flag).ToString();
             // ToString throws if id_code is null in the chosen row.
             EF_Args.common_parameter_6 = efGrid1[efGrid1.Row, "id_code"].ToString().Trim();
             EF_Args.common_parameter_7 = efCOMPANY_CNAME.Text.Trim();

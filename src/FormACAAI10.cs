@@ -383,7 +383,7 @@ namespace AC
                     EF_Args.common_parameter_5 = "1";
                 
                 EF_Args.common_parameter_6 = efGrid1[efGrid1.Row, "ref_code"].ToString().Trim(); 
-                EF_Args.common_parameter_7 = efACCOUNT_TITLE_CNAME.Text;
+                EF_Args.common_parameter_7 = efCOMPANY_CNAME.Text;
                 EF_Args.common_parameter_8 = opt.ToString();
                 
                 EFCallForm("ACAAI06");

@@ -411,3 +411,52 @@ CREATE TABLE tacaa08 (
   update_time        TEXT,
   PRIMARY KEY (company_code, account_perd, voucher_no, voucher_seq_no)
 );
+
+-- Inquiries: ACAAI04 (work area), FORMSASOPOP01 (users)
+-- ACAAI04's balance table between its first call and its pages, by ledger and key create_time
+CREATE TABLE tacaai04 (
+  company_code          TEXT,
+  create_time           TEXT,
+  row_no                INTEGER,
+  account_title_code    TEXT,
+  account_title_cname   TEXT,
+  id_code               TEXT,
+  id_code_desc          TEXT,
+  id_desc               TEXT,
+  debit_credit_1        TEXT,
+  start_balance         TEXT,
+  start_balance_foreign TEXT,
+  start_qty             TEXT,
+  debit_amt             TEXT,
+  debit_amt_foreign     TEXT,
+  debit_qty             TEXT,
+  credit_amt            TEXT,
+  credit_amt_foreign    TEXT,
+  credit_qty            TEXT,
+  debit_credit_2        TEXT,
+  end_balance           TEXT,
+  end_balance_foreign   TEXT,
+  end_qty               TEXT,
+  PRIMARY KEY (company_code, create_time, row_no)
+);
+
+-- users (用户信息); the signed-in user and the users linked to a ledger (tacaamk) are entered
+-- by the user list service when missing; active_check_flag Y = 有效
+CREATE TABLE tacamp04 (
+  user_code         TEXT PRIMARY KEY,
+  user_name         TEXT,
+  user_name_py      TEXT,
+  dept_code         TEXT,
+  dept_name         TEXT,
+  company_code      TEXT,
+  post_name         TEXT,
+  sex               TEXT,
+  phone             TEXT,
+  email             TEXT,
+  active_check_flag TEXT,
+  mode_check_flag   TEXT,
+  create_by         TEXT,
+  create_time       TEXT,
+  update_by         TEXT,
+  update_time       TEXT
+);
