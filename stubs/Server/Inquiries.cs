@@ -424,16 +424,23 @@ namespace Server
 			catch (SqliteException e) { WindowError(request, reply, e); }
 		}
 
+		// A row 1 value from the first block that has it (ACAAI10 names its filters in block 1 but
+		// sets three of them after adding block 2, which then holds them).
+		private static string Any(EIInfo request, string name)
+		{
+			return request.blk_info.Select(b => b.Get(1, name).Trim()).FirstOrDefault(v => v != "") ?? "";
+		}
+
 		// By reference: one row per reference, account and holder, ordered so; posting_flag 0 with
 		// unposted, 1 posted only.
 		static void acaai10_inq_n(SqliteConnection db, EIInfo request, EIInfo reply)
 		{
 			try
 			{
-				string company = Arg(request, "company_code"), from = Arg(request, "account_perd_from"), refCode = Arg(request, "ref_code"), account = Arg(request, "account_title_code");
+				string company = Any(request, "company_code"), from = Any(request, "account_perd_from"), refCode = Any(request, "ref_code"), account = Any(request, "account_title_code");
 				Dictionary<string, string[]> chart = Chart(db, company);
 				var rows = new List<Dictionary<string, string>>();
-				foreach (var g in Ledger(db, company, Arg(request, "account_perd_to"), Arg(request, "posting_flag") == "0", true)
+				foreach (var g in Ledger(db, company, Any(request, "account_perd_to"), Any(request, "posting_flag") == "0", true)
 					.Where(e => e.Ref != "" && e.Account.StartsWith(account, StringComparison.Ordinal) && (refCode == "" || e.Ref == refCode))
 					.GroupBy(e => new { e.Ref, e.Account, e.Id }).OrderBy(g => g.Key.Ref, StringComparer.Ordinal).ThenBy(g => g.Key.Account, StringComparer.Ordinal)
 					.ThenBy(g => g.Key.Id, StringComparer.Ordinal))

@@ -14,7 +14,7 @@ namespace AC.Tests
 	// replacement. Vouchers go into the current month, the period the screens start on.
 	public class VouchersTests
 	{
-		private static readonly string Perd = DateTime.Today.ToString("yyyyMM");
+		internal static readonly string Perd = DateTime.Today.ToString("yyyyMM");
 
 		public VouchersTests()
 		{
@@ -31,7 +31,7 @@ namespace AC.Tests
 					"voucher_or_not_flag", "Y", "currency_kind", "11", "create_by", "admin");
 		}
 
-		private static EIInfo Call(string service, params string[] nameValues)
+		internal static EIInfo Call(string service, params string[] nameValues)
 		{
 			EIInfo ei = new EIInfo();
 			for (int i = 0; i < nameValues.Length; i += 2)
@@ -49,7 +49,7 @@ namespace AC.Tests
 
 		// Fills the lines of a voucher being added or copied: (account, 借/贷, amount) each; the first
 		// line is there, the others come from the add-line button.
-		private static void Lines(Screen s, params string[] lines)
+		internal static void Lines(Screen s, params string[] lines)
 		{
 			for (int i = 0; i < lines.Length; i += 3)
 			{
@@ -63,7 +63,7 @@ namespace AC.Tests
 		}
 
 		// Adds a voucher of type 1 through the screen's F3; returns the message.
-		private static string AddVoucher(Screen s, params string[] lines)
+		internal static string AddVoucher(Screen s, params string[] lines)
 		{
 			s.Get<Control>("efCB_VOUCHER_TYPE_CODE").Text = "1";
 			s.Form.PressKey(3);
@@ -105,7 +105,7 @@ namespace AC.Tests
 
 		// Posting is the posting screens' work: the test marks a voucher posted (30) by a direct
 		// UPDATE of its status in the test database.
-		private static void MarkPosted(string voucherNo)
+		internal static void MarkPosted(string voucherNo)
 		{
 			using (IDbConnection db = (IDbConnection)Activator.CreateInstance(Type.GetType("Mono.Data.Sqlite.SqliteConnection, Mono.Data.Sqlite"),
 				"Data Source=" + Server.Services.DatabaseFile + ";Version=3"))
