@@ -200,6 +200,31 @@ namespace AC.Tests
 		}
 
 		[Fact]
+		public void Acaai04FetchesFiftyRowsAPageAndEndsOnTheEmptyPageAfterExactlyFifty()
+		{
+			// 3 accounts with data already, plus 3001 and 46 sub-accounts with opening balances: 50 rows.
+			VouchersTests.Call("acaam03_ins", "company_code", "A1", "account_title_code", "3001", "account_title_cname", "实收资本", "start_use_flag", "Y");
+			for (int i = 1; i <= 46; i++)
+			{
+				string code = "3001" + i.ToString("D3");
+				VouchersTests.Call("acaam03_ins", "company_code", "A1", "account_title_code", code, "account_title_cname", "股东" + i, "start_use_flag", "Y");
+				Opening(code, "", "-" + i);
+			}
+			using (Screen s = new Screen("ACAAI04"))
+			{
+				EFGrid g = (EFGrid)s.Form.GetType().GetField("efGrid1").GetValue(s.Form);
+				s.Get<ComboBox>("efCB_ACCOUT_TITLE_LEVEL").SelectedIndex = 3;
+				s.Form.PressKey(2);
+				Assert.Equal("共查询到50条记录！", s.Msg);
+				Assert.Equal(51, g.Rows.Count);
+				Assert.Equal("3001", Cell(g, 4, "account_title_code"));
+				Assert.Equal("1081", Cell(g, 4, "end_balance"));
+				Assert.Equal("2", Cell(g, 4, "debit_credit_2"));
+				Assert.Equal("3001046", Cell(g, 50, "account_title_code"));
+			}
+		}
+
+		[Fact]
 		public void Acaai04CheckNamesABalanceRowThatDoesNotAddUp()
 		{
 			// A row stored the way ACAAM18 stores it, with a debit but its end left at 0.

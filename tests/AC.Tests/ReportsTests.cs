@@ -115,8 +115,8 @@ namespace AC.Tests
 			Assert.Equal(view != 1, g.Cols["end_credit"].Visible);
 			Assert.Equal(view != 0, g.Cols["debit_qty"].Visible);
 			Assert.Equal(view != 0, g.Cols["end_qty"].Visible);
-			// The rows come from the caller's own service, not in the server replacement yet.
-			Assert.Contains(service, (string)typeof(EFForm).GetProperty("EFMsgInfo", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(b));
+			// The rows come from the caller's own service (service), none on an empty database.
+			Assert.Equal("共查询到0条记录！", (string)typeof(EFForm).GetProperty("EFMsgInfo", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(b));
 			b.Close();
 		}
 
