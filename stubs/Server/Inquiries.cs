@@ -1,7 +1,8 @@
 // Stand-in for the Tuxedo services of the ledger inquiries: the journals (ACAAI01, ACAAI03,
 // ACAAI05, ACAAI06), the balance tables (ACAAI04 with its drill-down and check, ACAAI09, ACAAI10),
 // the voucher summary by account (ACAAP60) and the pickers of holders (ACAAPOPY, ACAAPOPM),
-// references (ACAAPOPZ) and users (FORMSASOPOP01). Written from what the callers send and read.
+// references (ACAAPOPZ), voucher summaries (ACAAPOP1, ACAAM10) and users (FORMSASOPOP01).
+// Written from what the callers send and read.
 // The ledger of a holder (tacaa05) or reference (tacaa06) of a leaf account starts with start_* of
 // its earliest balance row (the opening balance); the voucher lines of that period on follow it:
 // posted only = status 30, with unposted = every status but 90 (void). Amounts are signed, debit
@@ -508,6 +509,20 @@ namespace Server
 				+ accounts + " union all select " + code + ", " + desc + " from tacaa08 where company_code = @c and account_title_code in " + accounts + centres + ") "
 				+ "where trim(code) <> '' group by code having @d = '' or max(name) like '%' || @d || '%' order by code",
 				new Dictionary<string, object> { { "@c", Arg(request, "company_code") }, { "@t", Arg(request, "id_code_type") }, { "@d", Arg(request, "param2") } }, reply);
+		}
+
+		// Voucher summaries (ACAAM10, and its picker ACAAPOP1): ledger and code exact, the text a
+		// part; each filter from the first row that has it (ACAAM10 may send the code on row 2).
+		static void acaama_inq(SqliteConnection db, EIInfo request, EIInfo reply)
+		{
+			EIInfo.blkinfo b = request.blk_info[0];
+			Func<string, string> value = n => Enumerable.Range(1, b.Row).Select(r => b.Get(r, n).Trim()).FirstOrDefault(x => x != "") ?? "";
+			var where = new List<string>();
+			var args = new Dictionary<string, object>();
+			Where(where, args, "company_code = @", value("company_code"));
+			Where(where, args, "voucher_desc_code = @", value("voucher_desc_code"));
+			Where(where, args, "voucher_desc like '%' || @ || '%'", value("voucher_desc"));
+			Query(db, "select company_code, voucher_desc_code, voucher_desc, update_by, update_time from tacaama" + And(where) + " order by company_code, voucher_desc_code", args, reply);
 		}
 
 		// Users (FORMSASOPOP01): the signed-in user and the users linked to a ledger are users; the

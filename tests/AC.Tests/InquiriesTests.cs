@@ -418,7 +418,7 @@ namespace AC.Tests
 		}
 
 		[Fact]
-		public void SummaryPickerOfAcaapop1ListsTheLedgersSummaries()
+		public void SummaryPickerOfAcaapop1ListsTheLedgersSummariesByAPartOfTheText()
 		{
 			foreach (string[] d in new[] { new[] { "0001", "付货款" }, new[] { "0002", "收货款" } })
 				VouchersTests.Call("acaama_ins", "check_option", "True", "company_code", "A1", "voucher_desc_code", d[0], "voucher_desc", d[1]);
@@ -430,6 +430,10 @@ namespace AC.Tests
 				EFGrid g = Field<EFGrid>(pop, "efGrid1");
 				Assert.Equal(3, g.Rows.Count);
 				Assert.Equal("收货款", Cell(g, 2, "voucher_desc"));
+				Field<Control>(pop, "efTextBox2").Text = "收";
+				pop.GetType().GetMethod("efButton1_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(pop, new object[] { null, EventArgs.Empty });
+				Assert.Equal(2, g.Rows.Count);
+				Assert.Equal("0002", Cell(g, 1, "voucher_desc_code"));
 			}
 		}
 
