@@ -135,6 +135,28 @@ namespace AC.Tests
 		}
 
 		[Fact]
+		public void Acaai01WithABankAccountShowsOnlyThatAccountsLines()
+		{
+			VouchersTests.MarkPosted(Voucher("03", "1002001", "1", "300", "6222001", "", "2001", "2", "300", "", ""));
+			VouchersTests.MarkPosted(Voucher("04", "1002001", "1", "40", "", "", "2001", "2", "40", "", ""));
+			using (Screen s = new Screen("ACAAI01"))
+			{
+				s.Get<Control>("efACCOUNT_CODE_Q").Text = "1002001";
+				// The bank account as its drop-down leaves it: code in the box, number beside it.
+				s.Get<Control>("efComboBox1").Text = "B01";
+				s.Get<Control>("efTextBox3").Text = "6222001";
+				s.Form.PressKey(2);
+				Assert.Equal("共查询到1条明细记录！", s.Msg);
+				Assert.Equal("6222001", Cell(s.Grid, 2, "id_code"));
+				Assert.Equal("300", Cell(s.Grid, 2, "balance"));
+				s.Get<Control>("efComboBox1").Text = "";
+				s.Form.PressKey(2);
+				Assert.Equal("共查询到2条明细记录！", s.Msg);
+				Assert.Equal("1340", Cell(s.Grid, 3, "balance"));
+			}
+		}
+
+		[Fact]
 		public void Acaai03ListsTheAccountsLedgerAndSaysHowManyRows()
 		{
 			VouchersTests.MarkPosted(Voucher("03", "1002001", "1", "300", "", "", "2001", "2", "300", "", ""));
