@@ -101,10 +101,15 @@ namespace EI
 			blk_info[blk_info.Length - 1] = new blkinfo();
 		}
 
-		// The forms without a block write the newest block (block 1 until AddNewBlock).
+		// The forms without a block write the newest block (block 1 until AddNewBlock); a value goes
+		// to the newest block that names its column.
 		public void SetColName(int col, string colName) { SetColName(blk_info.Length, col, colName); }
 		public void SetColName(int block, int col, string colName) { blk_info[block - 1].Name(col, colName); }
-		public void SetColVal(int row, string colName, object value) { SetColVal(blk_info.Length, row, colName, value); }
+		public void SetColVal(int row, string colName, object value)
+		{
+			int named = Array.FindLastIndex(blk_info, b => b.names.Contains(colName, StringComparer.OrdinalIgnoreCase));
+			SetColVal(named < 0 ? blk_info.Length : named + 1, row, colName, value);
+		}
 		public void SetColVal(int block, int row, string colName, object value) { blk_info[block - 1].Set(row, colName, value); }
 		public void SetColVal(int row, int col, string value) { SetColVal(blk_info.Length, row, col, value); }
 		public void SetColVal(int block, int row, int col, string value) { SetColVal(block, row, blk_info[block - 1].names[col - 1], value); }
@@ -117,7 +122,7 @@ namespace EI
 		{
 			for (int c = 1; c < grid.Cols.Count; c++)
 				for (int r = 1; r < grid.Rows.Count; r++)
-					SetColVal(r, grid.Cols[c].Name, grid[r, c]);
+					SetColVal(blk_info.Length, r, grid.Cols[c].Name, grid[r, c]);
 		}
 
 		// The grid gets the current block's rows, in its columns of the same names; rows come unticked.
