@@ -60,7 +60,7 @@ namespace AC.Tests
 		private static void Type(Screen s, string field, string text) { s.Get<Control>(field).Text = text; }
 
 		// Approves every entered voucher through ACAAP05.
-		private static void ApproveAll()
+		internal static void ApproveAll()
 		{
 			using (Screen s = new Screen("ACAAP05"))
 			{
@@ -72,7 +72,7 @@ namespace AC.Tests
 		}
 
 		// Posts (F3) or reverses (F4, the posted ones listed) every voucher ACAAP31 lists; returns the message.
-		private static string PostAll(int key)
+		internal static string PostAll(int key)
 		{
 			using (Screen s = new Screen("ACAAP31"))
 			{

@@ -121,32 +121,32 @@ namespace AC.Tests
 		}
 
 		// The newest open form of that type (the one the print key opened).
-		private static T Opened<T>() where T : Form
+		internal static T Opened<T>() where T : Form
 		{
 			T form = Application.OpenForms.OfType<T>().LastOrDefault();
 			Assert.NotNull(form);
 			return form;
 		}
 
-		private static CrystalDecisions.Windows.Forms.CrystalReportViewer Viewer(Form form)
+		internal static CrystalDecisions.Windows.Forms.CrystalReportViewer Viewer(Form form)
 		{
 			return (CrystalDecisions.Windows.Forms.CrystalReportViewer)form.GetType().GetField("crystalReportViewer1", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
 		}
 
 		// The table the viewer shows for that data table.
-		private static DataGridView Table(Form form, string name)
+		internal static DataGridView Table(Form form, string name)
 		{
 			DataGridView grid = Viewer(form).Controls.OfType<DataGridView>().FirstOrDefault(g => g.Name == name);
 			Assert.NotNull(grid);
 			return grid;
 		}
 
-		private static string[] Columns(DataGridView grid)
+		internal static string[] Columns(DataGridView grid)
 		{
 			return grid.Columns.Cast<DataGridViewColumn>().Select(c => c.HeaderText).ToArray();
 		}
 
-		private static string[] Column(DataGridView grid, string name)
+		internal static string[] Column(DataGridView grid, string name)
 		{
 			return grid.Rows.Cast<DataGridViewRow>().Select(r => Convert.ToString(r.Cells[name].Value)).ToArray();
 		}
