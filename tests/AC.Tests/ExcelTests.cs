@@ -143,8 +143,8 @@ namespace AC.Tests
 
 		// ---- ACAAR02 资产负债表 / ACAAR03 损益表: export ----
 
-		// acaar02_inq and acaar03_inq are not in the server replacement yet: the reply F2 keeps is
-		// put in place as the service would give it, with the report bound as F2 leaves it.
+		// The reply F2 keeps is put in place with the amounts the export formats, with the report
+		// bound as F2 leaves it (the services' figures are ReportServicesTests').
 		private static void Reported(Screen s, object report, params string[][][] blocks)
 		{
 			EIInfo reply = new EIInfo();

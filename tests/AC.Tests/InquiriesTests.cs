@@ -38,7 +38,7 @@ namespace AC.Tests
 				"id_desc", "客户甲", "ref_code", "R1", "ref_desc", "合同一", "start_balance", "500");
 		}
 
-		private static void Opening(string account, string id, string start)
+		internal static void Opening(string account, string id, string start)
 		{
 			VouchersTests.Call("acaam28_ins", "company_code", "A1", "account_perd", Perd, "account_title_code", account, "account_title_cname", " ", "id_code", id,
 				"id_desc", id == "" ? "" : "客户甲", "start_balance", start);
@@ -46,7 +46,7 @@ namespace AC.Tests
 
 		// Stores a voucher the way ACAAP11 saves it (header row, then the ticked lines): each line
 		// is account, 1 借 / 2 贷, amount, holder, reference. Returns its number.
-		private static string Voucher(string day, params string[] lines)
+		internal static string Voucher(string day, params string[] lines)
 		{
 			EIInfo ei = new EIInfo();
 			foreach (var v in new[] { new[] { "company_code", "A1" }, new[] { "account_perd", Perd }, new[] { "voucher_no", " " }, new[] { "voucher_date", Perd + day },

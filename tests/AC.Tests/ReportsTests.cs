@@ -9,11 +9,13 @@ using Xunit;
 
 namespace AC.Tests
 {
-	// The report screens: the print keys of the inquiry screens hand their rows to a report screen,
-	// whose viewer shows the report's data as one table per data table. The inquiry services are
-	// not in the server replacement yet, so the caller's grid is filled as its query fills it.
+	// The report screens: the print keys of the inquiry screens hand the rows of their query to a
+	// report screen, whose viewer shows the report's data as one table per data table.
 	public class ReportsTests
 	{
+		private static readonly string Perd = VouchersTests.Perd;
+		private static readonly string Today = DateTime.Today.ToString("dd");
+
 		public ReportsTests()
 		{
 			Screen.NewDatabase("admin");
@@ -21,76 +23,105 @@ namespace AC.Tests
 				s.AddRow(3, (g, r) => { g[r, "company_code"] = "A1"; g[r, "company_cname"] = "总公司"; });
 		}
 
-		// ACAAI01 F4 prints the ledger lines in the local layout (ACAAR06_B) or, with 外币格式, the
-		// foreign one (ACAAR06).
+		// Periods, voucher types, accounts and opening balances belong to their own screens (tested
+		// there) and are stored the way those screens store them; three vouchers stored as ACAAP11
+		// saves them (cash, and a customer with holder C01 and reference R1), dated today as ACAAP05 and
+		// ACAAP31 list by default, are approved in ACAAP05 and posted in ACAAP31.
+		private static void PostedData()
+		{
+			VouchersTests.Call("acaam8_ins", "check_option", "True", "company_code", "A1", "account_perd", Perd, "account_year", Perd.Substring(0, 4),
+				"acc_perd_sta_date", Perd + "01", "acc_perd_end_date", Perd + "25", "account_perd_status", "O");
+			VouchersTests.Call("acaam9_ins", "check_option", "True", "company_code", "A1", "voucher_type_code", "1", "voucher_type_desc", "记帐凭证");
+			foreach (string[] a in new[] { new[] { "1001", "现金", "", "" }, new[] { "1122", "应收帐款", "K", "R" }, new[] { "2001", "应付帐款", "", "" } })
+				VouchersTests.Call("acaam03_ins", "company_code", "A1", "account_title_code", a[0], "account_title_cname", a[1], "id_code_type", a[2], "ref_code_type", a[3],
+					"title_balance_flag", "1", "start_use_flag", "Y", "voucher_or_not_flag", "Y", "currency_kind", "11", "create_by", "admin");
+			InquiriesTests.Opening("1001", "", "1000");
+			InquiriesTests.Opening("1122", "C01", "500");
+			VouchersTests.Call("acaam29_ins", "company_code", "A1", "account_perd", Perd, "account_title_code", "1122", "account_title_cname", "应收帐款", "id_code", "C01",
+				"id_desc", "客户甲", "ref_code", "R1", "ref_desc", "合同一", "start_balance", "500");
+			InquiriesTests.Voucher(Today, "1122", "1", "200", "C01", "R1", "2001", "2", "200", "", "");
+			InquiriesTests.Voucher(Today, "1001", "1", "100.5", "", "", "2001", "2", "100.5", "", "");
+			InquiriesTests.Voucher(Today, "2001", "1", "20", "", "", "1001", "2", "20", "", "");
+			ClosingTests.ApproveAll();
+			Assert.Equal("记帐完成，本次记帐3张凭证！", ClosingTests.PostAll(3));
+		}
+
+		// ACAAI01 F4 prints the journal its F2 shows in the local layout (ACAAR06_B) or, with 外币格式,
+		// the foreign one (ACAAR06).
 		[Theory]
 		[InlineData(false, typeof(ACAAR06_B))]
 		[InlineData(true, typeof(ACAAR06))]
 		public void Ai01PrintShowsItsLinesInAcaar06(bool foreign, Type layout)
 		{
+			PostedData();
 			using (Screen ai01 = new Screen("ACAAI01"))
 			{
 				ai01.Get<EFCheckBox>("efFOREIGN_FLAG").Checked = foreign;
-				EFGrid g = ai01.Grid;
-				g.EFUserRows = 2;
-				g[1, "account_perd"] = "202401"; g[1, "voucher_date"] = "20240105"; g[1, "voucher_no"] = "0001"; g[1, "add_desc"] = "收货款"; g[1, "debit_amt"] = "100.5";
-				g[2, "account_perd"] = "202401"; g[2, "voucher_date"] = "20240120"; g[2, "voucher_no"] = "0002"; g[2, "add_desc"] = "付运费"; g[2, "credit_amt"] = "20";
+				ai01.Get<Control>("efACCOUNT_CODE_Q").Text = "1001";
+				ai01.Form.PressKey(2);
+				Assert.Equal("共查询到2条明细记录！", ai01.Msg);
 				ai01.Form.PressKey(4);
 			}
 			Form r06 = Opened<FormACAAR06>();
 			Assert.IsType(layout, Viewer(r06).ReportSource);
 			DataGridView lines = Table(r06, "multi_record");
 			Assert.Contains("balance_foreign", Columns(lines));
-			Assert.Equal(new[] { "0001", "0002" }, Column(lines, "voucher_no"));
-			Assert.Equal(new[] { "2024", "2024" }, Column(lines, "year"));
-			Assert.Equal(new[] { "收货款", "付运费" }, Column(lines, "add_desc"));
-			Assert.Equal(new[] { "100.5", "0" }, Column(lines, "debit_amt"));
+			Assert.Equal(new[] { "期初余额", "摘要1", "摘要2" }, Column(lines, "add_desc"));
+			Assert.Equal(new[] { "1000002", "1000003" }, Column(lines, "voucher_no").Skip(1));
+			Assert.Equal(new[] { Perd.Substring(0, 4), Perd.Substring(0, 4) }, Column(lines, "year").Skip(1));
+			Assert.Equal(new[] { "100.5", "0" }, Column(lines, "debit_amt").Skip(1));
+			Assert.Equal(new[] { "1000", "1100.5", "1080.5" }, Column(lines, "balance"));
 			Assert.Equal(new[] { "admin" }, Column(Table(r06, "single_record"), "user_name"));
 			r06.Close();
 		}
 
-		// ACAAI04 F6 prints the account balances in ACAAR27 (header TACAA05, rows TACAAM2).
+		// ACAAI04 F6 prints the account balances its F2 shows in ACAAR27 (header TACAA05, rows TACAAM2).
 		[Fact]
 		public void Ai04PrintShowsItsBalancesInAcaar27()
 		{
+			PostedData();
 			using (Screen ai04 = new Screen("ACAAI04"))
 			{
-				EFGrid g = ((FormACAAI04)ai04.Form).efGrid1;
-				g.EFUserRows = 1;
-				g[1, "account_title_code"] = "1001"; g[1, "account_title_cname"] = "现金"; g[1, "start_balance"] = "500"; g[1, "end_balance"] = "450";
-				g.Row = 1;
+				ai04.Form.PressKey(2);
+				Assert.Equal("共查询到3条记录！", ai04.Msg);
+				((FormACAAI04)ai04.Form).efGrid1.Row = 1;
 				ai04.Form.PressKey(6);
 			}
 			Form r27 = Opened<FormACAAR27>();
 			Assert.IsType<APRP27>(Viewer(r27).ReportSource);
 			Assert.Equal(new[] { "A1" }, Column(Table(r27, "TACAA05"), "company_code"));
 			DataGridView rows = Table(r27, "TACAAM2");
-			Assert.Equal(new[] { "1001" }, Column(rows, "account_title_code"));
-			Assert.Equal(new[] { "450" }, Column(rows, "end_balance"));
+			Assert.Equal(new[] { "1001", "1122", "2001" }, Column(rows, "account_title_code"));
+			Assert.Equal(new[] { "1000", "500", "0" }, Column(rows, "start_balance"));
+			Assert.Equal(new[] { "1080.5", "700", "280.5" }, Column(rows, "end_balance"));
 			r27.Close();
 		}
 
 		// The print key (F4) of ACAAI05, 06, 09 and 10 opens ACAARR with the caller's number (and
-		// foreign-currency flag), which shows the caller's rows as that screen's report.
+		// foreign-currency flag), which shows the rows of the caller's F2 as that screen's report.
 		[Theory]
-		[InlineData("ACAAI05", "voucher_no", "ACAAI05_N")]
-		[InlineData("ACAAI06", "voucher_no", "ACAAI06_Y")]
-		[InlineData("ACAAI09", "account_title_code", "ACAAI09")]
-		[InlineData("ACAAI10", "account_title_code", "ACAAI10")]
-		public void PrintKeyShowsTheCallersRowsInAcaarr(string caller, string column, string report)
+		[InlineData("ACAAI05", "voucher_no", "1000001", "ACAAI05_N", "efTB_ACCOUNT_TITLE_CODE", "1122", "efTextBox2", "C01")]
+		[InlineData("ACAAI06", "voucher_no", "1000001", "ACAAI06_Y", "efTB_ACCOUNT_TITLE_CODE", "1122", "efTextBox4", "R", "efTextBox2", "R1")]
+		[InlineData("ACAAI09", "id_code", "C01", "ACAAI09", "efTB_ACCOUNT_TITLE_CODE", "1122")]
+		[InlineData("ACAAI10", "ref_code", "R1", "ACAAI10")]
+		public void PrintKeyShowsTheCallersRowsInAcaarr(string caller, string column, string value, string report, params string[] fields)
 		{
+			PostedData();
+			string[] shown;
 			using (Screen s = new Screen(caller))
 			{
-				EFGrid g = s.Grid;
-				g.EFUserRows = 2;
-				g[1, column] = "K1"; g[2, column] = "K2";
+				for (int i = 0; i < fields.Length; i += 2)
+					s.Get<Control>(fields[i]).Text = fields[i + 1];
+				s.Form.PressKey(2);
+				shown = Enumerable.Range(1, s.Grid.Rows.Count - 1).Select(r => Convert.ToString(s.Grid[r, column])).ToArray();
+				Assert.Contains(value, shown);
 				s.Form.PressKey(4);
 			}
 			Form rr = Opened<FormACAARR>();
 			ReportDocument rpt = (ReportDocument)Viewer(rr).ReportSource;
 			Assert.EndsWith(report + ".rpt", rpt.FileName);
 			Assert.Equal(new[] { "A1" }, Column(Table(rr, "single_record"), "company_code"));
-			Assert.Equal(new[] { "K1", "K2" }, Column(Table(rr, "multi_record"), column));
+			Assert.Equal(shown.Select(v => v.Trim()), Column(Table(rr, "multi_record"), column).Select(v => v.Trim()));
 			rr.Close();
 		}
 
