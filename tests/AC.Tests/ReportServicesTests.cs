@@ -26,7 +26,7 @@ namespace AC.Tests
 			VouchersTests.Call("acaam8_ins", "check_option", "True", "company_code", "A1", "account_perd", Perd, "account_year", Perd.Substring(0, 4),
 				"acc_perd_sta_date", Perd + "01", "acc_perd_end_date", Perd + "25", "account_perd_status", "O");
 			VouchersTests.Call("acaam9_ins", "check_option", "True", "company_code", "A1", "voucher_type_code", "1", "voucher_type_desc", "记帐凭证");
-			foreach (string[] a in new[] { new[] { "1001", "现金" }, new[] { "1002", "银行存款" }, new[] { "2001", "应付帐款" }, new[] { "6001", "主营业务收入" },
+			foreach (string[] a in new[] { new[] { "1001", "现金" }, new[] { "1002", "银行存款" }, new[] { "2001", "应付帐款" }, new[] { "4103", "本年利润" }, new[] { "6001", "主营业务收入" },
 				new[] { "6602", "管理费用" } })
 				VouchersTests.Call("acaam03_ins", "company_code", "A1", "account_title_code", a[0], "account_title_cname", a[1], "title_balance_flag", "1",
 					"start_use_flag", "Y", "voucher_or_not_flag", "Y", "currency_kind", "11", "create_by", "admin");
@@ -134,6 +134,80 @@ namespace AC.Tests
 				Assert.Equal(new[] { "500", "500", "120", "120", "380" }, Column(pl, "month_amt"));
 				Assert.Equal(new[] { "500", "500", "120", "120", "380" }, Column(pl, "year_amt"));
 				Assert.Equal(new[] { "0", "380" }, Column(Table(s.Form, "multi_record_2"), "month_amt"));
+			}
+		}
+
+		// The profit carry-forward (ACAAP42, by the rules of ACAAM22) moves the profit to 本年利润: the
+		// income statement still shows the month's movements and names the carried profit in its
+		// supplement; the balance sheet shows it under 本年利润.
+		[Fact]
+		public void AfterTheProfitCarryForwardTheIncomeStatementStillShowsTheMonthAndTheSheetShowsItUnder4103()
+		{
+			PostSaleAndExpense();
+			VouchersTests.Call("acaam7_ins", "check_option", "True", "company_code", "A1", "account_year", Perd.Substring(0, 4), "account_title_code_1", "6001",
+				"account_title_code_d", "6001", "account_title_code_c", "4103");
+			VouchersTests.Call("acaam7_ins", "check_option", "True", "company_code", "A1", "account_year", Perd.Substring(0, 4), "account_title_code_1", "6602",
+				"account_title_code_d", "4103", "account_title_code_c", "6602");
+			using (Screen s = new Screen("ACAAP42"))
+			{
+				s.Get<Control>("efACCOUNT_PERD_Q").Text = Perd;
+				s.Form.PressKey(4);
+				Assert.StartsWith("结转成功！", s.Msg);
+			}
+			// ACAAP05 lists every voucher of the period: the entered one is ticked and approved.
+			using (Screen s = new Screen("ACAAP05"))
+			{
+				s.Form.PressKey(2);
+				s.Form.PressKey(3);
+				for (int r = 1; r < s.Grid.Rows.Count; r++) s.Grid[r, "check_option"] = Convert.ToString(s.Grid[r, "vchr_status"]) == "10";
+				s.Form.Confirm();
+			}
+			Assert.Equal("记帐完成，本次记帐1张凭证！", ClosingTests.PostAll(3));
+			using (Screen s = new Screen("ACAAR03"))
+			{
+				s.Get<Control>("efTextBox2").Text = Perd;
+				s.Form.PressKey(2);
+				Assert.Equal(new[] { "500", "500", "120", "120", "380" }, Column(Table(s.Form, "multi_record_1"), "month_amt"));
+				DataGridView supplement = Table(s.Form, "multi_record_2");
+				Assert.Equal(new[] { "已结转本年利润", "未结转利润" }, Column(supplement, "item_name"));
+				Assert.Equal(new[] { "380", "0" }, Column(supplement, "month_amt"));
+			}
+			using (Screen s = new Screen("ACAAR02"))
+			{
+				s.Get<Control>("efTextBox2").Text = Perd;
+				s.Form.PressKey(2);
+				DataGridView bs = Table(s.Form, "multi_record");
+				Assert.Equal("380", Cell(bs, "liab_item", "本年利润", "liab_end_amt"));
+				Assert.Equal("0", Cell(bs, "liab_item", "未结转损益", "liab_end_amt"));
+				Assert.Equal("1380", Cell(bs, "liab_item", "负债及所有者权益总计", "liab_end_amt"));
+			}
+		}
+
+		// 合并报表 adds up the ledgers the user may work in.
+		[Fact]
+		public void TheConsolidatedBalanceSheetAddsUpTheUsersLedgers()
+		{
+			PostSaleAndExpense();
+			using (Screen s = new Screen("ACAAM01"))
+				s.AddRow(3, (g, r) => { g[r, "company_code"] = "A2"; g[r, "company_cname"] = "分公司"; });
+			foreach (string[] a in new[] { new[] { "1001", "现金" }, new[] { "2001", "应付帐款" } })
+				VouchersTests.Call("acaam03_ins", "company_code", "A2", "account_title_code", a[0], "account_title_cname", a[1], "title_balance_flag", "1",
+					"start_use_flag", "Y", "voucher_or_not_flag", "Y", "currency_kind", "11", "create_by", "admin");
+			foreach (string[] o in new[] { new[] { "1001", "300" }, new[] { "2001", "-300" } })
+				VouchersTests.Call("acaam28_ins", "company_code", "A2", "account_perd", Perd, "account_title_code", o[0], "account_title_cname", " ", "id_code", "",
+					"id_desc", "", "start_balance", o[1]);
+			using (Screen s = new Screen("ACAAR02"))
+			{
+				s.Get<Control>("efTextBox2").Text = Perd;
+				s.Get<CheckBox>("efCheckBox1").Checked = true;
+				s.Form.PressKey(2);
+				DataGridView bs = Table(s.Form, "multi_record");
+				Assert.Equal("1680", Cell(bs, "asset_item", "现金", "asset_end_amt"));
+				Assert.Equal("1300", Cell(bs, "liab_item", "应付帐款", "liab_end_amt"));
+				Assert.Equal("1680", Cell(bs, "liab_item", "负债及所有者权益总计", "liab_end_amt"));
+				s.Get<CheckBox>("efCheckBox1").Checked = false;
+				s.Form.PressKey(2);
+				Assert.Equal("1380", Cell(Table(s.Form, "multi_record"), "asset_item", "资产总计", "asset_end_amt"));
 			}
 		}
 
