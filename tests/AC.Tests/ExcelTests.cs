@@ -165,7 +165,7 @@ namespace AC.Tests
 		private static string[] Row(params string[] values) { return values; }
 
 		// The sheet's cell texts by row (from 1), empty cells as "".
-		private static string[][] Cells(string path)
+		internal static string[][] Cells(string path)
 		{
 			using (FileStream file = new FileStream(path, FileMode.Open, FileAccess.Read))
 			{
@@ -224,7 +224,7 @@ namespace AC.Tests
 
 		// Runs act, answering the modal windows it opens: a file dialog gets `file` typed into its
 		// file name box and confirmed, a message box OK. Returns the message boxes' texts.
-		private static List<string> Run(Action act, string file = null)
+		internal static List<string> Run(Action act, string file = null)
 		{
 			List<string> boxes = new List<string>();
 			HashSet<Form> seen = new HashSet<Form>(Application.OpenForms.Cast<Form>());

@@ -11,7 +11,7 @@ namespace AC.Tests
 	// The report screens opened from the start (ACAAR01, ACAAR02, ACAAR03, ACAAR04, ACAAR10) and
 	// ACAARP25 opened with its caller's values, on vouchers entered in ACAAP11, approved in ACAAP05
 	// and posted in ACAAP31 in the current month: each F2 (Load for ACAARP25) shows the figures the
-	// posted data give.
+	// posted data give; ACAAR02's F3 (ACAARR) and F4 (export) work on that reply.
 	public class ReportServicesTests
 	{
 		private static readonly string Perd = VouchersTests.Perd;
@@ -34,7 +34,7 @@ namespace AC.Tests
 			Opening("2001", "", "-1000");
 		}
 
-		internal static void Opening(string account, string id, string start)
+		private static void Opening(string account, string id, string start)
 		{
 			VouchersTests.Call("acaam28_ins", "company_code", "A1", "account_perd", Perd, "account_title_code", account, "account_title_cname", " ", "id_code", id,
 				"id_desc", id == "" ? "" : "户" + id, "start_balance", start);
@@ -117,6 +117,18 @@ namespace AC.Tests
 				Assert.Equal(cashEnd, Cell(bs, "asset_item", "资产总计", "asset_end_amt"));
 				Assert.Equal(cashEnd, Cell(bs, "liab_item", "负债及所有者权益总计", "liab_end_amt"));
 				Assert.Equal(cashStart, Cell(bs, "liab_item", "负债及所有者权益总计", "liab_begin_amt"));
+
+				// F3 hands the same reply to ACAARR; F4 exports it, the side with fewer lines padded.
+				s.Form.PressKey(3);
+				Form rr = ReportsTests.Opened<FormACAARR>();
+				Assert.Equal(Column(bs, "liab_item"), Column(Table(rr, "multi_record"), "liab_item"));
+				rr.Close();
+				string path = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "ac-ar02-" + Guid.NewGuid().ToString("N") + ".xls");
+				ExcelTests.Run(() => s.Form.PressKey(4), path);
+				string[][] cells = ExcelTests.Cells(path);
+				Assert.Equal(new[] { "现金", "1", "1,000.00", "1,380.00", "应付帐款", "3", "1,000.00", "1,000.00" }, cells[5]);
+				Assert.Equal(new[] { "", "", "0.00", "0.00", "未结转损益", "4", "0.00", "380.00" }, cells[6].Select(c => c.Trim()));
+				Assert.Equal(new[] { "资产总计", "2", "1,000.00", "1,380.00", "负债及所有者权益总计", "5", "1,000.00", "1,380.00" }, cells[7]);
 			}
 		}
 
