@@ -3,7 +3,8 @@
 // (ACAAR10) and the bank balance reconciliation (ACAARP25). Their replies are written to XML by
 // the screens and read with the schemas src/AAR01.xsd, AAR02.xsd, AAR03.xsd, AAR10.xsd, AARP25.xsd;
 // the blocks carry those columns in that order (ACAAR02/03 export blocks 2/3 by position).
-// Figures come from posted vouchers (status 30) and opening balances, as ACAAI04 computes them.
+// Figures come from posted vouchers (status 30) and opening balances, as ACAAI04 computes them;
+// the voucher print takes every voucher of the period and number range that is not void (90).
 // Line definitions (the code names none; the chart's first-level codes decide, first digit =
 // class: 1 资产, 2 负债, 3 共同, 4 所有者权益, 5 成本, 6 损益):
 //   balance sheet  one line per first-level account with data; left (资产) classes 1 and 5,
