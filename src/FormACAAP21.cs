@@ -1212,7 +1212,7 @@ namespace AC
 			if(efTextBox1.Text != "" && efTextBox1.Text != " ")
 				tb = System.Convert.ToDouble(efTextBox1.Text);
 			//期初余额+同一个方向的发生额
-			for (;i<(efGrid1.EFChoiceCount+1);i++)
+			for (;i<efGrid1.Rows.Count;i++)
 			{
 				if(this.efGrid1.GetData(i,"check_option").ToString().Equals("True"))
 				{

@@ -178,7 +178,7 @@ namespace AC
 			li_info.SetColName(1,2,"bank_account_code");
             li_info.SetColName(1,3,"account_perd");
             li_info.SetColName(1,4,"flag");
-            li_info.SetColName(1,5,"v_check_mode");
+            li_info.SetColName(1,5,"check_mode");
       
 	
 			li_info.SetColVal(1, 1, "company_code", efCB_COMPANY_CODE.Text);     		
@@ -186,7 +186,7 @@ namespace AC
 			li_info.SetColVal(1, 1, "account_perd", efLT_CHECK_ACCOUNT_PERIOD.EFEnterText);
 			li_info.SetColVal(1, 1, "flag", "A");
 			// flag "A" and mode "99" are fixed query options passed unchanged to acaa32_inq.
-			li_info.SetColVal(1, 1, "v_check_mode", "99");
+			li_info.SetColVal(1, 1, "check_mode", "99");
 		
 			
 			li_res_info=EI.EITuxedo.CallService("acaa32_inq",li_info);

@@ -571,7 +571,7 @@ namespace AC
                 inBlockData.SetColVal(1, 1, "day_interval", this.efTextBox1.Text);
 				// Matching in the original currency uses acaa31_auto_prf; every other case uses
 				// acaa31_auto_prc.
-				if(this.efRadioButton2.Checked == true && !this.efTextBox2.Equals("11"))
+				if(this.efRadioButton2.Checked == true && !this.efTextBox2.Text.Equals("11"))
                     firstBindError = EITuxedo.CallService("acaa31_auto_prf", inBlockData);
 				else
                     firstBindError = EITuxedo.CallService("acaa31_auto_prc", inBlockData);

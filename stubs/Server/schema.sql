@@ -411,3 +411,94 @@ CREATE TABLE tacaa08 (
   update_time        TEXT,
   PRIMARY KEY (company_code, account_perd, voucher_no, voucher_seq_no)
 );
+
+-- FormACAAP21, FormACAAP23, FormACAAP24, FormACEXCEL (bank reconciliation), FormACAAP51,
+-- FormACAAP52, FormACAAP62 (payroll) (BankPayroll)
+-- bank statement lines (银行对帐单); amounts in the account's currency, crrn_rate the period's
+-- base rate (blank: 1); check_account_flag N 未对帐, Y 已对帐; check_account_seq the match group
+CREATE TABLE tacaa31 (
+  company_code       TEXT,
+  bank_account_code  TEXT,
+  account_perd       TEXT,
+  bank_check_seq_no  INTEGER,
+  bank_date          TEXT,
+  add_desc           TEXT,
+  debit_amt          REAL DEFAULT 0,
+  credit_amt         REAL DEFAULT 0,
+  bank_balance       REAL DEFAULT 0,
+  currency_kind      TEXT,
+  crrn_rate          REAL,
+  check_account_flag TEXT DEFAULT 'N',
+  check_account_seq  INTEGER,
+  check_date         TEXT,
+  create_by          TEXT,
+  create_time        TEXT,
+  update_by          TEXT,
+  update_time        TEXT,
+  PRIMARY KEY (company_code, bank_account_code, account_perd, bank_check_seq_no)
+);
+
+-- the company-side bank journal (单位), imported from posted voucher lines whose 户号 is the bank
+-- account number; debit = money in; _foreign from the lines' foreign amounts;
+-- check_account_flag N 未对帐, Y 已对帐 (with bank lines), S 已对帐 (company lines offsetting)
+CREATE TABLE tacaa32 (
+  company_code       TEXT,
+  bank_account_code  TEXT,
+  account_perd       TEXT,
+  voucher_no         TEXT,
+  voucher_seq_no     INTEGER,
+  voucher_date       TEXT,
+  add_desc           TEXT,
+  debit_amt          REAL DEFAULT 0,
+  credit_amt         REAL DEFAULT 0,
+  debit_amt_foreign  REAL DEFAULT 0,
+  credit_amt_foreign REAL DEFAULT 0,
+  currency_kind      TEXT,
+  check_account_flag TEXT DEFAULT 'N',
+  check_account_seq  INTEGER,
+  check_date         TEXT,
+  create_by          TEXT,
+  create_time        TEXT,
+  update_by          TEXT,
+  update_time        TEXT,
+  PRIMARY KEY (company_code, bank_account_code, account_perd, voucher_no, voucher_seq_no)
+);
+
+-- payroll items -> the account of their voucher line (付工资/付津贴); no screen maintains it.
+-- ought_pay / salary_4jt: debit per responsibility centre; ACTUAL_PAY: the bank deposit line
+-- (户号 = bank account number); the others: one credit line per deduction
+CREATE TABLE tacaapay (
+  pay_item           TEXT PRIMARY KEY,
+  account_title_code TEXT,
+  item_desc          TEXT
+);
+INSERT INTO tacaapay VALUES ('ought_pay', '2151', '应付工资'), ('salary_4jt', '2151', '津贴'), ('ACTUAL_PAY', '1002', '银行存款'),
+  ('DORM_FEE', '2181', '宿舍费'), ('HOUSE_FEE', '2181', '房租'), ('ACCUM_FEE', '2181', '公积金'), ('INSURE_FEE', '2181', '保险费'),
+  ('HOSPITAL_PERSONAL', '2181', '个人医疗'), ('UNEMP_INSURE', '2181', '失业保险'), ('AMERCE', '2181', '罚款'), ('TAX', '2171', '个人所得税'),
+  ('union_fee', '2181', '工会费'), ('OTHER_SUBTRACT', '2181', '其他扣款');
+
+-- salaries from the HR system (no screen here): party_by = ledger, record_date = period (yyyyMM);
+-- pay1 正式 regular, pay2 委外 outsourced, pay3 无锡/杨市; ought_pay = ACTUAL_PAY + deductions
+CREATE TABLE hr_fa_sal_ought_pay1 (
+  party_by TEXT, dept_c TEXT, record_date TEXT, ought_pay REAL DEFAULT 0, ACTUAL_PAY REAL DEFAULT 0, DORM_FEE REAL DEFAULT 0,
+  HOUSE_FEE REAL DEFAULT 0, AMERCE REAL DEFAULT 0, ACCUM_FEE REAL DEFAULT 0, INSURE_FEE REAL DEFAULT 0, HOSPITAL_PERSONAL REAL DEFAULT 0,
+  UNEMP_INSURE REAL DEFAULT 0, TAX REAL DEFAULT 0, OTHER_SUBTRACT REAL DEFAULT 0, union_fee REAL DEFAULT 0
+);
+CREATE TABLE hr_fa_sal_ought_pay2 (
+  party_by TEXT, dept_c TEXT, record_date TEXT, ought_pay REAL DEFAULT 0, ACTUAL_PAY REAL DEFAULT 0, DORM_FEE REAL DEFAULT 0,
+  HOUSE_FEE REAL DEFAULT 0, AMERCE REAL DEFAULT 0, ACCUM_FEE REAL DEFAULT 0, INSURE_FEE REAL DEFAULT 0, HOSPITAL_PERSONAL REAL DEFAULT 0,
+  UNEMP_INSURE REAL DEFAULT 0, TAX REAL DEFAULT 0, OTHER_SUBTRACT REAL DEFAULT 0, union_fee REAL DEFAULT 0
+);
+CREATE TABLE hr_fa_sal_ought_pay3 (
+  party_by TEXT, dept_c TEXT, record_date TEXT, ought_pay REAL DEFAULT 0, ACTUAL_PAY REAL DEFAULT 0, DORM_FEE REAL DEFAULT 0,
+  HOUSE_FEE REAL DEFAULT 0, AMERCE REAL DEFAULT 0, ACCUM_FEE REAL DEFAULT 0, INSURE_FEE REAL DEFAULT 0, HOSPITAL_PERSONAL REAL DEFAULT 0,
+  UNEMP_INSURE REAL DEFAULT 0, TAX REAL DEFAULT 0, OTHER_SUBTRACT REAL DEFAULT 0, union_fee REAL DEFAULT 0
+);
+-- allowances from the HR system: regim_c 1 正式, 2 委外, 4 无锡离退休 (party_by 'WX', as FormACAAP62 reads them)
+CREATE TABLE hr_fa_sal_ought_pay4 (
+  party_by    TEXT,
+  dept_c      TEXT,
+  record_date TEXT,
+  regim_c     TEXT,
+  salary_4jt  REAL DEFAULT 0
+);
