@@ -40,13 +40,13 @@ namespace AC.Tests
 			}
 		}
 
-		private static void AddCurrency(string currency)
+		internal static void AddCurrency(string currency)
 		{
 			using (Screen s = new Screen("ACAAM06"))
 				s.AddRow(3, (g, r) => { g[r, "currency_kind"] = currency; g[r, "currency_cname"] = "人民币"; g[r, "curr_unit"] = "元"; });
 		}
 
-		private static void AddBankAccount(string code, string account, string currency)
+		internal static void AddBankAccount(string code, string account, string currency)
 		{
 			AddCurrency(currency);
 			using (Screen s = new Screen("ACAAM11"))

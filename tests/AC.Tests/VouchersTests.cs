@@ -31,7 +31,7 @@ namespace AC.Tests
 					"voucher_or_not_flag", "Y", "currency_kind", "11", "create_by", "admin");
 		}
 
-		private static EIInfo Call(string service, params string[] nameValues)
+		internal static EIInfo Call(string service, params string[] nameValues)
 		{
 			EIInfo ei = new EIInfo();
 			for (int i = 0; i < nameValues.Length; i += 2)
@@ -105,7 +105,7 @@ namespace AC.Tests
 
 		// Posting is the posting screens' work: the test marks a voucher posted (30) by a direct
 		// UPDATE of its status in the test database.
-		private static void MarkPosted(string voucherNo)
+		internal static void MarkPosted(string voucherNo)
 		{
 			using (IDbConnection db = (IDbConnection)Activator.CreateInstance(Type.GetType("Mono.Data.Sqlite.SqliteConnection, Mono.Data.Sqlite"),
 				"Data Source=" + Server.Services.DatabaseFile + ";Version=3"))
