@@ -15,7 +15,7 @@ namespace Server
 {
 	static partial class Services
 	{
-		private static bool Ticked(EIInfo.blkinfo block, int r) { return Regex.IsMatch(block.Get(r, "check_option").Trim(), "^(True|true|1|Y)$"); }
+		private static bool TickedRow(EIInfo.blkinfo block, int r) { return Regex.IsMatch(block.Get(r, "check_option").Trim(), "^(True|true|1|Y)$"); }
 
 		private static Dictionary<string, object> BankKey(EIInfo request)
 		{
@@ -35,7 +35,7 @@ namespace Server
 			int seq = int.Parse(next, CultureInfo.InvariantCulture);
 			for (int r = 1; r <= block.Row; r++)
 			{
-				if (!Ticked(block, r)) continue;
+				if (!TickedRow(block, r)) continue;
 				if (op == "ins" && block.Get(r, "bank_check_seq_no").Trim() == "")
 					request.SetColVal(1, r, "bank_check_seq_no", (++seq).ToString(CultureInfo.InvariantCulture));
 				foreach (string c in new[] { "debit_amt", "credit_amt", "bank_balance" })
@@ -132,7 +132,7 @@ namespace Server
 					{ "@t", DateTime.Now.ToString("yyyyMMddHHmmss") }, { "@v", voucherNo }, { "@n", lineNo } });
 		}
 
-		private static List<Dictionary<string, string>> Rows(SqliteConnection db, SqliteTransaction tx, string sql, Dictionary<string, object> args)
+		private static List<Dictionary<string, string>> ReadRows(SqliteConnection db, SqliteTransaction tx, string sql, Dictionary<string, object> args)
 		{
 			var rows = new List<Dictionary<string, string>>();
 			using (SqliteCommand cmd = Command(db, tx, sql, args))
@@ -161,16 +161,16 @@ namespace Server
 			string compAmt = local ? "{0}" : "{0}_foreign";
 			using (SqliteTransaction tx = db.BeginTransaction())
 			{
-				var bank = Rows(db, tx, "select bank_check_seq_no as n, bank_date as d, " + string.Format(bankAmt, "debit_amt") + " as dr, " + string.Format(bankAmt, "credit_amt")
+				var bank = ReadRows(db, tx, "select bank_check_seq_no as n, bank_date as d, " + string.Format(bankAmt, "debit_amt") + " as dr, " + string.Format(bankAmt, "credit_amt")
 					+ " as cr from tacaa31 where company_code = @c and bank_account_code = @b and account_perd = @p and check_account_flag not in ('Y', 'S') order by bank_date, bank_check_seq_no", key);
-				var comp = Rows(db, tx, "select voucher_no as v, voucher_seq_no as n, voucher_date as d, " + string.Format(compAmt, "debit_amt") + " as dr, " + string.Format(compAmt, "credit_amt")
+				var comp = ReadRows(db, tx, "select voucher_no as v, voucher_seq_no as n, voucher_date as d, " + string.Format(compAmt, "debit_amt") + " as dr, " + string.Format(compAmt, "credit_amt")
 					+ " as cr from tacaa32 where company_code = @c and bank_account_code = @b and account_perd = @p and check_account_flag not in ('Y', 'S') order by voucher_date, voucher_no, voucher_seq_no", key);
 				int match = NextMatch(db, tx, key);
 				foreach (var b in bank)
 				{
 					decimal dr = Num(b["dr"]), cr = Num(b["cr"]);
 					var c = comp.FirstOrDefault(j => (cr != 0 && dr == 0 && Num(j["dr"]) == cr && Num(j["cr"]) == 0 || dr != 0 && cr == 0 && Num(j["cr"]) == dr && Num(j["dr"]) == 0)
-						&& Math.Abs((Day(b["d"]) - Day(j["d"])).TotalDays) <= days);
+						&& Math.Abs((BankDay(b["d"]) - BankDay(j["d"])).TotalDays) <= days);
 					if (c == null) continue;
 					comp.Remove(c);
 					MarkBank(db, tx, key, b["n"], match, "Y", request.sys_info.userid);
@@ -181,7 +181,7 @@ namespace Server
 			}
 		}
 
-		private static DateTime Day(string yyyymmdd)
+		private static DateTime BankDay(string yyyymmdd)
 		{
 			DateTime d;
 			return DateTime.TryParseExact(yyyymmdd.Trim(), "yyyyMMdd", CultureInfo.InvariantCulture, DateTimeStyles.None, out d) ? d : DateTime.MinValue;
@@ -193,7 +193,7 @@ namespace Server
 		// The stored journal line of a grid row (its keys), null when there is none.
 		private static Dictionary<string, string> JournalLine(SqliteConnection db, SqliteTransaction tx, EIInfo.blkinfo block, int r)
 		{
-			return Rows(db, tx, "select *, case when currency_kind = '11' then debit_amt else debit_amt_foreign end as dr, case when currency_kind = '11' then credit_amt else credit_amt_foreign end as cr "
+			return ReadRows(db, tx, "select *, case when currency_kind = '11' then debit_amt else debit_amt_foreign end as dr, case when currency_kind = '11' then credit_amt else credit_amt_foreign end as cr "
 				+ "from tacaa32 where company_code = @c and bank_account_code = @b and account_perd = @p and voucher_no = @v and voucher_seq_no = @n",
 				new Dictionary<string, object> { { "@c", block.Get(r, "company_code").Trim() }, { "@b", block.Get(r, "bank_account_code").Trim() },
 					{ "@p", block.Get(r, "account_perd").Trim() }, { "@v", block.Get(r, "voucher_no").Trim() }, { "@n", block.Get(r, "voucher_seq_no").Trim() } }).FirstOrDefault();
@@ -207,10 +207,10 @@ namespace Server
 			EIInfo.blkinfo bankRows = request.blk_info[0], compRows = request.blk_info[request.blk_info.Length - 1];
 			using (SqliteTransaction tx = db.BeginTransaction())
 			{
-				var bank = Enumerable.Range(1, bankRows.Row).Where(r => Ticked(bankRows, r)).Select(r => Rows(db, tx, "select * from tacaa31 where company_code = @c and bank_account_code = @b "
+				var bank = Enumerable.Range(1, bankRows.Row).Where(r => TickedRow(bankRows, r)).Select(r => ReadRows(db, tx, "select * from tacaa31 where company_code = @c and bank_account_code = @b "
 					+ "and account_perd = @p and bank_check_seq_no = @n", new Dictionary<string, object> { { "@c", bankRows.Get(r, "company_code").Trim() },
 						{ "@b", bankRows.Get(r, "bank_account_code").Trim() }, { "@p", bankRows.Get(r, "account_perd").Trim() }, { "@n", bankRows.Get(r, "bank_check_seq_no").Trim() } }).FirstOrDefault()).ToList();
-				var comp = Enumerable.Range(1, compRows.Row).Where(r => Ticked(compRows, r)).Select(r => JournalLine(db, tx, compRows, r)).ToList();
+				var comp = Enumerable.Range(1, compRows.Row).Where(r => TickedRow(compRows, r)).Select(r => JournalLine(db, tx, compRows, r)).ToList();
 				if (bank.Count == 0 || comp.Count == 0 || bank.Contains(null) || comp.Contains(null)) { Fail(reply, 1403, "没有找到所选的对帐记录", ""); return; }
 				if (bank.Concat(comp).Any(x => x["check_account_flag"] == "Y" || x["check_account_flag"] == "S")) { Fail(reply, -1, "所选记录已经对帐", ""); return; }
 				decimal bankIn = bank.Sum(x => Num(x["credit_amt"]) - Num(x["debit_amt"])), compIn = comp.Sum(x => Num(x["dr"]) - Num(x["cr"]));
@@ -229,7 +229,7 @@ namespace Server
 			EIInfo.blkinfo rows = request.blk_info[0];
 			using (SqliteTransaction tx = db.BeginTransaction())
 			{
-				var comp = Enumerable.Range(1, rows.Row).Where(r => Ticked(rows, r)).Select(r => JournalLine(db, tx, rows, r)).ToList();
+				var comp = Enumerable.Range(1, rows.Row).Where(r => TickedRow(rows, r)).Select(r => JournalLine(db, tx, rows, r)).ToList();
 				if (comp.Count == 0 || comp.Contains(null)) { Fail(reply, 1403, "没有找到所选的对帐记录", ""); return; }
 				if (comp.Any(x => x["check_account_flag"] == "Y" || x["check_account_flag"] == "S")) { Fail(reply, -1, "所选记录已经对帐", ""); return; }
 				if (comp.Sum(x => Num(x["debit_amt"]) - Num(x["credit_amt"])) != 0) { Fail(reply, -1, "所选单位记录借贷金额不相等，不能对帐", ""); return; }
@@ -277,7 +277,7 @@ namespace Server
 		static void acaa31_cancel2(SqliteConnection db, EIInfo request, EIInfo reply)
 		{
 			EIInfo.blkinfo rows = request.blk_info[request.blk_info.Length - 1];
-			var seqs = Enumerable.Range(1, rows.Row).Where(r => Ticked(rows, r)).Select(r => rows.Get(r, "check_account_seq").Trim()).Where(s => s != "").Distinct().ToList();
+			var seqs = Enumerable.Range(1, rows.Row).Where(r => TickedRow(rows, r)).Select(r => rows.Get(r, "check_account_seq").Trim()).Where(s => s != "").Distinct().ToList();
 			using (SqliteTransaction tx = db.BeginTransaction())
 			{
 				if (seqs.Count == 0 || Unmatch(db, tx, BankKey(request), seqs, request.sys_info.userid) == 0) { Fail(reply, 1403, "所选记录没有对帐", ""); return; }
@@ -317,7 +317,7 @@ namespace Server
 			var args = new Dictionary<string, object> { { "@party", party ?? company }, { "@p", perd }, { "@c", company } };
 			if (filter != "") args["@r"] = Arg(request, "bianzhi_flag");
 			string owed = allowance ? "salary_4jt" : "ought_pay";
-			var groups = Rows(db, null, "select coalesce(a.resp_code, ' ') as resp_code, coalesce(a.resp_name, ' ') as resp_name, sum(t." + owed + ") as amt"
+			var groups = ReadRows(db, null, "select coalesce(a.resp_code, ' ') as resp_code, coalesce(a.resp_name, ' ') as resp_name, sum(t." + owed + ") as amt"
 				+ (allowance ? ", sum(t.salary_4jt) as ACTUAL_PAY" : string.Concat(new[] { "ACTUAL_PAY" }.Concat(Deductions).Select(d => ", sum(t." + d + ") as " + d)))
 				+ " from " + table + " t left join tacaad1 a on a.company_code = @c and a.dept_c = t.dept_c where t.party_by = @party and t.record_date = @p" + filter
 				+ " group by a.resp_code, a.resp_name order by a.resp_code", args);
