@@ -108,11 +108,6 @@ namespace AC.Tests
 				s.Form.PressKey(3);
 				List<string> boxes = Run(() => s.Form.PressKey(4));
 				Assert.Equal(1, s.Grid.Rows.Count);
-				if (!Served("acaa31_check") || !Served("acaa31_ins"))
-				{
-					Assert.Equal(new[] { "该银行帐号已经存在，请勿重复导入!" }, boxes);
-					return;
-				}
 				Assert.Equal(new[] { "Excel文件导入数据库成功!" }, boxes);
 				Assert.Equal("Excel文件导入数据库成功!", s.Msg);
 			}
@@ -134,11 +129,6 @@ namespace AC.Tests
 			Assert.Equal(new[] { "收货款", "付运费" }, Enumerable.Range(1, found.blk_info[0].Row).Select(r => found.GetColVal(1, r, "add_desc").Trim()));
 			Assert.Equal(100.5m, decimal.Parse(found.GetColVal(1, 1, "debit_amt")));
 			Assert.Equal("20240105", found.GetColVal(1, 2, "bank_date").Trim());
-		}
-
-		private static bool Served(string service)
-		{
-			return typeof(Server.Services).GetMethod(service, BindingFlags.NonPublic | BindingFlags.Static) != null;
 		}
 
 		// ---- ACAAR02 资产负债表 / ACAAR03 损益表: export ----
