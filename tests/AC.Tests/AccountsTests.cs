@@ -456,6 +456,19 @@ namespace AC.Tests
 				Assert.Equal("现金", s.Grid[1, "account_title_cname_d"]);
 				s.AddRow(3, (g, row) => { g[row, "account_title_code"] = "5101"; g[row, "debit_account_title"] = "1001"; g[row, "fee_flag"] = "1"; });
 				Assert.Equal("新增失败！违反唯一性原则!", s.Msg);
+				s.Form.Cancel();
+
+				s.Form.PressKey(4);
+				s.Grid[1, "check_option"] = true;
+				s.Grid[1, "debit_account_title"] = "5101";
+				s.Form.Confirm();
+				Assert.StartsWith("修改成功！", s.Msg);
+				Assert.Equal("收入", s.Grid[1, "account_title_cname_d"]);
+				s.Form.PressKey(5);
+				s.Grid[1, "check_option"] = true;
+				s.Form.Confirm();
+				Assert.StartsWith("删除成功！", s.Msg);
+				Assert.Equal(1, s.Grid.Rows.Count);
 			}
 		}
 
@@ -471,6 +484,18 @@ namespace AC.Tests
 				s.Form.PressKey(2);
 				Assert.Equal("R000001", s.Grid[1, "resp_code"]);
 				Assert.Equal("收入", s.Grid[1, "account_title_cname"]);
+
+				s.Form.PressKey(4);
+				s.Grid[1, "check_option"] = true;
+				s.Grid[1, "fee_flag"] = "N";
+				s.Form.Confirm();
+				Assert.StartsWith("修改成功！", s.Msg);
+				Assert.Equal("N", s.Grid[1, "fee_flag"]);
+				s.Form.PressKey(5);
+				s.Grid[1, "check_option"] = true;
+				s.Form.Confirm();
+				Assert.StartsWith("删除成功！", s.Msg);
+				Assert.Equal(1, s.Grid.Rows.Count);
 			}
 		}
 

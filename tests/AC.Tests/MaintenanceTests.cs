@@ -29,6 +29,26 @@ namespace AC.Tests
 		}
 
 		[Fact]
+		public void LedgerChangedWithF4AndDeletedWithF5()
+		{
+			AddLedger("A1", "总公司");
+			using (Screen s = new Screen("ACAAM01"))
+			{
+				s.Form.PressKey(2);
+				s.Form.PressKey(4);
+				s.Grid[1, "check_option"] = true;
+				s.Grid[1, "company_cname"] = "集团";
+				s.Form.Confirm();
+				Assert.Equal("修改成功！ 重新查询成功,总行数为1！", s.Msg);
+				Assert.Equal("集团", s.Grid[1, "company_cname"]);
+				s.Form.PressKey(5);
+				s.Grid[1, "check_option"] = true;
+				s.Form.Confirm();
+				Assert.Equal("删除成功！ 重新查询成功,没有查询到记录！", s.Msg);
+			}
+		}
+
+		[Fact]
 		public void LedgerWithoutCodeOrDuplicateIsRefusedAndTheAddStaysOpen()
 		{
 			AddLedger("A1", "总公司");
@@ -63,6 +83,18 @@ namespace AC.Tests
 				Assert.Equal("A1", s.Get<EFComboBox>("cob_companycode").Text);
 				Assert.Equal("总公司", s.Get<EFTextBox>("efTextBox1").Text);
 			}
+			Screen.SignIn("admin");
+			using (Screen s = new Screen("ACAAM21"))
+			{
+				s.Form.PressKey(2);
+				s.Form.PressKey(5);
+				s.Grid[2, "check_option"] = true;
+				s.Form.Confirm();
+				Assert.Equal("删除成功！ 重新查询成功,总行数为1！", s.Msg);
+			}
+			Screen.SignIn("u2");
+			using (Screen s = new Screen("ACAAM08"))
+				Assert.Equal("", s.Get<EFComboBox>("cob_companycode").Text);
 		}
 
 		[Fact]
