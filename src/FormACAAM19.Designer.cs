@@ -153,6 +153,7 @@ namespace AC {
             this.efGrid1.Size = new System.Drawing.Size(956, 423);
             this.efGrid1.TabIndex = 5;
             this.efGrid1.CellButtonClick += new C1.Win.C1FlexGrid.RowColEventHandler(this.efGrid1_CellButtonClick);
+            this.efGrid1.BeforeEdit += new C1.Win.C1FlexGrid.RowColEventHandler(this.efGrid1_BeforeEdit);
             this.efGrid1.CellChanged += new C1.Win.C1FlexGrid.RowColEventHandler(this.efGrid1_CellChanged);
             // 
             // FormACAAM19

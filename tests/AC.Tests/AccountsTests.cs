@@ -459,6 +459,9 @@ namespace AC.Tests
 				s.Form.Cancel();
 
 				s.Form.PressKey(4);
+				Assert.False(s.Grid.StartEditing(1, s.Grid.Cols["fee_flag"].Index));
+				Assert.True(s.Grid.StartEditing(1, s.Grid.Cols["check_option"].Index));
+				s.Grid.FinishEditing(true);
 				s.Grid[1, "check_option"] = true;
 				s.Grid[1, "debit_account_title"] = "5101";
 				s.Form.Confirm();

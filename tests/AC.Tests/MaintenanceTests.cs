@@ -36,6 +36,12 @@ namespace AC.Tests
 			{
 				s.Form.PressKey(2);
 				s.Form.PressKey(4);
+				s.Grid[1, "company_cname"] = "改了又取消";
+				s.Form.Cancel();
+				Assert.Equal("重新查询成功,总行数为1！", s.Msg);
+				Assert.Equal("总公司", s.Grid[1, "company_cname"]);
+				Assert.False(s.Grid.AllowEditing);
+				s.Form.PressKey(4);
 				s.Grid[1, "check_option"] = true;
 				s.Grid[1, "company_cname"] = "集团";
 				s.Form.Confirm();
