@@ -88,7 +88,7 @@ namespace AC
 			this.fee_flag = new Hashtable();
 			fee_flag.Add("J", "基本");
 			fee_flag.Add("F", "辅助");
-			this.efGrid1.Cols[this.efGrid1.Cols["fee_flag"].Index].DataMap = cost_sign;
+			this.efGrid1.Cols[this.efGrid1.Cols["fee_flag"].Index].DataMap = fee_flag;
 		}
 		//查询
 		private void FormACAAM02_EF_DO_F2_1(object sender, EF.EF_Args e)

@@ -39,7 +39,7 @@ CREATE TABLE tacaam8 (
 );
 
 -- ACAAM02, ACAAM04, ACAAM05, ACAAM06, ACAAM07, ACAAM09 (CodeTables1)
--- departments and responsibility centres; fee_flag Y = 是, N = 否
+-- departments and responsibility centres; fee_flag J = 基本, F = 辅助
 CREATE TABLE tacaami (
   company_code TEXT,
   dept_l1_code TEXT,

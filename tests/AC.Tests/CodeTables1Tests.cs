@@ -69,7 +69,7 @@ namespace AC.Tests
 			{
 				g[r, "company_code"] = "A1"; g[r, "dept_l1_code"] = l1; g[r, "dept_l1_name"] = "部门" + l1;
 				g[r, "resp_code"] = resp; g[r, "resp_name"] = "中心" + resp; g[r, "dept_l2_code"] = l2;
-				g[r, "dept_l2_name"] = "二级" + l2; g[r, "fee_flag"] = "Y";
+				g[r, "dept_l2_name"] = "二级" + l2; g[r, "fee_flag"] = "J";
 			});
 		}
 
@@ -83,7 +83,7 @@ namespace AC.Tests
 				Assert.Equal("新增成功！ 重新查询成功,总行数为1！", s.Msg);
 				Assert.Equal("总公司", s.Grid[1, "company_cname"]);
 				Assert.Equal("中心R000001", s.Grid[1, "resp_name"]);
-				Assert.Equal("是", s.Grid.GetDataDisplay(1, "fee_flag"));
+				Assert.Equal("基本", s.Grid.GetDataDisplay(1, "fee_flag"));
 			}
 		}
 
@@ -97,11 +97,11 @@ namespace AC.Tests
 				s.Form.PressKey(4);
 				TickOnly(s.Grid, 1);
 				s.Grid[1, "resp_name"] = "销售中心";
-				s.Grid[1, "fee_flag"] = "N";
+				s.Grid[1, "fee_flag"] = "F";
 				s.Form.Confirm();
 				Assert.Equal("修改成功！ 重新查询成功,总行数为1！", s.Msg);
 				Assert.Equal("销售中心", s.Grid[1, "resp_name"]);
-				Assert.Equal("否", s.Grid.GetDataDisplay(1, "fee_flag"));
+				Assert.Equal("辅助", s.Grid.GetDataDisplay(1, "fee_flag"));
 
 				s.Form.PressKey(5);
 				TickOnly(s.Grid, 1);
