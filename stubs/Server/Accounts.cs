@@ -6,7 +6,6 @@ using System;
 using System.Collections.Generic;
 using System.Globalization;
 using System.Linq;
-using System.Text.RegularExpressions;
 using EI;
 using Mono.Data.Sqlite;
 
@@ -185,7 +184,7 @@ namespace Server
 			{
 				for (int r = 1; r <= block.Row; r++)
 				{
-					if (!Regex.IsMatch(block.Get(r, "check_option").Trim(), "^(True|true|1|Y)$")) continue;
+					if (!TickedRow(block, r)) continue;
 					var values = new Dictionary<string, object>();
 					foreach (var c in columns)
 					{

@@ -7,7 +7,6 @@ using System;
 using System.Collections.Generic;
 using System.Globalization;
 using System.Linq;
-using System.Text.RegularExpressions;
 using EI;
 using Mono.Data.Sqlite;
 
@@ -15,8 +14,6 @@ namespace Server
 {
 	static partial class Services
 	{
-		private static bool TickedRow(EIInfo.blkinfo block, int r) { return Regex.IsMatch(block.Get(r, "check_option").Trim(), "^(True|true|1|Y)$"); }
-
 		private static Dictionary<string, object> BankKey(EIInfo request)
 		{
 			return new Dictionary<string, object> { { "@c", Arg(request, "company_code") }, { "@b", Arg(request, "bank_account_code") }, { "@p", Arg(request, "account_perd") } };

@@ -18,7 +18,6 @@ using System.Collections.Generic;
 using System.Data;
 using System.Globalization;
 using System.Linq;
-using System.Text.RegularExpressions;
 using EI;
 using Mono.Data.Sqlite;
 
@@ -26,8 +25,6 @@ namespace Server
 {
 	static partial class Services
 	{
-		private static bool Ticked(string v) { return Regex.IsMatch(v.Trim(), "^(True|true|1|Y)$"); }
-
 		private static List<Dictionary<string, string>> Rows(SqliteConnection db, SqliteTransaction tx, string sql, Dictionary<string, object> args)
 		{
 			var rows = new List<Dictionary<string, string>>();
@@ -186,7 +183,7 @@ namespace Server
 		{
 			EIInfo.blkinfo block = request.blk_info[0];
 			string company = Arg(request, "company_code_1");
-			var ticked = Enumerable.Range(1, block.Row).Where(r => Ticked(block.Get(r, "check_option"))).ToList();
+			var ticked = Enumerable.Range(1, block.Row).Where(r => TickedRow(block, r)).ToList();
 			if (ticked.Count != 1) { Fail(reply, -1, "请选择一个会计期！", ""); return; }
 			string perd = block.Get(ticked[0], "account_perd").Trim();
 			var key = new Dictionary<string, object> { { "@c", company }, { "@p", perd } };
@@ -428,7 +425,7 @@ namespace Server
 		{
 			EIInfo.blkinfo block = request.blk_info[0], head = request.blk_info[request.blk_info.Length - 1];
 			string company = head.Get(1, "company_code").Trim(), perd = head.Get(1, "account_perd").Trim();
-			var accounts = Enumerable.Range(1, block.Row).Where(r => Ticked(block.Get(r, "check_option"))).Select(r => block.Get(r, "account_title_code").Trim()).Where(a => a != "").ToList();
+			var accounts = Enumerable.Range(1, block.Row).Where(r => TickedRow(block, r)).Select(r => block.Get(r, "account_title_code").Trim()).Where(a => a != "").ToList();
 			string user = request.sys_info.userid;
 			Carry(db, request, reply, company, perd, "ACAAP33", "汇兑损益结转", "本月汇兑损益已经结转！", tx =>
 			{
@@ -471,7 +468,7 @@ namespace Server
 				if (bank == null || other == null) { Fail(reply, -1, "请先在帐套参数(ACAAP15/ACAAP15C)中设定银行存款科目和对方科目！", ""); return; }
 				var lines = new List<Line>();
 				for (int r = 1; r <= block.Row; r++)
-					if (Ticked(block.Get(r, "check_option")))
+					if (TickedRow(block, r))
 					{
 						string desc = block.Get(r, "add_desc").Trim() == "" ? " " : block.Get(r, "add_desc").Trim();
 						Pair(lines, new Line { Account = bank, Id = head.Get(1, "bank_account").Trim(), IdDesc = head.Get(1, "bank_name").Trim(), Currency = head.Get(1, "currency_kind").Trim(), Desc = desc },

@@ -136,7 +136,7 @@ namespace Server
 			{
 				for (int r = 1; r <= block.Row; r++)
 				{
-					if (!Regex.IsMatch(block.Get(r, "check_option").Trim(), "^(True|true|1|Y)$")) continue;
+					if (!TickedRow(block, r)) continue;
 					var values = new Dictionary<string, object>();
 					foreach (string c in columns)
 					{
@@ -162,6 +162,12 @@ namespace Server
 				}
 				tx.Commit();
 			}
+		}
+
+		// Whether row r of a grid block is ticked (check_option "True", true, 1 or Y).
+		internal static bool TickedRow(EIInfo.blkinfo block, int r)
+		{
+			return Regex.IsMatch(block.Get(r, "check_option").Trim(), "^(True|true|1|Y)$");
 		}
 
 		// The table's columns, each with whether it is part of the primary key.

@@ -6,7 +6,6 @@ using System;
 using System.Collections.Generic;
 using System.Globalization;
 using System.Linq;
-using System.Text.RegularExpressions;
 using EI;
 using Mono.Data.Sqlite;
 
@@ -167,7 +166,7 @@ namespace Server
 		{
 			EIInfo.blkinfo head = request.blk_info[0], lines = request.blk_info[request.blk_info.Length - 1];
 			string company = head.Get(1, "company_code").Trim(), perd = head.Get(1, "account_perd").Trim(), type = head.Get(1, "voucher_type_code").Trim();
-			var rows = Enumerable.Range(1, lines.Row).Where(r => Regex.IsMatch(lines.Get(r, "check_option").Trim(), "^(True|true|1|Y)$")
+			var rows = Enumerable.Range(1, lines.Row).Where(r => TickedRow(lines, r)
 				&& lines.Get(r, "account_title_code").Trim() != "").ToList();
 			string no = amend ? head.Get(1, "voucher_no").Trim() : "";
 			string date = head.Get(1, "voucher_date").Trim();
@@ -293,7 +292,7 @@ namespace Server
 		{
 			EIInfo.blkinfo block = request.blk_info[0];
 			string company = Arg(request, "company_code"), red = Arg(request, "account_perd_red");
-			var ticked = Enumerable.Range(1, block.Row).Where(r => Regex.IsMatch(block.Get(r, "check_option").Trim(), "^(True|true|1|Y)$")).ToList();
+			var ticked = Enumerable.Range(1, block.Row).Where(r => TickedRow(block, r)).ToList();
 			if (ticked.Count == 0 || (one && ticked.Count > 1)) { Fail(reply, -1, one ? "只能选择一条记录,请修正!" : "请勾选记录!", ""); return; }
 			string date = DefaultDate(red), now = DateTime.Now.ToString("yyyyMMddHHmmss"), user = request.sys_info.userid;
 			using (SqliteTransaction tx = db.BeginTransaction())
