@@ -20,7 +20,7 @@ namespace AC.Tests
 		public BankPayrollTests()
 		{
 			Screen.NewDatabase("admin");
-			AddLedger("A1", "总公司");
+			MaintenanceTests.AddLedger("A1", "总公司");
 			// Periods, voucher types and accounts belong to their own screens (tested there); they are
 			// stored here the way those screens store them.
 			VouchersTests.Call("acaam8_ins", "check_option", "True", "company_code", "A1", "account_perd", Perd, "account_year", Perd.Substring(0, 4),
@@ -28,12 +28,6 @@ namespace AC.Tests
 			VouchersTests.Call("acaam9_ins", "check_option", "True", "company_code", "A1", "voucher_type_code", "1", "voucher_type_desc", "记帐凭证");
 			AddAccounts("A1");
 			PickListTests.AddBankAccount("B01", "6222001", "11");
-		}
-
-		private static void AddLedger(string code, string name)
-		{
-			using (Screen s = new Screen("ACAAM01"))
-				s.AddRow(3, (g, r) => { g[r, "company_code"] = code; g[r, "company_cname"] = name; });
 		}
 
 		private static void AddAccounts(string ledger, string without = null)
@@ -420,7 +414,7 @@ namespace AC.Tests
 		// centre (ACAAM27's table, stored the way it stores it) and an RMB bank account.
 		private static void PayrollLedger(string ledger, string withoutAccount = null)
 		{
-			AddLedger(ledger, "钢厂" + ledger);
+			MaintenanceTests.AddLedger(ledger, "钢厂" + ledger);
 			VouchersTests.Call("acaam8_ins", "check_option", "True", "company_code", ledger, "account_perd", Perd, "account_year", Perd.Substring(0, 4),
 				"acc_perd_sta_date", Perd + "01", "acc_perd_end_date", Perd + "25", "account_perd_status", "O");
 			VouchersTests.Call("acaam9_ins", "check_option", "True", "company_code", ledger, "voucher_type_code", "1", "voucher_type_desc", "记帐凭证");

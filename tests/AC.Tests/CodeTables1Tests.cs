@@ -15,12 +15,6 @@ namespace AC.Tests
 	{
 		public CodeTables1Tests() { Screen.NewDatabase("admin"); }
 
-		private static void AddLedger(string code, string name)
-		{
-			using (Screen s = new Screen("ACAAM01"))
-				s.AddRow(3, (g, r) => { g[r, "company_code"] = code; g[r, "company_cname"] = name; });
-		}
-
 		// Raises the drop-down of a box of the form and, in the pick list it shows, takes row `row`
 		// (from 1); returns the codes the list offered.
 		private static List<string> Pick(Screen s, string comboName, int row)
@@ -76,7 +70,7 @@ namespace AC.Tests
 		[Fact]
 		public void DepartmentAddedWithF3ComesBackWithTheLedgerName()
 		{
-			AddLedger("A1", "总公司");
+			MaintenanceTests.AddLedger("A1", "总公司");
 			using (Screen s = new Screen("ACAAM02"))
 			{
 				AddDepartment(s, "D01", "R000001", "D01001");
@@ -90,7 +84,7 @@ namespace AC.Tests
 		[Fact]
 		public void DepartmentChangedAndDeleted()
 		{
-			AddLedger("A1", "总公司");
+			MaintenanceTests.AddLedger("A1", "总公司");
 			using (Screen s = new Screen("ACAAM02"))
 			{
 				AddDepartment(s, "D01", "R000001", "D01001");
@@ -113,7 +107,7 @@ namespace AC.Tests
 		[Fact]
 		public void DepartmentDuplicateOrWrongLengthIsRefusedAndTheAddStaysOpen()
 		{
-			AddLedger("A1", "总公司");
+			MaintenanceTests.AddLedger("A1", "总公司");
 			using (Screen s = new Screen("ACAAM02"))
 			{
 				AddDepartment(s, "D01", "R000001", "D01001");
@@ -132,7 +126,7 @@ namespace AC.Tests
 		[Fact]
 		public void DepartmentDropDownsListTheLedgersCodesAndFilterTheQuery()
 		{
-			AddLedger("A1", "总公司");
+			MaintenanceTests.AddLedger("A1", "总公司");
 			using (Screen s = new Screen("ACAAM02"))
 			{
 				AddDepartment(s, "D01", "R000001", "D01001");
@@ -161,7 +155,7 @@ namespace AC.Tests
 		[Fact]
 		public void HolderTypeAddedWithF3IsStoredInTheChosenLedger()
 		{
-			AddLedger("A1", "总公司");
+			MaintenanceTests.AddLedger("A1", "总公司");
 			using (Screen s = new Screen("ACAAM04"))
 			{
 				AddHolderType(s, "C");
@@ -178,7 +172,7 @@ namespace AC.Tests
 		[Fact]
 		public void HolderTypeChangedAndDeleted()
 		{
-			AddLedger("A1", "总公司");
+			MaintenanceTests.AddLedger("A1", "总公司");
 			using (Screen s = new Screen("ACAAM04"))
 			{
 				AddHolderType(s, "C");
@@ -203,7 +197,7 @@ namespace AC.Tests
 		[Fact]
 		public void HolderTypeDuplicateMissingDescriptionOrVanishedLedgerIsRefused()
 		{
-			AddLedger("A1", "总公司");
+			MaintenanceTests.AddLedger("A1", "总公司");
 			using (Screen s = new Screen("ACAAM04"))
 			{
 				AddHolderType(s, "C");
@@ -236,7 +230,7 @@ namespace AC.Tests
 		[Fact]
 		public void ReferenceTypeAddedWithF3GetsTheChosenLedger()
 		{
-			AddLedger("A1", "总公司");
+			MaintenanceTests.AddLedger("A1", "总公司");
 			using (Screen s = new Screen("ACAAM05"))
 			{
 				AddRefType(s, "P", "4");
@@ -249,7 +243,7 @@ namespace AC.Tests
 		[Fact]
 		public void ReferenceTypeChangedWithItsKeyLockedAndDeleted()
 		{
-			AddLedger("A1", "总公司");
+			MaintenanceTests.AddLedger("A1", "总公司");
 			using (Screen s = new Screen("ACAAM05"))
 			{
 				AddRefType(s, "P", "4");
@@ -273,7 +267,7 @@ namespace AC.Tests
 		[Fact]
 		public void ReferenceTypeDuplicateOrTooManyBitsIsRefused()
 		{
-			AddLedger("A1", "总公司");
+			MaintenanceTests.AddLedger("A1", "总公司");
 			using (Screen s = new Screen("ACAAM05"))
 			{
 				AddRefType(s, "P", "4");
@@ -288,7 +282,7 @@ namespace AC.Tests
 		[Fact]
 		public void ReferenceTypeDropDownFiltersTheQuery()
 		{
-			AddLedger("A1", "总公司");
+			MaintenanceTests.AddLedger("A1", "总公司");
 			using (Screen s = new Screen("ACAAM05"))
 			{
 				AddRefType(s, "P", "4");
@@ -309,7 +303,7 @@ namespace AC.Tests
 		[Fact]
 		public void CurrencyAddedChangedAndDeleted()
 		{
-			AddLedger("A1", "总公司");
+			MaintenanceTests.AddLedger("A1", "总公司");
 			using (Screen s = new Screen("ACAAM06"))
 			{
 				AddCurrency(s, "11", "人民币");
@@ -333,7 +327,7 @@ namespace AC.Tests
 		[Fact]
 		public void CurrencyDuplicateOrWrongCodeLengthIsRefused()
 		{
-			AddLedger("A1", "总公司");
+			MaintenanceTests.AddLedger("A1", "总公司");
 			using (Screen s = new Screen("ACAAM06"))
 			{
 				AddCurrency(s, "11", "人民币");
@@ -348,7 +342,7 @@ namespace AC.Tests
 		[Fact]
 		public void CurrencyDropDownFiltersTheQuery()
 		{
-			AddLedger("A1", "总公司");
+			MaintenanceTests.AddLedger("A1", "总公司");
 			using (Screen s = new Screen("ACAAM06"))
 			{
 				AddCurrency(s, "11", "人民币");
@@ -364,7 +358,7 @@ namespace AC.Tests
 		[Fact]
 		public void CurrencyF6OpensTheRatesOfTheTickedCurrency()
 		{
-			AddLedger("A1", "总公司");
+			MaintenanceTests.AddLedger("A1", "总公司");
 			using (Screen s = new Screen("ACAAM06"))
 			{
 				AddCurrency(s, "11", "人民币");
@@ -388,7 +382,7 @@ namespace AC.Tests
 		[Fact]
 		public void CurrencyF6NeedsExactlyOneTickedRow()
 		{
-			AddLedger("A1", "总公司");
+			MaintenanceTests.AddLedger("A1", "总公司");
 			using (Screen s = new Screen("ACAAM06"))
 			{
 				AddCurrency(s, "11", "人民币");
@@ -419,7 +413,7 @@ namespace AC.Tests
 		[Fact]
 		public void RateAddedChangedAndDeleted()
 		{
-			AddLedger("A1", "总公司");
+			MaintenanceTests.AddLedger("A1", "总公司");
 			using (Screen s = new Screen("ACAAM07"))
 			{
 				Assert.Equal("A1", s.Get<EFComboBox>("efComboBox1").Text);
@@ -444,7 +438,7 @@ namespace AC.Tests
 		[Fact]
 		public void RateDuplicateOrBadPeriodIsRefused()
 		{
-			AddLedger("A1", "总公司");
+			MaintenanceTests.AddLedger("A1", "总公司");
 			using (Screen s = new Screen("ACAAM07"))
 			{
 				AddRate(s, "202403", "12", "7.1", " ");
@@ -459,7 +453,7 @@ namespace AC.Tests
 		[Fact]
 		public void RateCarriedForwardCannotBeChangedAndKeysStayLocked()
 		{
-			AddLedger("A1", "总公司");
+			MaintenanceTests.AddLedger("A1", "总公司");
 			using (Screen s = new Screen("ACAAM07"))
 			{
 				AddRate(s, "202403", "12", "7.1", "Y");
@@ -476,7 +470,7 @@ namespace AC.Tests
 		[Fact]
 		public void RateF6OpensTheCarryForwardOfTheLedger()
 		{
-			AddLedger("A1", "总公司");
+			MaintenanceTests.AddLedger("A1", "总公司");
 			using (Screen s = new Screen("ACAAM07"))
 			{
 				s.Form.PressKey(6);
@@ -492,7 +486,7 @@ namespace AC.Tests
 		[Fact]
 		public void VoucherTypeAddedChangedAndDeleted()
 		{
-			AddLedger("A1", "总公司");
+			MaintenanceTests.AddLedger("A1", "总公司");
 			using (Screen s = new Screen("ACAAM09"))
 			{
 				s.AddRow(3, (g, r) => { g[r, "company_code"] = "A1"; g[r, "voucher_type_code"] = "01"; g[r, "voucher_type_desc"] = "收款凭证"; });
@@ -515,7 +509,7 @@ namespace AC.Tests
 		[Fact]
 		public void VoucherTypeDuplicateOrWrongCodeLengthIsRefused()
 		{
-			AddLedger("A1", "总公司");
+			MaintenanceTests.AddLedger("A1", "总公司");
 			using (Screen s = new Screen("ACAAM09"))
 			{
 				s.AddRow(3, (g, r) => { g[r, "company_code"] = "A1"; g[r, "voucher_type_code"] = "01"; });
@@ -530,8 +524,8 @@ namespace AC.Tests
 		[Fact]
 		public void DepartmentLedgerCellButtonFillsCodeAndName()
 		{
-			AddLedger("A1", "总公司");
-			AddLedger("B2", "分公司");
+			MaintenanceTests.AddLedger("A1", "总公司");
+			MaintenanceTests.AddLedger("B2", "分公司");
 			using (Screen s = new Screen("ACAAM02"))
 			{
 				s.Form.PressKey(3);
@@ -545,7 +539,7 @@ namespace AC.Tests
 		[Fact]
 		public void RateCurrencyCellListOffersTheLedgersCurrencies()
 		{
-			AddLedger("A1", "总公司");
+			MaintenanceTests.AddLedger("A1", "总公司");
 			using (Screen s = new Screen("ACAAM06"))
 			{
 				AddCurrency(s, "11", "人民币");
@@ -567,8 +561,8 @@ namespace AC.Tests
 		[Fact]
 		public void VoucherTypeLedgerDropDownAndCellListChooseTheLedger()
 		{
-			AddLedger("A1", "总公司");
-			AddLedger("B2", "分公司");
+			MaintenanceTests.AddLedger("A1", "总公司");
+			MaintenanceTests.AddLedger("B2", "分公司");
 			using (Screen s = new Screen("ACAAM09"))
 			{
 				s.Form.PressKey(3);

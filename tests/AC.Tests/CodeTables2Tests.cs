@@ -17,13 +17,7 @@ namespace AC.Tests
 		public CodeTables2Tests()
 		{
 			Screen.NewDatabase("admin");
-			AddLedger("A1", "总公司");
-		}
-
-		internal static void AddLedger(string code, string name)
-		{
-			using (Screen s = new Screen("ACAAM01"))
-				s.AddRow(3, (g, r) => { g[r, "company_code"] = code; g[r, "company_cname"] = name; });
+			MaintenanceTests.AddLedger("A1", "总公司");
 		}
 
 		// Runs act and answers the first modal window it opens (a message box or a pick list):
@@ -206,7 +200,7 @@ namespace AC.Tests
 		[Fact]
 		public void BankAccountLedgerCellListsTheLedgers()
 		{
-			AddLedger("B2", "分公司");
+			MaintenanceTests.AddLedger("B2", "分公司");
 			using (Screen s = new Screen("ACAAM11"))
 			{
 				s.Form.PressKey(3);
@@ -416,7 +410,7 @@ namespace AC.Tests
 				rows.SetColVal(r, "data_cname", data[r - 1, 2]);
 			}
 			Assert.Equal(0, EITuxedo.CallService("acaa96_ins", rows).sys_info.flag);
-			AddLedger("B2", "分公司");
+			MaintenanceTests.AddLedger("B2", "分公司");
 			using (Screen s = new Screen("ACAAP09"))
 			{
 				s.Form.PressKey(2);

@@ -21,7 +21,7 @@ namespace AC.Tests
 		public ExcelTests()
 		{
 			Screen.NewDatabase("admin");
-			CodeTables2Tests.AddLedger("A1", "总公司");
+			MaintenanceTests.AddLedger("A1", "总公司");
 		}
 
 		// ---- ACEXCEL 银行对帐单导入 ----

@@ -9,7 +9,7 @@ namespace AC.Tests
 	{
 		public MaintenanceTests() { Screen.NewDatabase("admin"); }
 
-		private static void AddLedger(string code, string name)
+		internal static void AddLedger(string code, string name)
 		{
 			using (Screen s = new Screen("ACAAM01"))
 				s.AddRow(3, (g, r) => { g[r, "company_code"] = code; g[r, "company_cname"] = name; });
