@@ -467,9 +467,7 @@ namespace AC.Tests
 				s.Form.Confirm();
 				Assert.StartsWith("修改成功！", s.Msg);
 				Assert.Equal("收入", s.Grid[1, "account_title_cname_d"]);
-				s.Form.PressKey(5);
-				s.Grid[1, "check_option"] = true;
-				s.Form.Confirm();
+				s.OnRows(5, new[] { 1 });
 				Assert.StartsWith("删除成功！", s.Msg);
 				Assert.Equal(1, s.Grid.Rows.Count);
 			}
@@ -488,15 +486,10 @@ namespace AC.Tests
 				Assert.Equal("R000001", s.Grid[1, "resp_code"]);
 				Assert.Equal("收入", s.Grid[1, "account_title_cname"]);
 
-				s.Form.PressKey(4);
-				s.Grid[1, "check_option"] = true;
-				s.Grid[1, "fee_flag"] = "N";
-				s.Form.Confirm();
+				s.OnRows(4, new[] { 1 }, g => g[1, "fee_flag"] = "N");
 				Assert.StartsWith("修改成功！", s.Msg);
 				Assert.Equal("N", s.Grid[1, "fee_flag"]);
-				s.Form.PressKey(5);
-				s.Grid[1, "check_option"] = true;
-				s.Form.Confirm();
+				s.OnRows(5, new[] { 1 });
 				Assert.StartsWith("删除成功！", s.Msg);
 				Assert.Equal(1, s.Grid.Rows.Count);
 			}

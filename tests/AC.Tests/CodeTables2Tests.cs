@@ -53,14 +53,6 @@ namespace AC.Tests
 		}
 
 		// Presses a two-phase key, ticks the rows and lets change make its edits, then confirms.
-		private static void OnRows(Screen s, int key, int[] rows, Action<EFGrid> change = null)
-		{
-			s.Form.PressKey(key);
-			foreach (int r in rows) s.Grid[r, "check_option"] = true;
-			if (change != null) change(s.Grid);
-			s.Form.Confirm();
-		}
-
 		// ---- ACAAM10 凭证摘要 ----
 
 		private static void AddSummary(Screen s, string code, string text)
@@ -107,12 +99,12 @@ namespace AC.Tests
 			{
 				AddSummary(s, "0001", "提现");
 				AddSummary(s, "0002", "存现");
-				OnRows(s, 4, new[] { 2 }, g => g[2, "voucher_desc"] = "现金存入");
+				s.OnRows(4, new[] { 2 }, g => g[2, "voucher_desc"] = "现金存入");
 				Assert.Equal("修改成功！ 重新查询成功,总行数为2！", s.Msg);
 				Assert.Equal("现金存入", s.Grid[2, "voucher_desc"]);
 				Assert.Equal("提现", s.Grid[1, "voucher_desc"]);
 
-				OnRows(s, 5, new[] { 1 });
+				s.OnRows(5, new[] { 1 });
 				Assert.Equal("删除成功！ 重新查询成功,总行数为1！", s.Msg);
 				Assert.Equal("0002", s.Grid[1, "voucher_desc_code"]);
 			}
@@ -184,11 +176,11 @@ namespace AC.Tests
 				Assert.Equal("查到 1 条记录!", s.Msg);
 				Assert.Equal("B02", s.Grid[1, "bank_account_code"]);
 
-				OnRows(s, 4, new[] { 1 }, g => g[1, "bank_name"] = "建设银行");
+				s.OnRows(4, new[] { 1 }, g => g[1, "bank_name"] = "建设银行");
 				Assert.Equal("修改成功!", s.Msg);
 				Assert.Equal("建设银行", s.Grid[1, "bank_name"]);
 
-				OnRows(s, 5, new[] { 1 });
+				s.OnRows(5, new[] { 1 });
 				Assert.Equal("删除成功!", s.Msg);
 				s.Get<EFTextBox>("q_bank_account").Text = "";
 				s.Form.PressKey(2);
@@ -335,7 +327,7 @@ namespace AC.Tests
 				Assert.Equal("修改成功！ 重新查询成功,总行数为1！", s.Msg);
 				Assert.Equal("1500", s.Grid[1, "ground_area"]);
 
-				OnRows(s, 5, new[] { 1 });
+				s.OnRows(5, new[] { 1 });
 				Assert.Equal("删除成功！ 重新查询成功,没有查询到记录！", s.Msg);
 			}
 		}
@@ -367,11 +359,11 @@ namespace AC.Tests
 				Assert.Equal("新增成功! 重新查询成功,总行数为1！", s.Msg);
 				Assert.Equal("A1", s.Grid[1, "company_code"]);
 
-				OnRows(s, 4, new[] { 1 }, g => g[1, "resp_name"] = "财务中心");
+				s.OnRows(4, new[] { 1 }, g => g[1, "resp_name"] = "财务中心");
 				Assert.Equal("修改成功！ 重新查询成功,总行数为1！", s.Msg);
 				Assert.Equal("财务中心", s.Grid[1, "resp_name"]);
 
-				OnRows(s, 5, new[] { 1 });
+				s.OnRows(5, new[] { 1 });
 				Assert.Equal("删除成功！ 重新查询成功,没有查询到记录！", s.Msg);
 				s.Form.PressKey(2);
 				Assert.Equal("查询成功,没有查询到记录！", s.Msg);
@@ -479,11 +471,11 @@ namespace AC.Tests
 			using (Screen s = Balances())
 			{
 				AddBalance(s, "1000", "1500");
-				OnRows(s, 4, new[] { 1 }, g => g[1, "end_balance"] = "1800");
+				s.OnRows(4, new[] { 1 }, g => g[1, "end_balance"] = "1800");
 				Assert.Equal("修改成功！ 重新查询成功,总行数为1！", s.Msg);
 				Assert.Equal("1800", s.Grid[1, "end_balance"]);
 
-				OnRows(s, 5, new[] { 1 });
+				s.OnRows(5, new[] { 1 });
 				Assert.Equal("删除成功！ 重新查询成功,没有查询到记录！", s.Msg);
 			}
 		}

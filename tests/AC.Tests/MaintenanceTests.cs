@@ -41,15 +41,10 @@ namespace AC.Tests
 				Assert.Equal("重新查询成功,总行数为1！", s.Msg);
 				Assert.Equal("总公司", s.Grid[1, "company_cname"]);
 				Assert.False(s.Grid.AllowEditing);
-				s.Form.PressKey(4);
-				s.Grid[1, "check_option"] = true;
-				s.Grid[1, "company_cname"] = "集团";
-				s.Form.Confirm();
+				s.OnRows(4, new[] { 1 }, g => g[1, "company_cname"] = "集团");
 				Assert.Equal("修改成功！ 重新查询成功,总行数为1！", s.Msg);
 				Assert.Equal("集团", s.Grid[1, "company_cname"]);
-				s.Form.PressKey(5);
-				s.Grid[1, "check_option"] = true;
-				s.Form.Confirm();
+				s.OnRows(5, new[] { 1 });
 				Assert.Equal("删除成功！ 重新查询成功,没有查询到记录！", s.Msg);
 			}
 		}
@@ -93,9 +88,7 @@ namespace AC.Tests
 			using (Screen s = new Screen("ACAAM21"))
 			{
 				s.Form.PressKey(2);
-				s.Form.PressKey(5);
-				s.Grid[2, "check_option"] = true;
-				s.Form.Confirm();
+				s.OnRows(5, new[] { 2 });
 				Assert.Equal("删除成功！ 重新查询成功,总行数为1！", s.Msg);
 			}
 			Screen.SignIn("u2");

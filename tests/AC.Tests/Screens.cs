@@ -51,6 +51,15 @@ namespace AC.Tests
 			Form.Confirm();
 		}
 
+		// Presses a two-phase key, ticks the rows, lets the action change them, then confirms.
+		public void OnRows(int key, int[] rows, Action<EFGrid> change = null)
+		{
+			Form.PressKey(key);
+			foreach (int r in rows) Grid[r, "check_option"] = true;
+			if (change != null) change(Grid);
+			Form.Confirm();
+		}
+
 		// Runs one of the form's own handlers, as its control would.
 		public void Handle(string handler, object sender)
 		{
