@@ -328,6 +328,20 @@ namespace AC.Tests
 		}
 
 		[Fact]
+		public void Acaam18ListsTheReferencesOfTheTypeOfTheAccountPickedFirst()
+		{
+			using (Screen s = new Screen("ACAAM18"))
+			{
+				s.Get<Control>("efACCOUNT_TITLE_CODE").Text = "1122";
+				PickByDoubleClick(1);
+				s.Handle("efButton1_Click", s.Get<Control>("efButton1"));
+				PickByDoubleClick(1);
+				s.Handle("efref_code_DoubleClick", s.Get<Control>("efref_code"));
+				Assert.Equal("R1", s.Get<Control>("efref_code").Text);
+			}
+		}
+
+		[Fact]
 		public void Acaai09PagesThroughTheHoldersWithTotalsAndF3ShowsThePostedDetail()
 		{
 			for (int i = 1; i <= 120; i++)
