@@ -905,11 +905,12 @@ namespace AC
       efACCOUNT_TITLE_CODE.Text = str[0];
       ef_ACCOUNT_TITLE_CNAME.Text = str[1];
       // efTextBox3 is hidden and efTextBox2 is disabled; both hold picker output that
-      // efid_code_DoubleClick later passes on as parameters 8 and 9. The hidden efTextBox5 keeps
-      // the reference type for efref_code_DoubleClick.
+      // efid_code_DoubleClick later passes on as parameters 8 and 9. efTextBox5 and efTextBox6
+      // keep the reference type and its text for efref_code_DoubleClick.
       efTextBox3.Text = str[2];
       efTextBox2.Text = str[3];
       efTextBox5.Text = str[4];
+      efTextBox6.Text = str[5];
     }
     /// <summary>
     /// The holder-code picker is scoped by company plus the two values taken from the account-title
@@ -944,8 +945,8 @@ namespace AC
     }
 
     /// <summary>
-    /// Parameters 8 and 9 come from efTextBox5, which is hidden and holds the reference type of the
-    /// account picked by efButton1_Click, and efTextBox6, which carries whatever the user typed.
+    /// Parameters 8 and 9 come from efTextBox5 and efTextBox6: the reference type and its text of
+    /// the account picked by efButton1_Click.
     /// </summary>
     private void efref_code_DoubleClick(object sender, System.EventArgs e)
         {
