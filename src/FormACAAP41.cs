@@ -193,7 +193,7 @@ namespace AC
 
         #endregion
 		/// <summary>
-		/// Holds the last service or query message; F2 and F4 copy it to the status bar.
+		/// Holds the last service or query message; F2, F4 and F5 copy it to the status bar.
 		/// </summary>
 		private string is_msg=" ";  //执行后的SQL消息
 		private int info_flag;
@@ -345,6 +345,7 @@ namespace AC
 			}
 			else
                 is_msg = "费用结转重置成功，会计期为" + efACCOUNT_PERD_Q.Text.Trim() + "！";
+			base.EFMsgInfo=is_msg;
 		}
 
 	}

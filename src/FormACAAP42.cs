@@ -159,7 +159,7 @@ namespace AC
 
         /// <summary>
         /// The reset runs without any ledger or period checks, and the grid is not refreshed
-        /// afterwards. Its result goes only into is_msg, which is displayed the next time F2 runs.
+        /// afterwards. Its result is shown in the status bar.
         /// </summary>
         private void FormACAAP42_EF_DO_F5(object sender, EF.EF_Args e)
         {
@@ -171,10 +171,10 @@ namespace AC
             EI.EIInfo info_out = EI.EITuxedo.CallService("acaap42_reset", info_re);
              if (info_out.sys_info.flag != 0)
             {
-                 is_msg = info_out.sys_info.msg;
+                 this.EFMsgInfo = is_msg = info_out.sys_info.msg;
                 return;
             }
-            is_msg = "利润结转重置成功，会计期为"+efACCOUNT_PERD_Q.Text.Trim()+"！";
+            this.EFMsgInfo = is_msg = "利润结转重置成功，会计期为"+efACCOUNT_PERD_Q.Text.Trim()+"！";
         }
 
         #region Designer generated code

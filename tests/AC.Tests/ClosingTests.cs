@@ -277,6 +277,7 @@ namespace AC.Tests
 				s.Form.PressKey(4);
 				Assert.Equal("本期费用已结转！", s.Msg);
 				s.Form.PressKey(5);
+				Assert.Equal("费用结转重置成功，会计期为" + Perd + "！", s.Msg);
 				s.Form.PressKey(2);
 				Assert.Equal("没有查询到此会计期的费用结转凭证！", s.Msg);
 			}
@@ -298,6 +299,7 @@ namespace AC.Tests
 				Assert.Equal("结转成功！ 重新查询成功,总行数为4！", s.Msg);
 				Assert.Equal(new[] { "6001 1 500", "4103 2 500", "4103 1 300", "6602 2 300" }, Lines(s.Grid));
 				s.Form.PressKey(5);
+				Assert.Equal("利润结转重置成功，会计期为" + Perd + "！", s.Msg);
 				s.Form.PressKey(2);
 				Assert.Equal("没有查询到此会计期的费用结转凭证！", s.Msg);
 			}
