@@ -540,8 +540,8 @@ namespace AC
 			// The grid is filled before the flag is checked, so a failed call can still change
 			// what efGrid1 shows.
 			outinf.GetBlockVal(efGrid1);
-			// Errors and row counts go to is_msg, not the status bar; is_msg is shown only when F4
-			// or FA is cancelled, prefixed with "重新".
+			// Errors and row counts go to is_msg, not the status bar; F2 and F8 show is_msg, and a
+			// cancelled F4 or FA shows it prefixed with "重新".
 			if(outinf.sys_info.flag != 0)
 			{ 
 				is_msg = outinf.sys_info.msg ; 
@@ -568,6 +568,7 @@ namespace AC
 		private void FormACAAM18_EF_DO_F2(object sender, EF.EF_Args e)
 		{
 			query_id();
+			base.EFMsgInfo = is_msg;
 		}
 
 		private void FormACAAM18_EF_PRE_DO_F3(object sender, EF.EF_Args e)
@@ -755,6 +756,7 @@ namespace AC
 		private void FormACAAM18_EF_DO_F8(object sender, EF.EF_Args e)
 		{
 			query_ref();
+			base.EFMsgInfo = is_msg;
 		}
 
 		private void FormACAAM18_EF_PRE_DO_F9(object sender, EF.EF_Args e)

@@ -176,8 +176,8 @@ namespace AC
             // shows whatever block the service returned.
             xmlRe.GetBlockVal(efGrid1);
 
-            // On failure only is_msg is set; nothing is shown here, and is_msg is shown later by
-            // the F4 cancel handler.
+            // On failure only is_msg is set; nothing is shown here, and is_msg is shown by F2 and
+            // by the F4 cancel handler.
             if (xmlRe.sys_info.flag != 0)
             {
                 is_msg = xmlRe.sys_info.msg;
@@ -208,6 +208,7 @@ namespace AC
         private void FormACAAM18_EF_DO_F2(object sender, EF.EF_Args e)
         {
             query_id();
+            base.EFMsgInfo = is_msg;
         }
         #endregion
 
@@ -513,6 +514,7 @@ namespace AC
         private void FormACAAM29_EF_DO_F8(object sender, EF.EF_Args e)
         {
             query_ref();
+            base.EFMsgInfo = is_msg;
         }
         #endregion
 

@@ -261,6 +261,7 @@ namespace AC.Tests
 				s.Form.Confirm();
 				Assert.Equal("没有找到要处理的记录", s.Msg);
 				s.Form.PressKey(2);
+				Assert.Equal("查询成功，共 1 条记录!", s.Msg);
 				Assert.Equal(2, s.Grid.Rows.Count);
 			}
 		}
@@ -280,6 +281,7 @@ namespace AC.Tests
 				Assert.Equal("新增成功！", s.Msg);
 				Type(s, "efref_code", "R2");
 				s.Form.PressKey(8);
+				Assert.Equal("查询成功，共 1 条记录!", s.Msg);
 				Assert.Equal(2, g2.Rows.Count);
 				Assert.Equal("40", g2[1, "start_balance"]);
 				s.Form.PressKey(11);
@@ -327,6 +329,7 @@ namespace AC.Tests
 
 				s.Get<ComboBox>("efComboBox1").SelectedIndex = 0;
 				s.Form.PressKey(2);
+				Assert.Equal("查询成功，共 1 条记录!", s.Msg);
 				Assert.Equal(2, s.Grid.Rows.Count);
 				Assert.Equal("150.5", s.Grid[1, "start_balance"]);
 			}
@@ -375,6 +378,8 @@ namespace AC.Tests
 				Assert.Equal("R1", g2[2, "ref_code"]);
 				Assert.Equal("2", g2[2, "debit_credit_start"]);
 				Assert.Equal("-20", g2[1, "start_balance"]);
+				s.Form.PressKey(8);
+				Assert.Equal("查询成功，共 2 条记录!", s.Msg);
 			}
 		}
 
