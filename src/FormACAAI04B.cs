@@ -16,7 +16,7 @@ namespace AC
     public class FormACAAI04B : EF.EFForm
     {
         private System.ComponentModel.IContainer components = null;
-        private EF.EFGrid efGrid1;
+        protected EF.EFGrid efGrid1;
 
         public FormACAAI04B()
         {
@@ -70,7 +70,14 @@ namespace AC
         private void FormACAAI04B_EF_START_FORM_BY_EF(object sender, EF_Args i_args)
         {
             p_view(EF_Args.common_parameter_7 == "0", EF_Args.common_parameter_9);
+            if (p_query())
+                this.EFMsgInfo = "共查询到" + this.efGrid1.EFUserRows + "条记录！";
+        }
 
+        // Adds the query's rows through p_add_row; false, with the service's message shown, when a
+        // call fails.
+        protected virtual bool p_query()
+        {
             // 科目代碼級數 → ACAAI04's sum_flag (13 and 16 both sum by the full code).
             int sum_flag = 4;
             if (EF_Args.common_parameter_8 == "4")
@@ -103,7 +110,7 @@ namespace AC
             if (outBlock.sys_info.flag != 0)
             {
                 this.EFMsgInfo = outBlock.sys_info.msg;
-                return;
+                return false;
             }
             string create_time = outBlock.GetColVal(1, "create_time").Trim();
             string row_num = "0";
@@ -121,7 +128,7 @@ namespace AC
                 if (rows.sys_info.flag != 0)
                 {
                     this.EFMsgInfo = rows.sys_info.msg;
-                    return;
+                    return false;
                 }
                 if (rows.sys_info.sqlcode == 1403)
                     break;
@@ -135,11 +142,11 @@ namespace AC
             endBlock.SetColName(2, "create_time");
             endBlock.SetColVal(1, "create_time", create_time);
             EITuxedo.CallService("acaai04_inq_t3", endBlock);
-            this.EFMsgInfo = "共查询到" + this.efGrid1.EFUserRows + "条记录！";
+            return true;
         }
 
         // One result row: a 贷 balance goes to the credit column, any other to the debit column.
-        private void p_add_row(EIInfo rows, int r, string start_dc, string end_dc)
+        protected void p_add_row(EIInfo rows, int r, string start_dc, string end_dc)
         {
             this.efGrid1.EFUserRows = this.efGrid1.EFUserRows + 1;
             int row = this.efGrid1.EFUserRows;
