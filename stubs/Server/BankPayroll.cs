@@ -138,21 +138,6 @@ namespace Server
 					{ "@t", DateTime.Now.ToString("yyyyMMddHHmmss") }, { "@v", voucherNo }, { "@n", lineNo } });
 		}
 
-		private static List<Dictionary<string, string>> ReadRows(SqliteConnection db, SqliteTransaction tx, string sql, Dictionary<string, object> args)
-		{
-			var rows = new List<Dictionary<string, string>>();
-			using (SqliteCommand cmd = Command(db, tx, sql, args))
-			using (var r = cmd.ExecuteReader())
-				while (r.Read())
-				{
-					var row = new Dictionary<string, string>();
-					for (int c = 0; c < r.FieldCount; c++)
-						row[r.GetName(c)] = r.IsDBNull(c) ? "" : Convert.ToString(r.GetValue(c), CultureInfo.InvariantCulture);
-					rows.Add(row);
-				}
-			return rows;
-		}
-
 		// Pairs unmatched bank lines 1:1 with unmatched journal lines of the same amount, money in
 		// (bank credit, company debit) or out (bank debit, company credit), dated at most
 		// day_interval days apart. local: bank amount times its rate against the company's local
@@ -167,9 +152,9 @@ namespace Server
 			string compAmt = local ? "{0}" : "{0}_foreign";
 			using (SqliteTransaction tx = db.BeginTransaction())
 			{
-				var bank = ReadRows(db, tx, "select bank_check_seq_no as n, bank_date as d, " + string.Format(bankAmt, "debit_amt") + " as dr, " + string.Format(bankAmt, "credit_amt")
+				var bank = Rows(db, tx, "select bank_check_seq_no as n, bank_date as d, " + string.Format(bankAmt, "debit_amt") + " as dr, " + string.Format(bankAmt, "credit_amt")
 					+ " as cr from tacaa31 where company_code = @c and bank_account_code = @b and account_perd = @p and check_account_flag not in ('Y', 'S') order by bank_date, bank_check_seq_no", key);
-				var comp = ReadRows(db, tx, "select voucher_no as v, voucher_seq_no as n, voucher_date as d, " + string.Format(compAmt, "debit_amt") + " as dr, " + string.Format(compAmt, "credit_amt")
+				var comp = Rows(db, tx, "select voucher_no as v, voucher_seq_no as n, voucher_date as d, " + string.Format(compAmt, "debit_amt") + " as dr, " + string.Format(compAmt, "credit_amt")
 					+ " as cr from tacaa32 where company_code = @c and bank_account_code = @b and account_perd = @p and check_account_flag not in ('Y', 'S') order by voucher_date, voucher_no, voucher_seq_no", key);
 				int match = NextMatch(db, tx, key);
 				foreach (var b in bank)
@@ -199,7 +184,7 @@ namespace Server
 		// The stored journal line of a grid row (its keys), null when there is none.
 		private static Dictionary<string, string> JournalLine(SqliteConnection db, SqliteTransaction tx, EIInfo.blkinfo block, int r)
 		{
-			return ReadRows(db, tx, "select *, case when currency_kind = '11' then debit_amt else debit_amt_foreign end as dr, case when currency_kind = '11' then credit_amt else credit_amt_foreign end as cr "
+			return Rows(db, tx, "select *, case when currency_kind = '11' then debit_amt else debit_amt_foreign end as dr, case when currency_kind = '11' then credit_amt else credit_amt_foreign end as cr "
 				+ "from tacaa32 where company_code = @c and bank_account_code = @b and account_perd = @p and voucher_no = @v and voucher_seq_no = @n",
 				new Dictionary<string, object> { { "@c", block.Get(r, "company_code").Trim() }, { "@b", block.Get(r, "bank_account_code").Trim() },
 					{ "@p", block.Get(r, "account_perd").Trim() }, { "@v", block.Get(r, "voucher_no").Trim() }, { "@n", block.Get(r, "voucher_seq_no").Trim() } }).FirstOrDefault();
@@ -213,7 +198,7 @@ namespace Server
 			EIInfo.blkinfo bankRows = request.blk_info[0], compRows = request.blk_info[request.blk_info.Length - 1];
 			using (SqliteTransaction tx = db.BeginTransaction())
 			{
-				var bank = Enumerable.Range(1, bankRows.Row).Where(r => TickedRow(bankRows, r)).Select(r => ReadRows(db, tx, "select * from tacaa31 where company_code = @c and bank_account_code = @b "
+				var bank = Enumerable.Range(1, bankRows.Row).Where(r => TickedRow(bankRows, r)).Select(r => Rows(db, tx, "select * from tacaa31 where company_code = @c and bank_account_code = @b "
 					+ "and account_perd = @p and bank_check_seq_no = @n", new Dictionary<string, object> { { "@c", bankRows.Get(r, "company_code").Trim() },
 						{ "@b", bankRows.Get(r, "bank_account_code").Trim() }, { "@p", bankRows.Get(r, "account_perd").Trim() }, { "@n", bankRows.Get(r, "bank_check_seq_no").Trim() } }).FirstOrDefault()).ToList();
 				var comp = Enumerable.Range(1, compRows.Row).Where(r => TickedRow(compRows, r)).Select(r => JournalLine(db, tx, compRows, r)).ToList();
@@ -329,7 +314,7 @@ namespace Server
 			var args = new Dictionary<string, object> { { "@party", party ?? company }, { "@p", perd }, { "@c", company } };
 			if (filter != "") args["@r"] = Arg(request, "bianzhi_flag");
 			string owed = allowance ? "salary_4jt" : "ought_pay";
-			var groups = ReadRows(db, null, "select coalesce(a.resp_code, ' ') as resp_code, coalesce(a.resp_name, ' ') as resp_name, sum(t." + owed + ") as amt"
+			var groups = Rows(db, null, "select coalesce(a.resp_code, ' ') as resp_code, coalesce(a.resp_name, ' ') as resp_name, sum(t." + owed + ") as amt"
 				+ (allowance ? ", sum(t.salary_4jt) as ACTUAL_PAY" : string.Concat(new[] { "ACTUAL_PAY" }.Concat(Deductions).Select(d => ", sum(t." + d + ") as " + d)))
 				+ " from " + table + " t left join tacaad1 a on a.company_code = @c and a.dept_c = t.dept_c where t.party_by = @party and t.record_date = @p" + filter
 				+ " group by a.resp_code, a.resp_name order by a.resp_code", args);

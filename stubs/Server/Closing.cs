@@ -25,6 +25,7 @@ namespace Server
 {
 	static partial class Services
 	{
+		// The result's rows, each by column name in lower case (looked up in any case); null is " ".
 		private static List<Dictionary<string, string>> Rows(SqliteConnection db, SqliteTransaction tx, string sql, Dictionary<string, object> args)
 		{
 			var rows = new List<Dictionary<string, string>>();
@@ -32,7 +33,7 @@ namespace Server
 			using (IDataReader r = cmd.ExecuteReader())
 				while (r.Read())
 				{
-					var row = new Dictionary<string, string>();
+					var row = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase);
 					for (int c = 0; c < r.FieldCount; c++)
 						row[r.GetName(c).ToLowerInvariant()] = r.IsDBNull(c) ? " " : Convert.ToString(r.GetValue(c), CultureInfo.InvariantCulture);
 					rows.Add(row);
