@@ -217,16 +217,11 @@ namespace AC.Tests
 				Assert.Equal("20", s.Grid[1, "debit_amt"]);
 				Assert.Equal("admin", s.Grid[2, "update_by"]);
 
-				s.Form.PressKey(4);
-				s.Grid[2, "check_option"] = true;
-				s.Grid[2, "credit_amt"] = "30";
-				s.Form.Confirm();
+				s.OnRows(4, new[] { 2 }, g => g[2, "credit_amt"] = "30");
 				Assert.Equal("修改成功！", s.Msg);
 				Assert.Equal("30", s.Grid[2, "credit_amt"]);
 
-				s.Form.PressKey(5);
-				s.Grid[1, "check_option"] = true;
-				s.Form.Confirm();
+				s.OnRows(5, new[] { 1 });
 				Assert.Equal("删除成功！", s.Msg);
 				Assert.Equal(2, s.Grid.Rows.Count);
 				Assert.Equal("1002002", s.Grid[1, "account_title_code"]);
@@ -344,9 +339,7 @@ namespace AC.Tests
 				Type(s, "ef_ACCOUNT_PERD", "202401");
 				s.Get<ComboBox>("efComboBox1").SelectedIndex = 3;
 				AddOpening(s, 3, "1002001", "工行", "C01", "100");
-				s.Form.PressKey(4);
-				s.Grid[1, "check_option"] = true;
-				s.Form.Confirm();
+				s.OnRows(4, new[] { 1 });
 				Assert.Equal("修改失败1403", s.Msg);
 				s.Grid[1, "check_option"] = false;
 				s.Grid[2, "check_option"] = true;
@@ -355,9 +348,7 @@ namespace AC.Tests
 				Assert.Equal("修改成功！", s.Msg);
 				Assert.Equal("80", s.Grid[1, "start_balance"]);
 
-				s.Form.PressKey(5);
-				s.Grid[2, "check_option"] = true;
-				s.Form.Confirm();
+				s.OnRows(5, new[] { 2 });
 				Assert.Equal("删除成功！", s.Msg);
 				Assert.Equal(1, s.Grid.Rows.Count);
 			}
@@ -427,15 +418,10 @@ namespace AC.Tests
 			using (Screen s = new Screen("ACAAM22"))
 			{
 				s.AddRow(3, (g, r) => { g[r, "account_title_code_1"] = "5101"; g[r, "account_title_code_d"] = "1001"; g[r, "account_title_code_c"] = "1002"; });
-				s.Form.PressKey(4);
-				s.Grid[1, "check_option"] = true;
-				s.Grid[1, "account_title_code_d"] = "1002";
-				s.Form.Confirm();
+				s.OnRows(4, new[] { 1 }, g => g[1, "account_title_code_d"] = "1002");
 				Assert.StartsWith("修改成功！", s.Msg);
 				Assert.Equal("银行存款", s.Grid[1, "d_account_code_name"]);
-				s.Form.PressKey(5);
-				s.Grid[1, "check_option"] = true;
-				s.Form.Confirm();
+				s.OnRows(5, new[] { 1 });
 				Assert.StartsWith("删除成功！", s.Msg);
 				Assert.Equal(1, s.Grid.Rows.Count);
 			}

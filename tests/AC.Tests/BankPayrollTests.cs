@@ -118,15 +118,10 @@ namespace AC.Tests
 			using (Screen s = Statement())
 			{
 				s.Form.PressKey(2);
-				s.Form.PressKey(4);
-				s.Grid[2, "check_option"] = true;
-				s.Grid[2, "debit_amt"] = "350";
-				s.Form.Confirm();
+				s.OnRows(4, new[] { 2 }, g => g[2, "debit_amt"] = "350");
 				Assert.Equal("修改成功！ 重新查询成功,总行数为2！", s.Msg);
 				Assert.Equal("350", s.Grid[2, "debit_amt"]);
-				s.Form.PressKey(5);
-				s.Grid[1, "check_option"] = true;
-				s.Form.Confirm();
+				s.OnRows(5, new[] { 1 });
 				Assert.Equal("删除成功！ 重新查询成功,总行数为1！", s.Msg);
 				Assert.Equal("06", s.Grid[1, "bank_date"].ToString().Substring(6));
 			}

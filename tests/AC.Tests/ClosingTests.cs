@@ -117,9 +117,7 @@ namespace AC.Tests
 			{
 				s.Form.PressKey(2);
 				Assert.Equal("共查询到2条记录！", s.Msg);
-				s.Form.PressKey(3);
-				s.Grid[1, "check_option"] = true;
-				s.Form.Confirm();
+				s.OnRows(3, new[] { 1 });
 				Assert.Equal("记帐完成，本次记帐1张凭证！", s.Msg);
 				Assert.Equal(2, s.Grid.Rows.Count);
 				Assert.Equal("1000002", s.Grid[1, "voucher_no"]);
@@ -154,9 +152,7 @@ namespace AC.Tests
 			{
 				s.Form.PressKey(2);
 				Call("acaa01_au_c_upd", "company_code", "A1", "account_perd", Perd, "voucher_no", "1000001");
-				s.Form.PressKey(3);
-				s.Grid[1, "check_option"] = true;
-				s.Form.Confirm();
+				s.OnRows(3, new[] { 1 });
 				Assert.Equal("凭证1000001状态不为审核，不能记帐！", s.Msg);
 			}
 			Assert.Empty(Balances(Perd));

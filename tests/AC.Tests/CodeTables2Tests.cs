@@ -244,17 +244,12 @@ namespace AC.Tests
 				s.AddRow(3, (g, r) => { g[r, "tax_rate_code"] = "01"; g[r, "tax_rate"] = "0.17"; });
 				s.AddRow(3, (g, r) => { g[r, "tax_rate_code"] = "02"; g[r, "tax_rate"] = "0.13"; });
 				// F4 and F5 have no PRE handler here, but can be cancelled: each waits for confirm.
-				s.Form.PressKey(4);
-				s.Grid[2, "check_option"] = true;
-				s.Grid[2, "tax_rate"] = "0.09";
-				s.Form.Confirm();
+				s.OnRows(4, new[] { 2 }, g => g[2, "tax_rate"] = "0.09");
 				Assert.Equal("修改成功!", s.Msg);
 				Assert.Equal("0.09", s.Grid[2, "tax_rate"]);
 				Assert.Equal("0.17", s.Grid[1, "tax_rate"]);
 
-				s.Form.PressKey(5);
-				s.Grid[1, "check_option"] = true;
-				s.Form.Confirm();
+				s.OnRows(5, new[] { 1 });
 				Assert.Equal("删除成功!", s.Msg);
 				Assert.Equal(2, s.Grid.Rows.Count);
 				Assert.Equal("02", s.Grid[1, "tax_rate_code"]);

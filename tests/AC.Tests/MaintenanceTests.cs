@@ -111,16 +111,11 @@ namespace AC.Tests
 				Assert.Equal("20240325", s.Grid[1, "acc_perd_end_date"]);
 				Assert.Equal("开启", s.Grid.GetDataDisplay(1, "account_perd_status"));
 
-				s.Form.PressKey(4);
-				s.Grid[1, "check_option"] = true;
-				s.Grid[1, "account_perd_status"] = "C";
-				s.Form.Confirm();
+				s.OnRows(4, new[] { 1 }, g => g[1, "account_perd_status"] = "C");
 				Assert.Equal("修改成功!", s.Msg);
 				Assert.Equal("关闭", s.Grid.GetDataDisplay(1, "account_perd_status"));
 
-				s.Form.PressKey(5);
-				s.Grid[1, "check_option"] = true;
-				s.Form.Confirm();
+				s.OnRows(5, new[] { 1 });
 				Assert.Equal("删除成功!", s.Msg);
 				Assert.Equal(1, s.Grid.Rows.Count);
 			}

@@ -126,9 +126,7 @@ namespace AC.Tests
 				using (Screen ledgers = new Screen("ACAAM01"))
 				{
 					ledgers.Form.PressKey(2);
-					ledgers.Form.PressKey(5);
-					ledgers.Grid[1, "check_option"] = true;
-					ledgers.Form.Confirm();
+					ledgers.OnRows(5, new[] { 1 });
 				}
 				s.AddRow(3, (g, r) => { g[r, "ref_type"] = "P"; g[r, "ref_type_desc"] = "项目"; g[r, "ref_type_bits"] = "4"; });
 				Assert.Equal("该帐套代码错误，请输入正确的帐套代码!", s.Msg);

@@ -320,12 +320,8 @@ namespace AC.Tests
 			using (Screen s = new Screen("ACAAP05"))
 			{
 				s.Form.PressKey(2);
-				s.Form.PressKey(3);
-				s.Grid[1, "check_option"] = true;
-				s.Form.Confirm();
-				s.Form.PressKey(3);
-				s.Grid[1, "check_option"] = true;
-				s.Form.Confirm();
+				s.OnRows(3, new[] { 1 });
+				s.OnRows(3, new[] { 1 });
 				Assert.Equal("审核失败！凭证1000001状态不为录入，不能审核", s.Msg);
 				s.Form.Cancel();
 			}
