@@ -179,36 +179,19 @@ namespace Server
 		{
 			Dictionary<string, bool> columns = Columns(db, table);
 			EIInfo.blkinfo block = request.blk_info[0];
-			int done = 0;
-			using (SqliteTransaction tx = db.BeginTransaction())
+			WriteTicked(db, table, columns.Where(c => c.Value).Select(c => c.Key).ToList(), op, request, reply, r =>
 			{
-				for (int r = 1; r <= block.Row; r++)
+				var values = new Dictionary<string, object>();
+				foreach (var c in columns)
 				{
-					if (!TickedRow(block, r)) continue;
-					var values = new Dictionary<string, object>();
-					foreach (var c in columns)
-					{
-						string v = block.Get(r, c.Key).Trim();
-						if (c.Value) values["@" + c.Key] = v == "" ? " " : v;
-						else if (v != "" && block.names.Contains(c.Key, StringComparer.OrdinalIgnoreCase)) values["@" + c.Key] = v;
-					}
-					values["@update_by"] = request.sys_info.userid;
-					values["@update_time"] = DateTime.Now.ToString("yyyyMMddHHmmss");
-					string match = string.Join(" and ", columns.Where(c => c.Value).Select(c => c.Key + " = @" + c.Key));
-					string sql = op == "ins"
-						? "insert into " + table + " (" + string.Join(", ", values.Keys.Select(k => k.Substring(1))) + ") values (" + string.Join(", ", values.Keys) + ")"
-						: op == "upd"
-						? "update " + table + " set " + string.Join(", ", values.Keys.Select(k => k.Substring(1)).Where(c => !columns[c]).Select(c => c + " = @" + c)) + " where " + match
-						: "delete from " + table + " where " + match;
-					done += Execute(db, tx, sql, values);
+					string v = block.Get(r, c.Key).Trim();
+					if (c.Value) values["@" + c.Key] = v == "" ? " " : v;
+					else if (v != "" && block.names.Contains(c.Key, StringComparer.OrdinalIgnoreCase)) values["@" + c.Key] = v;
 				}
-				if (done == 0)
-				{
-					Fail(reply, 1403, "没有找到要处理的记录", "");
-					return;
-				}
-				tx.Commit();
-			}
+				values["@update_by"] = request.sys_info.userid;
+				values["@update_time"] = DateTime.Now.ToString("yyyyMMddHHmmss");
+				return values;
+			});
 		}
 
 		static void acaam18_inq(SqliteConnection db, EIInfo request, EIInfo reply) { BalanceInq(db, "tacaa05", request, reply); }

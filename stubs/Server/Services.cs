@@ -131,22 +131,34 @@ namespace Server
 				return;
 			}
 			string now = DateTime.Now.ToString("yyyyMMddHHmmss");
+			WriteTicked(db, table, key, op, request, reply, r =>
+			{
+				var values = new Dictionary<string, object>();
+				foreach (string c in columns)
+				{
+					string v = new[] { block.Get(r, c) }.Concat(request.blk_info.Skip(1).Select(b => b.Get(1, c)))
+						.Select(x => x.Trim()).FirstOrDefault(x => x != "");
+					if (c == "update_by" || (c == "create_by" && op == "ins" && v == null)) v = request.sys_info.userid;
+					if (c == "update_time" || (c == "create_time" && op == "ins" && v == null)) v = now;
+					if (v != null || block.names.Contains(c, StringComparer.OrdinalIgnoreCase) || c.StartsWith("update_"))
+						values["@" + c] = v;
+				}
+				return values;
+			});
+		}
+
+		// Writes each ticked row of block 1 (ins, upd or del by the table's primary key, key) with the
+		// parameters rowValues(r) gives for it; all or none, and none found is an error.
+		internal static void WriteTicked(SqliteConnection db, string table, List<string> key, string op, EIInfo request, EIInfo reply, Func<int, Dictionary<string, object>> rowValues)
+		{
+			EIInfo.blkinfo block = request.blk_info[0];
 			int done = 0;
 			using (SqliteTransaction tx = db.BeginTransaction())
 			{
 				for (int r = 1; r <= block.Row; r++)
 				{
 					if (!TickedRow(block, r)) continue;
-					var values = new Dictionary<string, object>();
-					foreach (string c in columns)
-					{
-						string v = new[] { block.Get(r, c) }.Concat(request.blk_info.Skip(1).Select(b => b.Get(1, c)))
-							.Select(x => x.Trim()).FirstOrDefault(x => x != "");
-						if (c == "update_by" || (c == "create_by" && op == "ins" && v == null)) v = request.sys_info.userid;
-						if (c == "update_time" || (c == "create_time" && op == "ins" && v == null)) v = now;
-						if (v != null || block.names.Contains(c, StringComparer.OrdinalIgnoreCase) || c.StartsWith("update_"))
-							values["@" + c] = v;
-					}
+					Dictionary<string, object> values = rowValues(r);
 					string match = string.Join(" and ", key.Select(c => c + " = @" + c));
 					string sql = op == "ins"
 						? "insert into " + table + " (" + string.Join(", ", values.Keys.Select(k => k.Substring(1))) + ") values (" + string.Join(", ", values.Keys) + ")"
