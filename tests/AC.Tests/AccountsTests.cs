@@ -18,8 +18,7 @@ namespace AC.Tests
 			// The pickers treat " " as an empty mailbox; the EF stand-in starts them null, and
 			// ACAAPOPX reads common_parameter_7 even when its caller sets only the ledger.
 			EF_Args.common_parameter_7 = " ";
-			using (Screen s = new Screen("ACAAM01"))
-				s.AddRow(3, (g, r) => { g[r, "company_code"] = "A1"; g[r, "company_cname"] = "总公司"; });
+			MaintenanceTests.AddLedger("A1", "总公司");
 			// The currency list belongs to the currency screens; one currency is stored the way they store it.
 			EIInfo cur = new EIInfo();
 			cur.SetColVal(1, "check_option", "True");

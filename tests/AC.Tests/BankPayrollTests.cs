@@ -23,9 +23,7 @@ namespace AC.Tests
 			MaintenanceTests.AddLedger("A1", "总公司");
 			// Periods, voucher types and accounts belong to their own screens (tested there); they are
 			// stored here the way those screens store them.
-			VouchersTests.Call("acaam8_ins", "check_option", "True", "company_code", "A1", "account_perd", Perd, "account_year", Perd.Substring(0, 4),
-				"acc_perd_sta_date", Perd + "01", "acc_perd_end_date", Perd + "25", "account_perd_status", "O");
-			VouchersTests.Call("acaam9_ins", "check_option", "True", "company_code", "A1", "voucher_type_code", "1", "voucher_type_desc", "记帐凭证");
+			VouchersTests.OpenPeriod();
 			AddAccounts("A1");
 			PickListTests.AddBankAccount("B01", "6222001", "11");
 		}

@@ -19,13 +19,10 @@ namespace AC.Tests
 		public ClosingTests()
 		{
 			Screen.NewDatabase("admin");
-			using (Screen s = new Screen("ACAAM01"))
-				s.AddRow(3, (g, r) => { g[r, "company_code"] = "A1"; g[r, "company_cname"] = "总公司"; });
+			MaintenanceTests.AddLedger("A1", "总公司");
 			// Periods, voucher types, accounts and mappings belong to their own screens (tested there);
 			// they are stored here the way those screens store them.
-			Call("acaam8_ins", "check_option", "True", "company_code", "A1", "account_perd", Perd, "account_year", Perd.Substring(0, 4),
-				"acc_perd_sta_date", Perd + "01", "acc_perd_end_date", Perd + "25", "account_perd_status", "O");
-			Call("acaam9_ins", "check_option", "True", "company_code", "A1", "voucher_type_code", "1", "voucher_type_desc", "记帐凭证");
+			VouchersTests.OpenPeriod();
 			foreach (string[] a in new[] { new[] { "1001", "现金" }, new[] { "2001", "应付帐款" }, new[] { "4103", "本年利润" }, new[] { "5001", "生产成本" },
 				new[] { "5101", "制造费用" }, new[] { "6001", "主营业务收入" }, new[] { "6602", "管理费用" }, new[] { "6603", "财务费用" } })
 				Call("acaam03_ins", "company_code", "A1", "account_title_code", a[0], "account_title_cname", a[1], "title_balance_flag", "1", "start_use_flag", "Y",

@@ -21,14 +21,11 @@ namespace AC.Tests
 		{
 			Screen.NewDatabase("admin");
 			EF_Args.common_parameter_7 = " ";
-			using (Screen s = new Screen("ACAAM01"))
-				s.AddRow(3, (g, r) => { g[r, "company_code"] = "A1"; g[r, "company_cname"] = "总公司"; });
+			MaintenanceTests.AddLedger("A1", "总公司");
 			// Periods, voucher types, accounts and opening balances belong to their own screens
 			// (ACAAM08, ACAAM09, ACAAM03, ACAAM29, tested there); they are stored here the way those
 			// screens store them.
-			VouchersTests.Call("acaam8_ins", "check_option", "True", "company_code", "A1", "account_perd", Perd, "account_year", Perd.Substring(0, 4),
-				"acc_perd_sta_date", Perd + "01", "acc_perd_end_date", Perd + "25", "account_perd_status", "O");
-			VouchersTests.Call("acaam9_ins", "check_option", "True", "company_code", "A1", "voucher_type_code", "1", "voucher_type_desc", "记帐凭证");
+			VouchersTests.OpenPeriod();
 			foreach (string[] a in new[] { new[] { "1002", "银行存款", "", "" }, new[] { "1002001", "工行", "", "" }, new[] { "1122", "应收帐款", "K", "R" }, new[] { "2001", "应付帐款", "", "" } })
 				VouchersTests.Call("acaam03_ins", "company_code", "A1", "account_title_code", a[0], "account_title_cname", a[1], "id_code_type", a[2], "ref_code_type", a[3],
 					"title_balance_flag", "1", "start_use_flag", "Y", "voucher_or_not_flag", "Y", "currency_kind", "11", "create_by", "admin");

@@ -93,8 +93,7 @@ namespace AC.Tests
 		[InlineData("FORMSASOPOP01", null)]
 		public void ScreenOpensAndShowsTheUsersLedger(string form, string ledgerBox)
 		{
-			using (Screen s = new Screen("ACAAM01"))
-				s.AddRow(3, (g, r) => { g[r, "company_code"] = "A1"; g[r, "company_cname"] = "总公司"; });
+			MaintenanceTests.AddLedger("A1", "总公司");
 			Timer dismiss = DismissMessageBoxes();
 			try
 			{
