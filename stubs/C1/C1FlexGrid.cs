@@ -308,7 +308,7 @@ namespace C1.Win.C1FlexGrid
 
 		public bool SetData(int row, string col, object value) { return SetData(row, Cols[col].Index, value); }
 
-		// Stores the value converted to the column's type; raises CellChanged.
+		// Stores the value converted to the column's type; raises CellChanged when the value changed.
 		public bool SetData(int row, int col, object value)
 		{
 			Column c = Cols[col];
@@ -318,10 +318,12 @@ namespace C1.Win.C1FlexGrid
 				string s = value.ToString().Trim();
 				value = s == "1" || s == "Y" || s.Equals("true", StringComparison.OrdinalIgnoreCase);
 			}
+			object old;
+			bool same = Rows[row].data.TryGetValue(c, out old) && Equals(old, value);
 			Rows[row].data[c] = value;
 			OnDataChanged(row, col);
 			if (redraw && row <= view.RowCount && col >= 1 && col <= view.ColumnCount) view.InvalidateCell(col - 1, row - 1);
-			if (CellChanged != null) CellChanged(this, new RowColEventArgs(row, col));
+			if (CellChanged != null && !same) CellChanged(this, new RowColEventArgs(row, col));
 			return true;
 		}
 
@@ -507,9 +509,11 @@ namespace C1.Win.C1FlexGrid
 			SetData(row, col, value);
 		}
 
+		// Makes the view's columns anew; the current cell stays where it was.
 		internal void Rebuild()
 		{
 			if (Cols == null || Rows == null) return;
+			int row = Row, col = Col;
 			building = true;
 			view.Columns.Clear();
 			for (int i = 1; i < Cols.Count; i++)
@@ -526,6 +530,7 @@ namespace C1.Win.C1FlexGrid
 			}
 			building = false;
 			Refill();
+			if (row > 0) { Select(row, col); if (Row != row) Row = row; }
 		}
 
 		internal void Refill()

@@ -2,12 +2,29 @@
 // counts the designer code sets. Written from the callers in src/.
 using System.ComponentModel;
 using System.Globalization;
+using System.Windows.Forms;
 
 namespace EF
 {
 	public class EFGrid : C1.Win.C1FlexGrid.C1FlexGrid
 	{
-		public EFGrid(IContainer container) { container.Add(this); }
+		// The right-click menu: 新增 while EFAllowMenuNew.
+		public EFGrid(IContainer container)
+		{
+			container.Add(this);
+			ContextMenuStrip menu = new ContextMenuStrip();
+			menu.Items.Add("新增", null, (s, e) => AddNewRow());
+			menu.Opening += (s, e) => e.Cancel = !EFAllowMenuNew;
+			Controls[0].ContextMenuStrip = menu;
+		}
+
+		// Appends an empty row, ticked where the grid has the tick column, and moves to it.
+		private void AddNewRow()
+		{
+			Rows.Count++;
+			if (Cols.Contains("check_option")) this[Rows.Count - 1, "check_option"] = true;
+			Row = Rows.Count - 1;
+		}
 
 		public bool EFAllowMenu { get; set; }
 		public bool EFAllowMenuChoice { get; set; }

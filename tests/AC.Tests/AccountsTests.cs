@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using EF;
@@ -55,7 +56,7 @@ namespace AC.Tests
 		}
 
 		// Picks row `row` (from 1) of the account picker the screen opens next, by double-click.
-		private static void PickAccount(int row)
+		internal static void PickAccount(int row)
 		{
 			Screen.OnNextDialog(pop =>
 			{
@@ -286,6 +287,32 @@ namespace AC.Tests
 			}
 		}
 
+		// The new row comes from the grid's right-click 新增; the user types the balance into it.
+		[Fact]
+		public void BalancesAreAddedIntoTheRowOfTheGridMenuOnBothTabs()
+		{
+			using (Screen s = new Screen("ACAAM18"))
+			{
+				Type(s, "efACCOUNT_TITLE_CODE", "1002");
+				Type(s, "ef_ACCOUNT_PERD", "202401");
+				foreach (var tab in new[] { Tuple.Create(3, s.Grid), Tuple.Create(9, s.Get<EFGrid>("efGrid2")) })
+				{
+					EFGrid g = tab.Item2;
+					s.Form.PressKey(tab.Item1);
+					g.Controls[0].ContextMenuStrip.Items.Cast<ToolStripItem>().Single(i => i.Text == "新增").PerformClick();
+					int r = g.Rows.Count - 1;
+					g[r, "company_code"] = "A1";
+					g[r, "account_perd"] = "202401";
+					g[r, "account_title_code"] = "1002001";
+					if (tab.Item1 == 9) g[r, "ref_code"] = "R1";
+					g[r, "start_balance"] = "100";
+					s.Form.Confirm();
+					Assert.Equal("新增成功！", s.Msg);
+					Assert.Equal("100", g[1, "start_balance"]);
+				}
+			}
+		}
+
 		// An opening balance through ACAAM29's record area (F3 on tab 1, F9 on tab 2).
 		private static void AddOpening(Screen s, int key, string code, string name, string id, string start, string refCode = "")
 		{
@@ -460,6 +487,23 @@ namespace AC.Tests
 				s.OnRows(5, new[] { 1 });
 				Assert.StartsWith("删除成功！", s.Msg);
 				Assert.Equal(1, s.Grid.Rows.Count);
+			}
+		}
+
+		[Fact]
+		public void TypedFeeFlagWithoutADashStaysWholeAndIsRefusedAPickedOneKeepsItsCode()
+		{
+			using (Screen s = new Screen("ACAAM19"))
+			{
+				s.Form.PressKey(3);
+				int r = s.Grid.Rows.Count - 1;
+				s.Grid[r, "account_title_code"] = "5101";
+				s.Grid[r, "fee_flag"] = "12";
+				Assert.Equal("12", s.Grid[r, "fee_flag"]);
+				s.Form.Confirm();
+				Assert.Equal("成本中心标志为1位，请修正!", s.Msg);
+				s.Grid[r, "fee_flag"] = "J-基本";
+				Assert.Equal("J", s.Grid[r, "fee_flag"]);
 			}
 		}
 

@@ -150,6 +150,25 @@ namespace AC.Tests
 			}
 		}
 
+		// Enter in an empty account cell opens the account picker; the pick fills that line.
+		[Fact]
+		public void AccountPickedWithEnterFillsTheLineItWasPickedOn()
+		{
+			using (Screen s = new Screen("ACAAP11"))
+			{
+				s.Get<Control>("efCB_VOUCHER_TYPE_CODE").Text = "1";
+				s.Form.PressKey(3);
+				Lines(s, "1001", "借", "100");
+				s.Handle("efButton1_Click", null);
+				s.Grid.Select(2, s.Grid.Cols["account_title_code"].Index);
+				AccountsTests.PickAccount(2);
+				s.Form.GetType().GetMethod("efGrid1_KeyPress", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+					.Invoke(s.Form, new object[] { s.Grid, new KeyPressEventArgs((char)13) });
+				Assert.Equal(new object[] { "1001", "现金", "2001", "应付帐款" },
+					new[] { s.Grid[1, "account_title_code"], s.Grid[1, "account_title_cname"], s.Grid[2, "account_title_code"], s.Grid[2, "account_title_cname"] });
+			}
+		}
+
 		[Fact]
 		public void F7AndF8PageThroughTheVouchersOfThePeriod()
 		{
