@@ -354,7 +354,7 @@ namespace C1.Win.C1FlexGrid
 		public bool StartEditing(int row, int col)
 		{
 			Select(row, col);
-			return view.BeginEdit(true);
+			return Row == row && Col == col && view.BeginEdit(true);
 		}
 
 		public int Row

@@ -21,15 +21,14 @@ namespace Server
 
 		// ---- Statement lines (ACAAP21): the grid in block 1, the account and period in block 2
 		// (merged into the rows by Maintain). A new line without a number gets the next one of its
-		// account and period; blank amounts are 0.
+		// ledger, account and period; blank amounts are 0. An insert with no ticked row (the Excel
+		// import's last batch when the lines fill whole batches) stores nothing and succeeds.
 
 		private static void StatementLines(SqliteConnection db, EIInfo request, EIInfo reply, string op)
 		{
-			EIInfo.blkinfo block = request.blk_info[0];
-			EIInfo head = new EIInfo();
-			head.blk_info[0] = request.blk_info[request.blk_info.Length - 1];
-			string next = Scalar(db, null, "select coalesce(max(bank_check_seq_no), 0) from tacaa31 where company_code = @c and bank_account_code = @b and account_perd = @p", BankKey(head));
-			int seq = int.Parse(next, CultureInfo.InvariantCulture);
+			EIInfo.blkinfo block = request.blk_info[0], head = request.blk_info[request.blk_info.Length - 1];
+			if (op == "ins" && !Enumerable.Range(1, block.Row).Any(r => TickedRow(block, r))) return;
+			var last = new Dictionary<string, int>();
 			for (int r = 1; r <= block.Row; r++)
 			{
 				if (!TickedRow(block, r)) continue;
@@ -43,7 +42,17 @@ namespace Server
 					request.SetColVal(1, r, "account_perd", block.Get(r, "bank_date").Trim().Substring(0, Math.Min(6, block.Get(r, "bank_date").Trim().Length)));
 				}
 				if (op == "ins" && block.Get(r, "bank_check_seq_no").Trim() == "")
-					request.SetColVal(1, r, "bank_check_seq_no", (++seq).ToString(CultureInfo.InvariantCulture));
+				{
+					var key = new Dictionary<string, object>();
+					foreach (string c in new[] { "company_code", "bank_account_code", "account_perd" })
+						key["@" + c] = block.Get(r, c).Trim() != "" ? block.Get(r, c).Trim() : head.Get(1, c).Trim();
+					string k = string.Join("|", key.Values);
+					int seq;
+					if (!last.TryGetValue(k, out seq))
+						seq = int.Parse(Scalar(db, null, "select coalesce(max(bank_check_seq_no), 0) from tacaa31 where company_code = @company_code and bank_account_code = @bank_account_code and account_perd = @account_perd", key), CultureInfo.InvariantCulture);
+					last[k] = ++seq;
+					request.SetColVal(1, r, "bank_check_seq_no", seq.ToString(CultureInfo.InvariantCulture));
+				}
 				foreach (string c in new[] { "debit_amt", "credit_amt", "bank_balance" })
 					if (block.Get(r, c).Trim() == "")
 						request.SetColVal(1, r, c, "0");

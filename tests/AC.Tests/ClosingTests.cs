@@ -303,23 +303,18 @@ namespace AC.Tests
 		{
 			Call("acaamp_ins", "check_option", "True", "company_code", "A1", "resp_code", "R1", "account_title_code", "5101", "fee_flag", "1", "fee_flag_desc", "基本");
 			Call("acaamn_ins", "check_option", "True", "company_code", "A1", "account_title_code", "5101", "debit_account_title", "5001", "fee_flag", "1");
-			// A posted overhead voucher of centre R1, stored through the service ACAAP11 saves with.
-			EIInfo ei = new EIInfo();
-			foreach (var v in new[] { new[] { "company_code", "A1" }, new[] { "account_perd", Perd }, new[] { "voucher_type_code", "1" }, new[] { "proce_code", "ACAAP11" } })
+			// An overhead voucher of centre R1, the centre typed into its 责任中心 cell in ACAAP11.
+			using (Screen p11 = new Screen("ACAAP11"))
 			{
-				ei.SetColName(ei.blk_info[0].col + 1, v[0]);
-				ei.SetColVal(1, v[0], v[1]);
+				p11.Get<Control>("efCB_VOUCHER_TYPE_CODE").Text = "1";
+				p11.Form.PressKey(3);
+				VouchersTests.Lines(p11, "5101", "借", "80", "1001", "贷", "80");
+				Assert.True(p11.Grid.StartEditing(1, p11.Grid.Cols["resp_code"].Index));
+				p11.Grid.Editor.Text = "R1";
+				p11.Grid.FinishEditing(false);
+				p11.Form.Confirm();
+				Assert.StartsWith("新增凭证成功！", p11.Msg);
 			}
-			ei.AddNewBlock();
-			foreach (int r in new[] { 1, 2 })
-			{
-				ei.SetColVal(2, r, "check_option", "True");
-				ei.SetColVal(2, r, "account_title_code", r == 1 ? "5101" : "1001");
-				ei.SetColVal(2, r, "debit_credit", r.ToString());
-				ei.SetColVal(2, r, "rmb_amt", "80");
-				ei.SetColVal(2, r, "resp_code", r == 1 ? "R1" : " ");
-			}
-			Assert.Equal(0, EITuxedo.CallService("acaap11_ins", ei).sys_info.flag);
 			ApproveAll();
 			PostAll(3);
 			using (Screen s = new Screen("ACAAP61"))

@@ -28,7 +28,7 @@ namespace AC.Tests
 
 		// The import template: row 0 captions, row 1 the grid's column names, rows 2 and 3 notes,
 		// the statement lines from row 4; a second sheet before it.
-		private static string StatementFile()
+		private static string StatementFile(string account = "6222001", double date = 20240105, int lines = 2)
 		{
 			string path = Path.Combine(Path.GetTempPath(), "ac-bank-" + Guid.NewGuid().ToString("N") + ".xls");
 			HSSFWorkbook book = new HSSFWorkbook();
@@ -38,8 +38,8 @@ namespace AC.Tests
 			Fill(sheet, 1, "check_option", "company_cname", "bank_account", "bank_date", "debit_amt", "credit_amt", "add_desc");
 			Fill(sheet, 2, "", "说明行");
 			Fill(sheet, 3, "", "说明行");
-			Fill(sheet, 4, null, "总公司", "6222001", 20240105.0, 100.5, 0.0, "收货款");
-			Fill(sheet, 5, null, "总公司", "6222001", 20240105.0, 0.0, 20.0, "付运费");
+			for (int i = 0; i < lines; i++)
+				Fill(sheet, 4 + i, null, "总公司", account, date, i == 1 ? 0.0 : 100.5, i == 1 ? 20.0 : 0.0, i == 0 ? "收货款" : i == 1 ? "付运费" : "第" + (i + 1) + "行");
 			using (FileStream file = new FileStream(path, FileMode.Create, FileAccess.Write))
 				book.Write(file);
 			return path;
@@ -94,8 +94,7 @@ namespace AC.Tests
 
 		// F4 checks the statement (acaa31_check) and stores the rows through acaa31_ins; the bank
 		// reconciliation query (acaa31_inq, as ACAAP24 asks for unreconciled lines as entered) then
-		// finds them. Both services are the bank-reconciliation group's: until they are in the server
-		// replacement the check fails and the form refuses the import as for a statement already there.
+		// finds them.
 		[Fact]
 		public void F4StoresTheLoadedStatementForTheReconciliationQuery()
 		{
@@ -129,6 +128,42 @@ namespace AC.Tests
 			Assert.Equal(new[] { "收货款", "付运费" }, Enumerable.Range(1, found.blk_info[0].Row).Select(r => found.GetColVal(1, r, "add_desc").Trim()));
 			Assert.Equal(100.5m, decimal.Parse(found.GetColVal(1, 1, "debit_amt")));
 			Assert.Equal("20240105", found.GetColVal(1, 2, "bank_date").Trim());
+		}
+
+		// Loads the sheet with F3 and stores it with F4; the message of the import.
+		private static string Import(string path)
+		{
+			using (Screen s = new Screen("ACEXCEL"))
+			{
+				ChooseFile(s, path, "bank");
+				s.Form.PressKey(3);
+				Run(() => s.Form.PressKey(4));
+				return s.Msg;
+			}
+		}
+
+		// The line numbers of a statement, as ACAAP21 lists it (acaa31_inq_1).
+		private static IEnumerable<string> StatementNumbers(string account)
+		{
+			EIInfo found = VouchersTests.Call("acaa31_inq_1", "company_code", "A1", "bank_account_code", account, "account_perd", "202401");
+			return Enumerable.Range(1, found.blk_info[0].Row).Select(r => found.GetColVal(1, r, "bank_check_seq_no").Trim());
+		}
+
+		// A second statement of an account and period goes on from its last line number; a sheet
+		// longer than a batch (50 lines) is stored whole, and one of exactly 50 lines succeeds.
+		[Fact]
+		public void SecondStatementOfThePeriodAndSheetsOfManyBatchesAreStoredInFull()
+		{
+			using (Screen m11 = new Screen("ACAAM11"))
+				foreach (string[] a in new[] { new[] { "B01", "6222001" }, new[] { "B02", "6222002" }, new[] { "B03", "6222003" } })
+					CodeTables2Tests.AddAccount(m11, a[0], a[1]);
+			Assert.Equal("Excel文件导入数据库成功!", Import(StatementFile("6222001", 20240105, 3)));
+			Assert.Equal("Excel文件导入数据库成功!", Import(StatementFile("6222001", 20240106, 2)));
+			Assert.Equal(new[] { "1", "2", "3", "4", "5" }, StatementNumbers("B01"));
+			Assert.Equal("Excel文件导入数据库成功!", Import(StatementFile("6222002", 20240105, 55)));
+			Assert.Equal(55, StatementNumbers("B02").Distinct().Count());
+			Assert.Equal("Excel文件导入数据库成功!", Import(StatementFile("6222003", 20240105, 50)));
+			Assert.Equal(50, StatementNumbers("B03").Count());
 		}
 
 		// ---- ACAAR02 资产负债表 / ACAAR03 损益表: export ----
