@@ -686,12 +686,12 @@ namespace AC
             form4.ShowDialog();
             result1 = form4.Get_result();
 
-            // The account popup returns four values: the code, its name, and two values kept in
-            // efTextBox4 and efTextBox5. The reference-code popup later reads those two values.
+            // The account popup returns the code, its name, and the reference type and its text
+            // (items 4 and 5), kept in efTextBox4 and efTextBox5 for the reference-code popup.
             this.efTB_ACCOUNT_TITLE_CODE.Text = result1[0];
             this.efTextBox1.Text = result1[1];
-            this.efTextBox4.Text = result1[2];
-            this.efTextBox5.Text = result1[3];
+            this.efTextBox4.Text = result1[4];
+            this.efTextBox5.Text = result1[5];
         }
 
         /// <summary>

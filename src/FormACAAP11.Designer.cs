@@ -2176,7 +2176,7 @@ namespace AC
             company_code_transfer = i_args.callParams[1];
             efLT_VOUCHER_DATE.EFEnterText = i_args.callParams[2];
             efLT_VOUCHER_NO.EFEnterText = i_args.callParams[3];
-            efCB_VOUCHER_TYPE_CODE.Text = i_args.callParams[3].Substring(0, 1);
+            efCB_VOUCHER_TYPE_CODE.Text = i_args.callParams[3].Substring(0, 2);
             this.p_query_record(0);
         }
 

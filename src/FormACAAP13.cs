@@ -2189,9 +2189,9 @@ namespace AC
 			company_code_transfer = i_args.callParams[1];
 			efLT_VOUCHER_DATE.EFEnterText = i_args.callParams[2];
 			efLT_VOUCHER_NO.EFEnterText = i_args.callParams[3];
-			// The voucher type is the first character of the voucher number. For example,
-			// "A000123" gives "A". An empty number throws here.
-			efCB_VOUCHER_TYPE_CODE.Text = i_args.callParams[3].Substring(0,1);
+			// The voucher type is the first two characters of the voucher number. For example,
+			// "10000123" gives "10". A number shorter than two characters throws here.
+			efCB_VOUCHER_TYPE_CODE.Text = i_args.callParams[3].Substring(0,2);
 			p_query_record(0);
 			
 		}

@@ -167,7 +167,7 @@ namespace AC.Tests
 		private static string Voucher(string day, bool posted, params string[] lines)
 		{
 			EIInfo ei = new EIInfo();
-			foreach (var v in new[] { new[] { "company_code", "A1" }, new[] { "account_perd", Perd }, new[] { "voucher_no", " " }, new[] { "voucher_type_code", "1" },
+			foreach (var v in new[] { new[] { "company_code", "A1" }, new[] { "account_perd", Perd }, new[] { "voucher_no", " " }, new[] { "voucher_type_code", "10" },
 				new[] { "voucher_date", Perd + day }, new[] { "system_id", "ACAA" }, new[] { "proce_code", "ACAAP11" }, new[] { "create_by", "admin" } })
 			{
 				ei.SetColName(ei.blk_info[0].col + 1, v[0]);
@@ -222,9 +222,9 @@ namespace AC.Tests
 			string b = BankVoucher("10", false, "300", false);
 			BankVoucher("12", false, "300");
 			Voucher("13", true, "1002", "1", "50", "6229999", "11", "", "2001", "2", "50", "", "11", "");
-			Assert.Equal("查询成功,总行数为2！|1000001:500/0,1000003:0/300", ImportJournal());
+			Assert.Equal("查询成功,总行数为2！|10000001:500/0,10000003:0/300", ImportJournal());
 			VouchersTests.MarkPosted(b);
-			Assert.Equal("查询成功,总行数为3！|1000001:500/0,1000002:0/300,1000003:0/300", ImportJournal());
+			Assert.Equal("查询成功,总行数为3！|10000001:500/0,10000002:0/300,10000003:0/300", ImportJournal());
 		}
 
 		// ACAAP23 asks for the journal as booked: local amounts also on a foreign-currency account.
@@ -233,7 +233,7 @@ namespace AC.Tests
 		{
 			PickListTests.AddBankAccount("B02", "6222002", "12");
 			Voucher("05", true, "1002", "1", "700", "6222002", "12", "100", "2001", "2", "700", "", "11", "");
-			Assert.Equal("查询成功,总行数为1！|1000001:700/0", ImportJournal("B02"));
+			Assert.Equal("查询成功,总行数为1！|10000001:700/0", ImportJournal("B02"));
 		}
 
 		// ---- ACAAP24 银行对帐
@@ -410,7 +410,7 @@ namespace AC.Tests
 			MaintenanceTests.AddLedger(ledger, "钢厂" + ledger);
 			VouchersTests.Call("acaam8_ins", "check_option", "True", "company_code", ledger, "account_perd", Perd, "account_year", Perd.Substring(0, 4),
 				"acc_perd_sta_date", Perd + "01", "acc_perd_end_date", Perd + "25", "account_perd_status", "O");
-			VouchersTests.Call("acaam9_ins", "check_option", "True", "company_code", ledger, "voucher_type_code", "1", "voucher_type_desc", "记帐凭证");
+			VouchersTests.Call("acaam9_ins", "check_option", "True", "company_code", ledger, "voucher_type_code", "10", "voucher_type_desc", "记帐凭证");
 			AddAccounts(ledger, withoutAccount);
 			foreach (string dept in new[] { "D1", "D2" })
 				VouchersTests.Call("acaad1_ins", "check_option", "True", "company_code", ledger, "dept_c", dept, "dept_name", "车间" + dept, "resp_code", "R1", "resp_name", "炼钢");
@@ -476,7 +476,7 @@ namespace AC.Tests
 				s.Form.Confirm();
 				Assert.Equal("凭证抛帐成功!", s.Msg);
 				Assert.Equal(lines, Lines(s.Grid));
-				Assert.Equal("1000001", s.Grid[1, "voucher_no"]);
+				Assert.Equal("10000001", s.Grid[1, "voucher_no"]);
 			}
 		}
 
@@ -492,7 +492,7 @@ namespace AC.Tests
 				s.Form.Confirm();
 				s.Form.PressKey(3);
 				s.Form.Confirm();
-				Assert.Equal("付正式员工工资" + Perd + "已抛帐(凭证号1000001)，不能重复抛帐！", s.Msg);
+				Assert.Equal("付正式员工工资" + Perd + "已抛帐(凭证号10000001)，不能重复抛帐！", s.Msg);
 			}
 			using (Screen s = new Screen("ACAAP62"))
 			{
@@ -510,7 +510,7 @@ namespace AC.Tests
 				Screen.PickNext(2);
 				s.Handle("efCOMPANY_CODE_Q_EFDropDownEvent", s.Get<EFComboBox>("efCOMPANY_CODE_Q"));
 				s.Get<EFComboBox>("efACCOUNT_PERD_Q").Text = Perd;
-				s.Get<EFTextBox>("efTextBox1").Text = "1000001";
+				s.Get<EFTextBox>("efTextBox1").Text = "10000001";
 				s.Form.PressKey(2);
 				Assert.Equal("查询到5行", s.Msg);
 				Assert.Equal("1002", s.Grid[2, "account_title_code"]);

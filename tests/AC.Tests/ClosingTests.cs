@@ -117,7 +117,7 @@ namespace AC.Tests
 				s.OnRows(3, new[] { 1 });
 				Assert.Equal("记帐完成，本次记帐1张凭证！", s.Msg);
 				Assert.Equal(2, s.Grid.Rows.Count);
-				Assert.Equal("1000002", s.Grid[1, "voucher_no"]);
+				Assert.Equal("10000002", s.Grid[1, "voucher_no"]);
 			}
 			Assert.Equal(new[] { "1001 100 0 100", "2001 0 100 -100" }, Balances(Perd));
 			Assert.Equal("记帐完成，本次记帐1张凭证！", PostAll(3));
@@ -148,9 +148,9 @@ namespace AC.Tests
 			using (Screen s = new Screen("ACAAP31"))
 			{
 				s.Form.PressKey(2);
-				Call("acaa01_au_c_upd", "company_code", "A1", "account_perd", Perd, "voucher_no", "1000001");
+				Call("acaa01_au_c_upd", "company_code", "A1", "account_perd", Perd, "voucher_no", "10000001");
 				s.OnRows(3, new[] { 1 });
-				Assert.Equal("凭证1000001状态不为审核，不能记帐！", s.Msg);
+				Assert.Equal("凭证10000001状态不为审核，不能记帐！", s.Msg);
 			}
 			Assert.Empty(Balances(Perd));
 		}
@@ -306,7 +306,7 @@ namespace AC.Tests
 			// An overhead voucher of centre R1, the centre typed into its 责任中心 cell in ACAAP11.
 			using (Screen p11 = new Screen("ACAAP11"))
 			{
-				p11.Get<Control>("efCB_VOUCHER_TYPE_CODE").Text = "1";
+				p11.Get<Control>("efCB_VOUCHER_TYPE_CODE").Text = "10";
 				p11.Form.PressKey(3);
 				VouchersTests.Lines(p11, "5101", "借", "80", "1001", "贷", "80");
 				Assert.True(p11.Grid.StartEditing(1, p11.Grid.Cols["resp_code"].Index));
@@ -352,10 +352,10 @@ namespace AC.Tests
 				s.Grid[2, "check_option"] = true;
 				s.Form.PressKey(3);
 				Assert.Equal("抛帐成功！", s.Msg);
-				Assert.Equal("1000001", Text(s, "efTextBox1"));
+				Assert.Equal("10000001", Text(s, "efTextBox1"));
 				Assert.Equal(2, s.Grid.Rows.Count);
 			}
-			EIInfo lines = Call("acaa02_au_d_inq", "company_code", "A1", "account_perd", Perd, "voucher_no", "1000001");
+			EIInfo lines = Call("acaa02_au_d_inq", "company_code", "A1", "account_perd", Perd, "voucher_no", "10000001");
 			Assert.Equal(4, lines.blk_info[0].Row);
 			Assert.Equal("1001 1 500 6222001", lines.GetColVal(1, "account_title_code") + " " + lines.GetColVal(1, "debit_credit") + " " + lines.GetColVal(1, "rmb_amt")
 				+ " " + lines.GetColVal(1, "id_code"));

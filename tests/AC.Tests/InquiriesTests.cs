@@ -47,7 +47,7 @@ namespace AC.Tests
 		{
 			EIInfo ei = new EIInfo();
 			foreach (var v in new[] { new[] { "company_code", "A1" }, new[] { "account_perd", Perd }, new[] { "voucher_no", " " }, new[] { "voucher_date", Perd + day },
-				new[] { "voucher_type_code", "1" }, new[] { "system_id", "ACAA" }, new[] { "proce_code", "ACAAP11" }, new[] { "create_by", "admin" } })
+				new[] { "voucher_type_code", "10" }, new[] { "system_id", "ACAA" }, new[] { "proce_code", "ACAAP11" }, new[] { "create_by", "admin" } })
 			{
 				ei.SetColName(ei.blk_info[0].col + 1, v[0]);
 				ei.SetColVal(1, v[0], v[1]);
@@ -94,7 +94,7 @@ namespace AC.Tests
 				Assert.StartsWith("新增凭证成功！", VouchersTests.AddVoucher(p, "2001", "借", "1500", "1002001", "贷", "1500"));
 			}
 			// Posting is the posting screens' work: the first voucher is marked posted by SQL.
-			VouchersTests.MarkPosted("1000001");
+			VouchersTests.MarkPosted("10000001");
 			using (Screen s = new Screen("ACAAI01"))
 			{
 				s.Get<Control>("efACCOUNT_CODE_Q").Text = "1002";
@@ -103,7 +103,7 @@ namespace AC.Tests
 				Assert.Equal(3, s.Grid.Rows.Count);
 				Assert.Equal("期初余额", Cell(s.Grid, 1, "add_desc"));
 				Assert.Equal("1000", Cell(s.Grid, 1, "balance"));
-				Assert.Equal("1000001", Cell(s.Grid, 2, "voucher_no"));
+				Assert.Equal("10000001", Cell(s.Grid, 2, "voucher_no"));
 				Assert.Equal("300", Cell(s.Grid, 2, "debit_amt"));
 				Assert.Equal("1300", Cell(s.Grid, 2, "balance"));
 				Assert.Equal("借", s.Grid.GetDataDisplay(2, "debit_credit"));
@@ -120,7 +120,7 @@ namespace AC.Tests
 				Form i07 = Opened<FormACAAI07>();
 				try
 				{
-					Assert.Equal("1000001", Field<EFLabelText>(i07, "efLT_VOUCHER_NO").EFEnterText);
+					Assert.Equal("10000001", Field<EFLabelText>(i07, "efLT_VOUCHER_NO").EFEnterText);
 					Assert.Equal("工行", Cell(Field<EFGrid>(i07, "efGrid1"), 1, "account_title_cname"));
 				}
 				finally { i07.Close(); }
@@ -306,9 +306,9 @@ namespace AC.Tests
 			using (Screen s = new Screen("ACAAI06"))
 			{
 				s.Get<Control>("efTB_ACCOUNT_TITLE_CODE").Text = "1122";
-				// The reference type and its text, as the account picker leaves them.
-				s.Get<Control>("efTextBox4").Text = "R";
-				s.Get<Control>("efTextBox5").Text = "合同";
+				PickByDoubleClick(1);
+				s.Handle("efTB_ACCOUNT_TITLE_CODE_DoubleClick", s.Get<Control>("efTB_ACCOUNT_TITLE_CODE"));
+				Assert.Equal("R", s.Get<Control>("efTextBox4").Text);
 				PickByDoubleClick(1);
 				s.Handle("efTextBox2_DoubleClick", s.Get<Control>("efTextBox2"));
 				Assert.Equal("R1", s.Get<Control>("efTextBox2").Text);
@@ -410,9 +410,9 @@ namespace AC.Tests
 			Voucher("06", "1002001", "1", "20", "", "", "2001", "2", "20", "", "");
 			using (Screen s = new Screen("ACAAI08"))
 			{
-				s.Get<Control>("efq_voucher_type_code").Text = "1";
-				s.Get<Control>("q_voucher_no_from").Text = "1000001";
-				s.Get<Control>("q_voucher_no_to").Text = "1000002";
+				s.Get<Control>("efq_voucher_type_code").Text = "10";
+				s.Get<Control>("q_voucher_no_from").Text = "10000001";
+				s.Get<Control>("q_voucher_no_to").Text = "10000002";
 				s.Form.PressKey(4);
 				Form p60 = Opened<FormACAAP60>();
 				try

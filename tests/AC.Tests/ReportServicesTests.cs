@@ -70,16 +70,16 @@ namespace AC.Tests
 				s.Form.PressKey(2);
 				Assert.Equal("报表查询成功!", s.Msg);
 				DataGridView lines = Table(s.Form, "multi_record");
-				Assert.Equal(new[] { "1000001", "1000001", "1000002", "1000002" }, Column(lines, "voucher_no"));
+				Assert.Equal(new[] { "10000001", "10000001", "10000002", "10000002" }, Column(lines, "voucher_no"));
 				Assert.Equal(new[] { "现金", "主营业务收入", "管理费用", "现金" }, Column(lines, "account_title_cname"));
 				Assert.Equal(new[] { "500", "0", "120", "0" }, Column(lines, "debit_amt"));
 				Assert.Equal(new[] { "总公司" }, Column(Table(s.Form, "single_record"), "company_cname"));
 
-				s.Get<Control>("efTextBox1").Text = "1000002";
+				s.Get<Control>("efTextBox1").Text = "10000002";
 				s.Form.PressKey(2);
-				Assert.Equal(new[] { "1000002", "1000002" }, Column(Table(s.Form, "multi_record"), "voucher_no"));
+				Assert.Equal(new[] { "10000002", "10000002" }, Column(Table(s.Form, "multi_record"), "voucher_no"));
 
-				s.Get<Control>("efTextBox1").Text = "1000009";
+				s.Get<Control>("efTextBox1").Text = "10000009";
 				s.Form.PressKey(2);
 				Assert.Equal("查询失败！没有查询到凭证！", s.Msg);
 			}

@@ -64,7 +64,7 @@ namespace AC.Tests
 			DataGridView lines = Table(r06, "multi_record");
 			Assert.Contains("balance_foreign", Columns(lines));
 			Assert.Equal(new[] { "期初余额", "摘要1", "摘要2" }, Column(lines, "add_desc"));
-			Assert.Equal(new[] { "1000002", "1000003" }, Column(lines, "voucher_no").Skip(1));
+			Assert.Equal(new[] { "10000002", "10000003" }, Column(lines, "voucher_no").Skip(1));
 			Assert.Equal(new[] { Perd.Substring(0, 4), Perd.Substring(0, 4) }, Column(lines, "year").Skip(1));
 			Assert.Equal(new[] { "100.5", "0" }, Column(lines, "debit_amt").Skip(1));
 			Assert.Equal(new[] { "1000", "1100.5", "1080.5" }, Column(lines, "balance"));
@@ -97,8 +97,8 @@ namespace AC.Tests
 		// The print key (F4) of ACAAI05, 06, 09 and 10 opens ACAARR with the caller's number (and
 		// foreign-currency flag), which shows the rows of the caller's F2 as that screen's report.
 		[Theory]
-		[InlineData("ACAAI05", "voucher_no", "1000001", "ACAAI05_N", "efTB_ACCOUNT_TITLE_CODE", "1122", "efTextBox2", "C01")]
-		[InlineData("ACAAI06", "voucher_no", "1000001", "ACAAI06_Y", "efTB_ACCOUNT_TITLE_CODE", "1122", "efTextBox4", "R", "efTextBox2", "R1")]
+		[InlineData("ACAAI05", "voucher_no", "10000001", "ACAAI05_N", "efTB_ACCOUNT_TITLE_CODE", "1122", "efTextBox2", "C01")]
+		[InlineData("ACAAI06", "voucher_no", "10000001", "ACAAI06_Y", "efTB_ACCOUNT_TITLE_CODE", "1122", "efTextBox4", "R", "efTextBox2", "R1")]
 		[InlineData("ACAAI09", "id_code", "C01", "ACAAI09", "efTB_ACCOUNT_TITLE_CODE", "1122")]
 		[InlineData("ACAAI10", "ref_code", "R1", "ACAAI10")]
 		public void PrintKeyShowsTheCallersRowsInAcaarr(string caller, string column, string value, string report, params string[] fields)

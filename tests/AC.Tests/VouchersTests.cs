@@ -28,12 +28,12 @@ namespace AC.Tests
 					"voucher_or_not_flag", "Y", "currency_kind", "11", "create_by", "admin");
 		}
 
-		// Ledger A1's current period, open, and its voucher type 1, as ACAAM08 and ACAAM09 store them.
+		// Ledger A1's current period, open, and its voucher type 10, as ACAAM08 and ACAAM09 store them.
 		internal static void OpenPeriod()
 		{
 			Call("acaam8_ins", "check_option", "True", "company_code", "A1", "account_perd", Perd, "account_year", Perd.Substring(0, 4),
 				"acc_perd_sta_date", Perd + "01", "acc_perd_end_date", Perd + "25", "account_perd_status", "O");
-			Call("acaam9_ins", "check_option", "True", "company_code", "A1", "voucher_type_code", "1", "voucher_type_desc", "记帐凭证");
+			Call("acaam9_ins", "check_option", "True", "company_code", "A1", "voucher_type_code", "10", "voucher_type_desc", "记帐凭证");
 		}
 
 		internal static EIInfo Call(string service, params string[] nameValues)
@@ -67,10 +67,10 @@ namespace AC.Tests
 			}
 		}
 
-		// Adds a voucher of type 1 through the screen's F3; returns the message.
+		// Adds a voucher of type 10 through the screen's F3; returns the message.
 		internal static string AddVoucher(Screen s, params string[] lines)
 		{
-			s.Get<Control>("efCB_VOUCHER_TYPE_CODE").Text = "1";
+			s.Get<Control>("efCB_VOUCHER_TYPE_CODE").Text = "10";
 			s.Form.PressKey(3);
 			Lines(s, lines);
 			s.Form.Confirm();
@@ -90,7 +90,7 @@ namespace AC.Tests
 			for (int i = 0; i < count; i++)
 			{
 				EIInfo ei = new EIInfo();
-				foreach (var v in new[] { new[] { "company_code", "A1" }, new[] { "account_perd", Perd }, new[] { "voucher_no", " " }, new[] { "voucher_type_code", "1" },
+				foreach (var v in new[] { new[] { "company_code", "A1" }, new[] { "account_perd", Perd }, new[] { "voucher_no", " " }, new[] { "voucher_type_code", "10" },
 					new[] { "system_id", "ACAA" }, new[] { "proce_code", "ACAAP11" }, new[] { "create_by", "admin" } })
 				{
 					ei.SetColName(ei.blk_info[0].col + 1, v[0]);
@@ -131,13 +131,13 @@ namespace AC.Tests
 			{
 				Assert.Equal("A1", Text(s, "efCB_COMPANY_CODE"));
 				Assert.Equal(Perd, Text(s, "efCB_ACCOUNT_PERIOD"));
-				s.Get<Control>("efCB_VOUCHER_TYPE_CODE").Text = "1";
+				s.Get<Control>("efCB_VOUCHER_TYPE_CODE").Text = "10";
 				s.Form.PressKey(3);
 				Assert.Equal(DateTime.Today.ToString("yyyyMMdd"), Entered(s, "efLT_VOUCHER_DATE"));
 				Lines(s, "1001", "借", "250.5", "2001", "贷", "250.5");
 				s.Get<EFLabelText>("efLT_VOUCHER_DATE").EFEnterText = Perd + "03";
 				s.Form.Confirm();
-				Assert.Equal("新增凭证成功！凭证号=1000001", s.Msg);
+				Assert.Equal("新增凭证成功！凭证号=10000001", s.Msg);
 				s.Form.PressKey(2);
 				Assert.Equal(Perd + "03", Entered(s, "efLT_VOUCHER_DATE"));
 				Assert.Equal("查询成功，共查询到2条明细记录！", s.Msg);
@@ -156,7 +156,7 @@ namespace AC.Tests
 		{
 			using (Screen s = new Screen("ACAAP11"))
 			{
-				s.Get<Control>("efCB_VOUCHER_TYPE_CODE").Text = "1";
+				s.Get<Control>("efCB_VOUCHER_TYPE_CODE").Text = "10";
 				s.Form.PressKey(3);
 				Lines(s, "1001", "借", "100");
 				s.Handle("efButton1_Click", null);
@@ -176,15 +176,15 @@ namespace AC.Tests
 			using (Screen s = new Screen("ACAAP11"))
 			{
 				s.Form.PressKey(7);
-				Assert.Equal("1000003", Entered(s, "efLT_VOUCHER_NO"));
+				Assert.Equal("10000003", Entered(s, "efLT_VOUCHER_NO"));
 				s.Form.PressKey(7);
 				s.Form.PressKey(7);
-				Assert.Equal("1000001", Entered(s, "efLT_VOUCHER_NO"));
+				Assert.Equal("10000001", Entered(s, "efLT_VOUCHER_NO"));
 				s.Form.PressKey(7);
 				Assert.Equal("已上翻到首条记录！", s.Msg);
 				s.Form.PressKey(8);
-				Assert.Equal("1000002", Entered(s, "efLT_VOUCHER_NO"));
-				s.Get<EFLabelText>("efLT_VOUCHER_NO").EFEnterText = "1000003";
+				Assert.Equal("10000002", Entered(s, "efLT_VOUCHER_NO"));
+				s.Get<EFLabelText>("efLT_VOUCHER_NO").EFEnterText = "10000003";
 				s.Form.PressKey(8);
 				Assert.Equal("已下翻到末条记录！", s.Msg);
 			}
@@ -196,8 +196,8 @@ namespace AC.Tests
 			AddVouchers(1);
 			using (Screen s = new Screen("ACAAP11"))
 			{
-				s.Get<EFLabelText>("efLT_VOUCHER_NO").EFEnterText = "1000001";
-				s.Get<Control>("efCB_VOUCHER_TYPE_CODE").Text = "1";
+				s.Get<EFLabelText>("efLT_VOUCHER_NO").EFEnterText = "10000001";
+				s.Get<Control>("efCB_VOUCHER_TYPE_CODE").Text = "10";
 				s.Form.PressKey(2);
 				s.Form.PressKey(4);
 				s.Grid[1, "rmb_amt"] = "80";
@@ -208,7 +208,7 @@ namespace AC.Tests
 				s.Grid[3, "rmb_amt"] = "50";
 				s.Form.Confirm();
 				Assert.Equal("查询成功，共查询到3条明细记录！", s.Msg);
-				Assert.Equal("1000001", Entered(s, "efLT_VOUCHER_NO"));
+				Assert.Equal("10000001", Entered(s, "efLT_VOUCHER_NO"));
 				Assert.Equal("50", s.Grid[3, "rmb_amt"].ToString());
 				Assert.Equal("80.00", Entered(s, "efLT_CREDIT_AMOUNT"));
 			}
@@ -221,10 +221,10 @@ namespace AC.Tests
 			using (Screen s = new Screen("ACAAP11"))
 			{
 				s.Form.PressKey(2);
-				s.Get<Control>("efCB_VOUCHER_TYPE_CODE").Text = "1";
+				s.Get<Control>("efCB_VOUCHER_TYPE_CODE").Text = "10";
 				s.Form.PressKey(6);
 				s.Form.Confirm();
-				Assert.Equal("新增凭证成功！凭证号=1000002", s.Msg);
+				Assert.Equal("新增凭证成功！凭证号=10000002", s.Msg);
 				s.Form.PressKey(2);
 				Assert.Equal("查询成功，共查询到2条明细记录！", s.Msg);
 				Assert.Equal("2001", s.Grid[2, "account_title_code"]);
@@ -270,7 +270,7 @@ namespace AC.Tests
 			using (Screen s = new Screen("ACAAP13"))
 			{
 				s.Get<Control>("efTextBox1").Text = "HT-01";
-				Assert.Equal("新增凭证成功！凭证号=1000001", AddVoucher(s, "1001", "借", "60", "2001", "贷", "60"));
+				Assert.Equal("新增凭证成功！凭证号=10000001", AddVoucher(s, "1001", "借", "60", "2001", "贷", "60"));
 				s.Form.PressKey(2);
 				Assert.Equal("ACAZ", Entered(s, "efLT_SYSTEM_ID"));
 				s.Form.PressKey(4);
@@ -291,7 +291,7 @@ namespace AC.Tests
 		}
 
 		[Fact]
-		public void Acaap06ListsTheVouchersAndOpensOneInAcaap11()
+		public void Acaap06ListsTheVouchersAndOpensOneInAcaap11ToAmend()
 		{
 			AddVouchers(2);
 			using (Screen s = new Screen("ACAAP06"))
@@ -303,11 +303,20 @@ namespace AC.Tests
 				s.Grid.Row = 2;
 				s.Handle("efGrid1_DoubleClick", s.Grid);
 				EFForm p11 = Opened<FormACAAP11>();
+				Func<string, object> field = n => p11.GetType().GetField(n, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(p11);
 				try
 				{
-					Assert.Equal("1000002", ((EFLabelText)p11.GetType().GetField("efLT_VOUCHER_NO", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(p11)).EFEnterText);
-					EFGrid lines = (EFGrid)p11.GetType().GetField("efGrid1", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(p11);
+					Assert.Equal("10000002", ((EFLabelText)field("efLT_VOUCHER_NO")).EFEnterText);
+					EFGrid lines = (EFGrid)field("efGrid1");
 					Assert.Equal(3, lines.Rows.Count);
+					Assert.Equal("10", ((Control)field("efCB_VOUCHER_TYPE_CODE")).Text);
+					p11.PressKey(4);
+					lines[1, "rmb_amt"] = "550";
+					lines[2, "rmb_amt"] = "550";
+					p11.Confirm();
+					Assert.Equal("查询成功，共查询到2条明细记录！", typeof(EFForm).GetProperty("EFMsgInfo", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(p11));
+					Assert.Equal("10000002", ((EFLabelText)field("efLT_VOUCHER_NO")).EFEnterText);
+					Assert.Equal("550", lines[2, "rmb_amt"].ToString());
 				}
 				finally { p11.Close(); }
 			}
@@ -346,7 +355,7 @@ namespace AC.Tests
 				s.Form.PressKey(2);
 				s.OnRows(3, new[] { 1 });
 				s.OnRows(3, new[] { 1 });
-				Assert.Equal("审核失败！凭证1000001状态不为录入，不能审核", s.Msg);
+				Assert.Equal("审核失败！凭证10000001状态不为录入，不能审核", s.Msg);
 				s.Form.Cancel();
 			}
 			using (Screen s = new Screen("ACAAP11"))
@@ -361,7 +370,7 @@ namespace AC.Tests
 		public void Acaap12RedReversesAPostedVoucherOnce()
 		{
 			AddVouchers(2);
-			MarkPosted("1000001");
+			MarkPosted("10000001");
 			using (Screen s = new Screen("ACAAP12"))
 			{
 				s.Get<Control>("efComboBox1").Text = Perd;
@@ -370,18 +379,18 @@ namespace AC.Tests
 				Assert.Equal("查到 2 条记录!", s.Msg);
 				s.Grid[2, "check_option"] = true;
 				s.Form.PressKey(3);
-				Assert.Equal("凭证1000002未记帐，不能红冲！", s.Msg);
+				Assert.Equal("凭证10000002未记帐，不能红冲！", s.Msg);
 				s.Grid[2, "check_option"] = false;
 				s.Grid[1, "check_option"] = true;
 				s.Form.PressKey(3);
 				Assert.Equal("红冲执行成功", s.Msg);
-				Assert.Equal("1000003", Text(s, "efTextBox4"));
-				Assert.Equal("冲销" + Perd + "期1000001号凭证", Text(s, "efTextBox6"));
+				Assert.Equal("10000003", Text(s, "efTextBox4"));
+				Assert.Equal("冲销" + Perd + "期10000001号凭证", Text(s, "efTextBox6"));
 				Assert.Equal("-100", Text(s, "efTextBox5"));
 				Assert.Equal(3, s.Grid.Rows.Count - 1);
 				s.Grid[1, "check_option"] = true;
 				s.Form.PressKey(4);
-				Assert.Equal("凭证1000001已红冲，不能重复红冲！", s.Msg);
+				Assert.Equal("凭证10000001已红冲，不能重复红冲！", s.Msg);
 			}
 		}
 
@@ -404,11 +413,11 @@ namespace AC.Tests
 				try
 				{
 					Func<string, object> field = n => i07.GetType().GetField(n, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(i07);
-					Assert.Equal("1000001", ((EFLabelText)field("efLT_VOUCHER_NO")).EFEnterText);
+					Assert.Equal("10000001", ((EFLabelText)field("efLT_VOUCHER_NO")).EFEnterText);
 					Assert.Equal("100", ((Control)field("efTextBox1")).Text);
 					Assert.Equal("借", ((EFGrid)field("efGrid1"))[1, "debit_credit_flag"].ToString());
 					i07.PressKey(8);
-					Assert.Equal("1000002", ((EFLabelText)field("efLT_VOUCHER_NO")).EFEnterText);
+					Assert.Equal("10000002", ((EFLabelText)field("efLT_VOUCHER_NO")).EFEnterText);
 				}
 				finally { i07.Close(); }
 			}
