@@ -26,7 +26,7 @@ namespace Server
 
 		private static void StatementLines(SqliteConnection db, EIInfo request, EIInfo reply, string op)
 		{
-			EIInfo.blkinfo block = request.blk_info[0], head = request.blk_info[request.blk_info.Length - 1];
+			EIInfo.blkinfo block = request.blk_info[0];
 			if (op == "ins" && !Enumerable.Range(1, block.Row).Any(r => TickedRow(block, r))) return;
 			var last = new Dictionary<string, int>();
 			for (int r = 1; r <= block.Row; r++)
@@ -43,13 +43,11 @@ namespace Server
 				}
 				if (op == "ins" && block.Get(r, "bank_check_seq_no").Trim() == "")
 				{
-					var key = new Dictionary<string, object>();
-					foreach (string c in new[] { "company_code", "bank_account_code", "account_perd" })
-						key["@" + c] = block.Get(r, c).Trim() != "" ? block.Get(r, c).Trim() : head.Get(1, c).Trim();
+					var key = new Dictionary<string, object> { { "@c", Merged(request, r, "company_code") }, { "@b", Merged(request, r, "bank_account_code") }, { "@p", Merged(request, r, "account_perd") } };
 					string k = string.Join("|", key.Values);
 					int seq;
 					if (!last.TryGetValue(k, out seq))
-						seq = int.Parse(Scalar(db, null, "select coalesce(max(bank_check_seq_no), 0) from tacaa31 where company_code = @company_code and bank_account_code = @bank_account_code and account_perd = @account_perd", key), CultureInfo.InvariantCulture);
+						seq = int.Parse(Scalar(db, null, "select coalesce(max(bank_check_seq_no), 0) from tacaa31 where company_code = @c and bank_account_code = @b and account_perd = @p", key), CultureInfo.InvariantCulture);
 					last[k] = ++seq;
 					request.SetColVal(1, r, "bank_check_seq_no", seq.ToString(CultureInfo.InvariantCulture));
 				}

@@ -136,8 +136,7 @@ namespace Server
 				var values = new Dictionary<string, object>();
 				foreach (string c in columns)
 				{
-					string v = new[] { block.Get(r, c) }.Concat(request.blk_info.Skip(1).Select(b => b.Get(1, c)))
-						.Select(x => x.Trim()).FirstOrDefault(x => x != "");
+					string v = Merged(request, r, c);
 					if (c == "update_by" || (c == "create_by" && op == "ins" && v == null)) v = request.sys_info.userid;
 					if (c == "update_time" || (c == "create_time" && op == "ins" && v == null)) v = now;
 					if (v != null || block.names.Contains(c, StringComparer.OrdinalIgnoreCase) || c.StartsWith("update_"))
@@ -145,6 +144,14 @@ namespace Server
 				}
 				return values;
 			});
+		}
+
+		// Column c of row r of block 1, or where blank, the first value the later blocks' first rows
+		// (a screen's header fields) give; null when none does.
+		internal static string Merged(EIInfo request, int r, string c)
+		{
+			return new[] { request.blk_info[0].Get(r, c) }.Concat(request.blk_info.Skip(1).Select(b => b.Get(1, c)))
+				.Select(x => x.Trim()).FirstOrDefault(x => x != "");
 		}
 
 		// Writes each ticked row of block 1 (ins, upd or del by the table's primary key, key) with the
