@@ -422,9 +422,9 @@ namespace AC
             {
                 zhouqi = efACCOUNT_PERD_FROM.Text.ToString().Trim();
                 // The text is exactly 6 characters here, so this takes the last two as the month,
-                // e.g. "201307" gives 7. A non-digit in those places makes Convert.ToInt32 throw,
-                // since nothing checks for digits first.
-                yue = Convert.ToInt32(zhouqi.Substring(4, 2));
+                // e.g. "201307" gives 7. A non-digit in those places counts as month 0 and is
+                // reported as a format error.
+                if (!int.TryParse(zhouqi.Substring(4, 2), out yue)) yue = 0;
                 if (yue > 12 || yue < 1)
                 {
                     EFMsgInfo = "年月格式不对，请修正！";
@@ -453,8 +453,8 @@ namespace AC
             {
                 zhouqi = efACCOUNT_PERD_TO.Text.ToString().Trim();
                 // Takes the month the same way as the start field, e.g. "201312" gives 12;
-                // non-digit characters throw here too.
-                yue = Convert.ToInt32(zhouqi.Substring(4, 2));
+                // non-digit characters count as month 0 here too.
+                if (!int.TryParse(zhouqi.Substring(4, 2), out yue)) yue = 0;
 
                 // Unlike the start field there is no return here, but none is needed because
                 // nothing follows the checks. Neither field is compared with the other, so an end
