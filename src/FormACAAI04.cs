@@ -1124,6 +1124,10 @@ namespace AC
                 {
                     case 0:
                         this.efGrid1.Redraw = false;
+                        this.efGrid1.Cols["start_balance"].Visible = true;
+                        this.efGrid1.Cols["end_balance"].Visible = true;
+                        this.efGrid1.Cols["debit_amt"].Visible = true;
+                        this.efGrid1.Cols["credit_amt"].Visible = true;
                         this.efGrid1.Cols["debit_qty"].Visible = false;
                         this.efGrid1.Cols["credit_qty"].Visible = false;
                         this.efGrid1.Cols["start_qty"].Visible = false;
