@@ -778,6 +778,7 @@ namespace AC
                 this.efCheckBox1.Checked = true;
 
             mohu_flag = 1;
+            this.efCheckBox3.Checked = true;
             flag_start = 1;
             // When started by another form, the query runs at once with the passed values.
             query();
