@@ -720,9 +720,12 @@ namespace AC
 							}
 							ls_lessmoney = ls_lessmoney.TrimEnd(",".ToCharArray()); 
 							// An all-zero sum such as "0" becomes "000", then "000,", then "000",
-							// and trims to an empty string, so the box shows nothing rather than
-							// 0.
+							// and trims to an empty string; a sum that parses as a number is then
+							// grouped again with its decimals kept, so zero shows as 0.
 							ls_lessmoney =ls_lessmoney.TrimStart("0".ToCharArray());
+							decimal ld_money_sum;
+							if(decimal.TryParse(eii.GetColVal(li_pos,"rmb_amt_sum").ToString(), NumberStyles.Number, nfi, out ld_money_sum))
+								ls_lessmoney = ld_money_sum.ToString("#,##0.##", nfi);
 
 							this.efTextBox1.Text = ls_lessmoney.ToString();
 
@@ -774,13 +777,13 @@ namespace AC
                 if ((this.efGrid1.GetData(li_pos, "id_code") != null) && (this.efGrid1.GetData(li_pos, "id_code").ToString().Trim() != ""))
                 {
                     ((C1.Win.C1FlexGrid.RowCol)this.efGrid1.Cols["id_code"]).Visible = true;
-                    ((C1.Win.C1FlexGrid.RowCol)this.efGrid1.Cols["id_desc"]).Visible = true;
+                    ((C1.Win.C1FlexGrid.RowCol)this.efGrid1.Cols["id_code_desc"]).Visible = true;
                 }
                 //当参照信息列未空时不显示参照列
                 if ((this.efGrid1.GetData(li_pos, "ref_code") != null) && (this.efGrid1.GetData(li_pos, "ref_code").ToString().Trim() != ""))
                 {
                     ((C1.Win.C1FlexGrid.RowCol)this.efGrid1.Cols["ref_code"]).Visible =true ;
-                    ((C1.Win.C1FlexGrid.RowCol)this.efGrid1.Cols["ref_desc"]).Visible = true;
+                    ((C1.Win.C1FlexGrid.RowCol)this.efGrid1.Cols["ref_code_desc"]).Visible = true;
                 }
                 //当数量为0时不显示数量列
                 if ((this.efGrid1.GetData(li_pos, "qty") != null) && (this.efGrid1.GetData(li_pos, "qty").ToString().Trim() != "0"))
