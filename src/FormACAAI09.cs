@@ -687,6 +687,8 @@ namespace AC
                 if (pi.blk_info[0].Row < 100)
                     break;
             }
+            // Every page has been loaded, so paging down has nothing further to fetch.
+            end_flag = 1;
             // The totals row is appended after the last data row, so the grid's user row count
             // includes it; the printed report loop in F4 therefore also sends this totals row.
             efGrid1.EFUserRows = efGrid1.EFUserRows + 1;
@@ -1127,7 +1129,7 @@ namespace AC
             }
             // Rejects a selected row without an account code, such as the totals row, before the
             // detail view is opened.
-            if (Convert.ToString(efGrid1[efGrid1.RowSel, "account_title_code"]).Trim() == "")
+            if (Convert.ToString(efGrid1[efGrid1.Row, "account_title_code"]).Trim() == "")
             {
                 EFMsgInfo = "请先选择科目代码";
                 return;
@@ -1137,12 +1139,11 @@ namespace AC
             EF_Args.common_parameter_1 = is_company_code;
             EF_Args.common_parameter_2 = is_account_period_from;
             EF_Args.common_parameter_3 = is_account_period_to;
-            // Reads the cursor row while the check above uses RowSel; the two can differ when a
-            // range is selected.
+            // Reads the cursor row, the same row the check above uses.
             EF_Args.common_parameter_4 = efGrid1[efGrid1.Row, "account_title_code"].ToString().Trim();
             EF_Args.common_parameter_5 = (1 - ii_posting_flag).ToString();
-            // ToString throws if id_code is null in the chosen row.
-            EF_Args.common_parameter_6 = efGrid1[efGrid1.Row, "id_code"].ToString().Trim();
+            // A null id_code in the chosen row is passed as an empty string.
+            EF_Args.common_parameter_6 = Convert.ToString(efGrid1[efGrid1.Row, "id_code"]).Trim();
             EF_Args.common_parameter_7 = efCOMPANY_CNAME.Text.Trim();
             EF_Args.common_parameter_8 = efCB_VIEW_FLAG.SelectedIndex.ToString();
             EFCallForm("ACAAI05");
