@@ -552,6 +552,7 @@ namespace AC
 		{
 			//批注是否属于网上固定批注栏字段只保留'-'前的代码
 			if ((this.efGrid1.Cols[e.Col].Name == "fee_flag") &&
+				this.efGrid1.GetData(e.Row, "fee_flag") != null &&
 				this.efGrid1.GetData(e.Row, "fee_flag").ToString().Length > 1)
 			{
 				string s1 = this.efGrid1.GetData(e.Row, "fee_flag").ToString();
