@@ -904,8 +904,8 @@ namespace AC
 			req_info.SetColName(1, "company_code");
 			req_info.SetColVal(1, "company_code", this.efCOMPANY_CODE_Q.Text);
 			req_info.SetColName(2, "account_title_code");
-			// The code is read from the current grid row, not from ii_selrow.
-			req_info.SetColVal(1, "account_title_code", this.efGrid1.GetDataDisplay(this.efGrid1.Row,"account_title_code") );
+			// The code is read from the row captured when the delete began, ii_selrow.
+			req_info.SetColVal(1, "account_title_code", this.efGrid1.GetDataDisplay(ii_selrow,"account_title_code") );
 			//更改check_option标记
 			this.efGrid1[ii_selrow,"check_option"] = false ;
 			
