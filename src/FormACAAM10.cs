@@ -572,12 +572,14 @@ namespace AC
                     }
                 }
             }
-            catch
+            catch (Exception ex)
             {
+                EFMsgInfo = "校验失败!" + ex.Message;
+                return false;
             }
 
-            // Reached only when every ticked row passes. Any exception in the loop is swallowed
-            // and also ends here as true.
+            // Reached only when every ticked row passes. Any exception in the loop ends the check
+            // as false.
             ef_args.buttonStatusHold = false;
             return true;
 
