@@ -439,7 +439,7 @@ namespace AC
            {
                // A checked row is matched on the text "True". Any other cell value, such as False
                // or empty, leaves the row unchanged.
-               if (Grid1[i, "check_option"].ToString().Equals("True"))
+               if (Convert.ToString(Grid1[i, "check_option"]).Equals("True"))
                {
                   Grid1[i, col_name] = str;
                }
@@ -501,8 +501,11 @@ namespace AC
                     // call sees a shorter value, so the length check above keeps it from splitting
                     // a second time.
                     strs = (this.efGrid1.GetData(e.Row,e.Col)).ToString().Split('-');
-                    this.efGrid1.SetData(e.Row, "fee_flag", strs[0]);
-                    this.efGrid1.SetData(e.Row, "fee_flag_desc", strs[1]);
+                    if (strs.Length > 1)
+                    {
+                        this.efGrid1.SetData(e.Row, "fee_flag", strs[0]);
+                        this.efGrid1.SetData(e.Row, "fee_flag_desc", strs[1]);
+                    }
                 }
             }
         }
