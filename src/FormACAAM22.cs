@@ -132,6 +132,7 @@ namespace AC
                 if (intHave <= 0)
                 {
                     EFMsgInfo = "该帐套代码错误，请输入正确的帐套代码!";
+                    ef_args.buttonStatusHold = true;
                 }
                 else if (efGrid1_Check() == false)
                 {
