@@ -135,8 +135,8 @@ namespace AC
 			for (int i = 1; (i < efGrid1.Rows.Count); i++)
 				if (efGrid1[i,"check_option"].ToString().Trim().Equals("True"))
 				{
-					// Every ticked row overwrites both parameters, so with several ticks the last
-					// one stays set even though the form stays open.
+					// Every ticked row overwrites both parameters; with several ticks they are
+					// cleared again below while the form stays open.
 					EF_Args.common_parameter_1 = efGrid1[i,"account_title_code"].ToString();
 					EF_Args.common_parameter_2 = efGrid1[i,"account_title_cname"].ToString();
 					checked_nu++;
@@ -148,7 +148,11 @@ namespace AC
 				if ((checked_nu == 0))
 					MessageBox.Show("请先选择一条记录!");
 				else
+				{
+					EF_Args.common_parameter_1 = "";
+					EF_Args.common_parameter_2 = "";
 					MessageBox.Show("请只选择一条记录!");
+				}
 			}
 		}
 	}
