@@ -539,6 +539,9 @@ namespace AC
                 efTextBox1.ReadOnly = false;
             }
 
+            efref_code.Enabled = true;
+            efTextBox4.Enabled = true;
+
             // efTextBox5 holds the reference-type value from the account popup; empty or a single
             // space means no reference number for this account.
             if (efTextBox5.Text == "" || efTextBox5.Text == " ")
