@@ -135,7 +135,7 @@ namespace AC
                         EF_Args.common_parameter_1 =(i+1).ToString();
                         this.Close();
                     }
-                    else
+                    else if (i + 1 < strs.GetLength(0))
                     {
                         strs[i, 0] = efGrid1[efGrid1.Row, "con0"].ToString();
                         strs[i, 1] = search(efGrid1[efGrid1.Row, "con1"].ToString());
@@ -147,6 +147,10 @@ namespace AC
                         // accept it.
                         i = i + 1;
                         efGrid1.EFRows = efGrid1.EFRows + 1;
+                    }
+                    else
+                    {
+                        MessageBox.Show("条件数量已达上限!", "提示");
                     }
                 
                 }
