@@ -1152,12 +1152,14 @@ namespace AC
                 if (efCB_COMPANY_CODE.Text.Trim() == "")
                 {
                     this.EFMsgInfo = "请选择帐套！";
+                    query_flag = 0;
                     return -1;
                 }
             }
             if (efCB_ACCOUNT_PERIOD.Text.Trim() == "")
             {
                 this.EFMsgInfo = "请输入会计期！";
+                query_flag = 0;
                 return -1;
             }
 
@@ -1212,6 +1214,7 @@ namespace AC
             if (ret.sys_info.flag != 0)
             {
                 this.EFMsgInfo = ret.sys_info.msg;
+                query_flag = 0;
                 return -1;
             }
             else
@@ -1227,17 +1230,20 @@ namespace AC
                         efLT_VOUCHER_STATUS.EFEnterText = "";
                         efLT_VOUCHER_AFFIX_NUM.EFEnterText = "";
                         efLT_SYSTEM_ID.EFEnterText = "";
+                        query_flag = 0;
                         return -1;
                     }
                     else
                         if (up_down_flag == 1)
                         {
                             this.EFMsgInfo = "已上翻到首条记录！";
+                            query_flag = 0;
                             return 0;
                         }
                         else
                         {
                             this.EFMsgInfo = "已下翻到末条记录！";
+                            query_flag = 0;
                             return 0;
                         }
                 }
@@ -1290,6 +1296,7 @@ namespace AC
                 if (ret.blk_info[1].row == 0)
                 {
                     this.EFMsgInfo = "没有查询到凭证明细记录！";
+                    query_flag = 0;
                     return -1;
                 }
 
@@ -1796,7 +1803,7 @@ namespace AC
             //设置户号相关信息是否可见
             for (int ii = 1; ii <= this.efGrid1.EFUserRows; ii++)
             {
-                if ((!(this.efGrid1.GetData(ii, "id_code_type")).ToString().Equals("")) && ((this.efGrid1.GetData(ii, "id_code_type")).ToString() != " "))
+                if (this.efGrid1.GetData(ii, "id_code_type") != null && (!(this.efGrid1.GetData(ii, "id_code_type")).ToString().Equals("")) && ((this.efGrid1.GetData(ii, "id_code_type")).ToString() != " "))
                 {
                     this.efGrid1.Cols["id_code"].Visible = true;
                     this.efGrid1.Cols["id_desc"].Visible = true;
@@ -1807,7 +1814,7 @@ namespace AC
             //设置参号相关信息是否可见
             for (int ii = 1; ii <= this.efGrid1.EFUserRows; ii++)
             {
-                if ((!(this.efGrid1.GetData(ii, "ref_code_type")).ToString().Equals("")) && ((this.efGrid1.GetData(ii, "ref_code_type")).ToString() != " "))
+                if (this.efGrid1.GetData(ii, "ref_code_type") != null && (!(this.efGrid1.GetData(ii, "ref_code_type")).ToString().Equals("")) && ((this.efGrid1.GetData(ii, "ref_code_type")).ToString() != " "))
                 {
                     this.efGrid1.Cols["ref_code"].Visible = true;
                     this.efGrid1.Cols["ref_desc"].Visible = true;
@@ -1818,7 +1825,7 @@ namespace AC
             //设置币种
             for (int ii = 1; ii <= this.efGrid1.EFUserRows; ii++)
             {
-                if ((!(this.efGrid1.GetData(ii, "currency_kind")).ToString().Equals("11")) && ((this.efGrid1.GetData(ii, "currency_kind")).ToString() != " "))
+                if (this.efGrid1.GetData(ii, "currency_kind") != null && (!(this.efGrid1.GetData(ii, "currency_kind")).ToString().Equals("11")) && ((this.efGrid1.GetData(ii, "currency_kind")).ToString() != " "))
                 {
                     this.efGrid1.Cols["crrn_rate"].Visible = true;
                     this.efGrid1.Cols["foreign_amt"].Visible = true;
@@ -1829,7 +1836,7 @@ namespace AC
             //设置数量相关信息是否可见
             for (int ii = 1; ii <= this.efGrid1.EFUserRows; ii++)
             {
-                if (((this.efGrid1.GetData(ii, "qty_flag")).ToString() == "Y") && ((this.efGrid1.GetData(ii, "qty_flag")).ToString() != " "))
+                if (this.efGrid1.GetData(ii, "qty_flag") != null && ((this.efGrid1.GetData(ii, "qty_flag")).ToString() == "Y") && ((this.efGrid1.GetData(ii, "qty_flag")).ToString() != " "))
                 {
                     this.efGrid1.Cols["qty"].Visible = true;
                     this.efGrid1.Cols["qty_unit"].Visible = true;
