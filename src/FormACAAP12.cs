@@ -124,11 +124,20 @@ namespace AC
                 MessageBox.Show("请勾选记录!");
                 return;
             }
-            // RowSel is the cursor row, not necessarily the ticked one; the two trailing single
+            // The ticked row is used, falling back to the cursor row; the two trailing single
             // spaces fill the parameter slots ACAAI07 expects.
+            int v_row = efGrid1.RowSel;
+            for (int i = efGrid1.Rows.Fixed; i < efGrid1.Rows.Count; i++)
+            {
+                if (Convert.ToString(efGrid1[i, "check_option"]) == "True")
+                {
+                    v_row = i;
+                    break;
+                }
+            }
             String[] in_Param = { cob_company_code.Text.Trim(),
-                                  efGrid1.GetDataDisplay(efGrid1.RowSel, "account_perd"),
-                                  efGrid1.GetDataDisplay(efGrid1.RowSel, "voucher_no"),
+                                  efGrid1.GetDataDisplay(v_row, "account_perd"),
+                                  efGrid1.GetDataDisplay(v_row, "voucher_no"),
                                   " ",
                                   " ",
                                   };
