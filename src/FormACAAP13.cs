@@ -945,7 +945,7 @@ namespace AC
 			}
 			
 		//-------------------------------保存前的校验Start
-			if (p_check_voucher_data_beforesave() != 0)
+			if ((efGrid1.Editor != null && !efGrid1.FinishEditing(false)) || p_check_voucher_data_beforesave() != 0)
 			{
 				ef_args.buttonStatusHold = true;
 				ii_funreturnCode = 0;
@@ -1164,6 +1164,7 @@ namespace AC
 				if (efCB_COMPANY_CODE.Text.Trim() == "")
 				{
 					this.EFMsgInfo = "请选择帐套！";
+					query_flag = 0;
 					return -1;
 				}
 			}
@@ -1175,6 +1176,7 @@ namespace AC
 			if (efCB_ACCOUNT_PERIOD.Text.Trim()=="")
 			{
 				this.EFMsgInfo = "请输入会计期！";
+				query_flag = 0;
 				return -1;
 			}
 			
@@ -1234,6 +1236,7 @@ namespace AC
 			if (ei_rsrt.sys_info.flag != 0)
 			{
 				this.EFMsgInfo = ei_rsrt.sys_info.msg;
+				query_flag = 0;
 				return -1;
 			}
 			else
@@ -1250,16 +1253,19 @@ namespace AC
 						efLT_VOUCHER_STATUS.EFEnterText = "";
 						efLT_VOUCHER_AFFIX_NUM.EFEnterText = "";
 						efLT_SYSTEM_ID.EFEnterText = "";
+						query_flag = 0;
 						return -1;
 					}
 					else if (up_down_flag == 1) 
 					{
 						this.EFMsgInfo = "已上翻到首条记录！";
+						query_flag = 0;
 						return 0;
 					}
 					else
 					{
 						this.EFMsgInfo = "已下翻到末条记录！";
+						query_flag = 0;
 						return 0;
 					}
 				
@@ -1312,6 +1318,7 @@ namespace AC
 				if (ei_rsrt.blk_info[1].row == 0)
 				{
 					this.EFMsgInfo = "没有查询到凭证明细记录！";
+					query_flag = 0;
 					return -1;
 				}
 			
@@ -1324,7 +1331,7 @@ namespace AC
 				
 				this.EFMsgInfo = "查询成功，共查询到"+ei_rsrt.blk_info[1].row+"条明细记录！";
 			}
-				// query_flag is cleared only on this path. The early returns above leave it at 1.
+				// query_flag is cleared here and before each early return above.
 				query_flag = 0;
 			return 0;
 		}
@@ -2211,7 +2218,7 @@ namespace AC
 				{
 					efLT_VOUCHER_DATE.EFEnterText = System.DateTime.Today.ToString("yyyyMMdd");
 				}
-				else if (string.Compare(efCB_ACCOUNT_PERIOD.Text.Trim(),today.Substring(0,6)) < 0 )
+				else if (efCB_ACCOUNT_PERIOD.Text.Trim().Length >= 6 && string.Compare(efCB_ACCOUNT_PERIOD.Text.Trim(),today.Substring(0,6)) < 0 )
 				{
 					year = int.Parse(efCB_ACCOUNT_PERIOD.Text.Trim().Substring(0,4));
 					month = int.Parse(efCB_ACCOUNT_PERIOD.Text.Trim().Substring(4,2));
