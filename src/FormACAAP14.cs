@@ -326,8 +326,14 @@ namespace AC
                 return;
             }
             // "O" is the open status (see init_efgrid_list), so only a closed period may be
-            // reopened. The row read is RowSel, not the ticked row.
-            if (efGrid1.GetData(efGrid1.RowSel, "account_perd_status").ToString().Equals("O"))
+            // reopened. The row read is the ticked row, else the cursor row.
+            int t_row = efGrid1.RowSel;
+            for (int i = 1; i < efGrid1.Rows.Count; i++)
+            {
+                if (Convert.ToString(efGrid1[i, "check_option"]) == true.ToString())
+                    t_row = i;
+            }
+            if (Convert.ToString(efGrid1.GetData(t_row, "account_perd_status")).Equals("O"))
             {
                 MessageBox.Show("请不必再次打开会计期，请修正！");
                 return;
@@ -439,7 +445,7 @@ namespace AC
             // row keeps its state.
             for (int i = 1; i < efGrid1.Rows.Count; i++)
             {
-                string t_check = efGrid1[i, "check_option"].ToString();
+                string t_check = Convert.ToString(efGrid1[i, "check_option"]);
                 bool t_check_option = true;
                 if (t_check == t_check_option.ToString())
                 { 
