@@ -178,7 +178,7 @@ namespace AC
 							tmpStr = System.DateTime.Now.Year.ToString()+System.DateTime.Now.Month.ToString()+System.DateTime.Now.Day.ToString();
 						}
 						else
-							tmpStr = this.efGrid1[this.efGrid1.EFRows-2,"add_desc"].ToString();
+							tmpStr = Convert.ToString(this.efGrid1[this.efGrid1.EFRows-2,"add_desc"]);
 						this.efGrid1[this.efGrid1.EFRows-1,"add_desc"] = tmpStr;
 						this.efGrid1.Focus();
 						this.efGrid1.Select(this.efGrid1.EFRows-1,2);
