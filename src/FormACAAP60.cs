@@ -149,6 +149,10 @@ namespace AC
             if (efGrid1.EFUserRows < 1)
                 return;
 
+            // An empty designed row has no account code to expand.
+            if (this.efGrid1[this.efGrid1.Row, "account_title_code"] == null)
+                return;
+
             // Length of the clicked code plus 3 is the code length requested for the child level,
             // so a 4-character code asks for 7-character rows.
             int row_count = this.efGrid1[this.efGrid1.Row, "account_title_code"].ToString().Length + 3;
