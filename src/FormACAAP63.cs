@@ -240,7 +240,10 @@ namespace AC
             }
             else
                 if (indata.blk_info[0].row == 0)
+                {
+                    this.efGrid1.Rows.Count = 1;
                     this.EFMsgInfo = "没有记录";
+                }
                 else
                     if (indata.sys_info.flag < 0)
                         this.EFMsgInfo = "查询失败-" + indata.sys_info.msg;
