@@ -216,8 +216,11 @@ namespace AC
 		{
 			// The company code is read from the shared parameter, which is then reset to a single
 			// space.
-			company_code = EF_Args.common_parameter_7;
-			EF_Args.common_parameter_7 = " ";
+			if(company_code==" ")
+			{
+				company_code = EF_Args.common_parameter_7;
+				EF_Args.common_parameter_7 = " ";
+			}
 
 			EIInfo send_info=new EIInfo();
 			send_info.SetColName(1,1,"company_code");
@@ -239,7 +242,10 @@ namespace AC
 			if(efGrid1.EFChoiceCount==1)
 			{
 				i=efGrid1.RowSel;
-				// Uses RowSel, not a scan for the ticked row.
+				// Scans for the ticked row.
+				for(int r=1;r<efGrid1.Rows.Count;r++)
+					if(efGrid1[r,"check_option"].ToString()=="True")
+						i=r;
 				voucher_desc=efGrid1.GetDataDisplay(i,"voucher_desc").Trim();
 				this.Close();   			                    
 			}
