@@ -91,6 +91,7 @@ namespace AC
 		{
 		   int i=0; 
            i = efGrid1.RowSel;
+           if(i <= 0) return;
 
            // A field copies into the result only when its cell is not empty, so an empty cell
            // leaves the earlier value in list, which is a single space at first or a value from an
