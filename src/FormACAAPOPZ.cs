@@ -153,6 +153,8 @@ namespace AC
 			this.efTextBox3.Text = this.efComboBox1.Text.ToString().Trim();
 			// A new type starts again from the first step of the query.
 			this.flag="0";
+			this.efTextBox5.Text = "";
+			this.efTextBox4.Text = "";
         }
 		
 		private void efTextBox3_TextChanged(object sender, System.EventArgs e)
