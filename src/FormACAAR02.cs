@@ -244,7 +244,7 @@ namespace AC
 
                                 // Columns 2, 3, 6 and 7 are the opening and closing amounts under
                                 // the header below, so only they get thousand separators.
-                                if (cols == 2 || cols == 3 || cols == 6  || cols == 7)
+                                if ((cols == 2 || cols == 3 || cols == 6  || cols == 7) && (outBlock.blk_info[1].colvalue[rows, cols] + "").Trim() != "")
                                 {
                                     table.Rows[rows][cols] = to_fenge(outBlock.blk_info[1].colvalue[rows, cols]);//调用函数改变格式转化值
                                 }
