@@ -242,9 +242,10 @@ private EF.EFLabel efLabel1;
 			}
 
 			// Length is already checked to be 6, so Substring(4,2) is safe; the last two
-			// characters must be a month from 01 to 12. Non-digit characters make Convert.ToInt32
-			// throw.
-			if (System.Convert.ToInt32(efTextBox2.Text.Trim().Substring(4,2))>12 || System.Convert.ToInt32(efTextBox2.Text.Trim().Substring(4,2))<1)
+			// characters must be a month from 01 to 12. Non-digit characters are reported as a
+			// format error.
+			int month;
+			if (!int.TryParse(efTextBox2.Text.Trim().Substring(4,2), out month) || month>12 || month<1)
 			{
 				this.EFMsgInfo = "会计期格式错误!";
 				efTextBox2.Focus();
