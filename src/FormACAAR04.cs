@@ -84,7 +84,8 @@ namespace AC
 
             // The period is yyyymm, and characters 4-5 are the month, which must be 1 to 12. For
             // example, 202412 passes and 202413 is rejected.
-            if (Convert.ToInt32(this.efTextBox2.Text.Trim().Substring(4, 2)) > 12 || Convert.ToInt32(this.efTextBox2.Text.Trim().Substring(4,2)) < 1)
+            int month;
+            if (!int.TryParse(this.efTextBox2.Text.Trim().Substring(4, 2), out month) || month > 12 || month < 1)
             {
                 this.EFMsgInfo = "会计期格式错误!";
                 this.efTextBox2.Focus();
