@@ -62,7 +62,8 @@ namespace AC
             }
             // Only the last two characters, the month, are range-checked: "201413" and "201400"
             // are rejected.
-            if ((System.Convert.ToInt32(this.efTextBox2.Text.Trim().Substring(4, 2)) > 12) || (System.Convert.ToInt32(this.efTextBox2.Text.Trim().Substring(4, 2)) < 1))
+            int month;
+            if (!int.TryParse(this.efTextBox2.Text.Trim().Substring(4, 2), out month) || (month > 12) || (month < 1))
             {
                 base.EFMsgInfo = "会计期格式错误!";
                 this.efTextBox2.Focus();
