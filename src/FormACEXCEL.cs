@@ -95,9 +95,11 @@ namespace AC
 
         private void FormACEXCEL_EF_DO_F2(object sender, EF.EF_Args e)
         {
-            // All controls are rebuilt from InitializeComponent, so the read-only settings from
-            // the Load handler are lost and must be applied again here.
-            InitializeComponent();
+            // The inputs are put back to their designer values without rebuilding the controls,
+            // and the read-only settings from the Load handler are applied again.
+            efLT_EXCEL_FILE_PATH.EFEnterText = "";
+            efLT_OFFSET.EFEnterText = "50";
+            cboSheetnames.Items.Clear();
             efLT_EXCEL_FILE_PATH.EFTextRef.ReadOnly = true;
             efLT_OFFSET.EFTextRef.ReadOnly = true;
             strFilePath="";
