@@ -154,10 +154,11 @@ namespace AC
 			// doubled so the code stays one string literal.
 			string strsql="select count(company_code) from tacaam1 where tacaam1.company_code = '"+this.efComboBox1.Text.Trim().Replace("'", "''")+"'";
 			int cnt=Class1_sm.存在性( strsql );
-			// On a missing ledger the message is set but buttonStatusHold is left as it was,
-			// unlike the other failure paths.
+			// On a missing ledger the message is set and the button is held, as on the other
+			// failure paths.
 			if(cnt<=0){
 				this.EFMsgInfo="该帐套代码错误，请输入正确的帐套代码!";
+				ef_args.buttonStatusHold = true;
 			} 
 			else{
 			

@@ -233,6 +233,7 @@ namespace AC
 					{
 
 						EFMsgInfo="该帐套代码错误，请输入正确的帐套代码!";
+						ef_args.buttonStatusHold=true;
 				
 					}
 					

@@ -319,6 +319,7 @@ namespace AC
             if (intLoop <= 0)
             {
                 EFMsgInfo = "该帐套代码错误，请输入正确的帐套代码!";
+                ef_args.buttonStatusHold = true;
                 return;
             }
             
