@@ -921,7 +921,7 @@ namespace AC
             }
             else
             {
-                if (this.p_check_voucher_data_beforesave() != 0)
+                if ((efGrid1.Editor != null && !efGrid1.FinishEditing(false)) || this.p_check_voucher_data_beforesave() != 0)
                 {
                     goto saveerr;
                 }
