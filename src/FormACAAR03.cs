@@ -361,9 +361,8 @@ private EF.EFLabel efLabel1;
                         dt1.Columns.Add();
                     }
                     // Columns 2 and 3 of the main block hold the monthly and year-to-date amounts;
-                    // only they are passed through to_fenge, so they must be numeric text or
-                    // decimal.Parse throws.
-                    if (j == 2 || j == 3)
+                    // only they are passed through to_fenge, and an empty cell is copied as it is.
+                    if ((j == 2 || j == 3) && (outBlock.blk_info[1].colvalue[i, j] + "").Trim() != "")
                     {
                         dt1.Rows[i][j] = to_fenge(outBlock.blk_info[1].colvalue[i, j]);
                     }
@@ -385,7 +384,7 @@ private EF.EFLabel efLabel1;
                     }
                     // In the supplementary block the amounts sit in columns 1 and 2, one position
                     // left of the main block, since it has no line-number column.
-                    if (j == 2 || j == 1)
+                    if ((j == 2 || j == 1) && (outBlock.blk_info[2].colvalue[i, j] + "").Trim() != "")
                     {
                         dt2.Rows[i][j] = to_fenge(outBlock.blk_info[2].colvalue[i, j]);
                     }
