@@ -890,7 +890,7 @@ namespace AC
 				this.EFMsgInfo = "请先选择科目代码";
 				return;
 			}
-			if ( this.efGrid1[this.efGrid1.RowSel,"account_title_code"].ToString().Trim()== "")
+			if ( this.efGrid1[this.efGrid1.Row,"account_title_code"].ToString().Trim()== "")
 			{
 				this.EFMsgInfo = "请先选择科目代码";
 				return;

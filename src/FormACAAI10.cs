@@ -362,7 +362,7 @@ namespace AC
             {
                 this.EFMsgInfo = "请先选择科目代码";
             }
-            else if (efGrid1[efGrid1.RowSel, "account_title_code"].ToString().Trim() == "")
+            else if (efGrid1[efGrid1.Row, "account_title_code"].ToString().Trim() == "")
             {
                 this.EFMsgInfo = "请先选择科目代码";
             }
