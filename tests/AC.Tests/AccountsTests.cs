@@ -129,6 +129,8 @@ namespace AC.Tests
 				s.Form.PressKey(2);
 				s.Grid.Row = 2;
 				s.Form.PressKey(5);
+				// Moving to another row before confirming still deletes the row the delete began on.
+				s.Grid.Row = 1;
 				s.Form.Confirm();
 				Assert.Equal("删除成功！ 重新查询成功,共查询到2条记录！", s.Msg);
 				s.Form.PressKey(2);

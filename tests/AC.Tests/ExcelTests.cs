@@ -103,6 +103,8 @@ namespace AC.Tests
 			string path = StatementFile();
 			using (Screen s = new Screen("ACEXCEL"))
 			{
+				// F2 resets the form first; the statement is still stored once.
+				s.Form.PressKey(2);
 				ChooseFile(s, path, "bank");
 				s.Form.PressKey(3);
 				List<string> boxes = Run(() => s.Form.PressKey(4));

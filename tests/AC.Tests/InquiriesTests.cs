@@ -355,6 +355,10 @@ namespace AC.Tests
 				Assert.Equal("H120", Cell(s.Grid, 121, "id_code"));
 				Assert.Equal("合计值", Cell(s.Grid, 122, "account_title_cname"));
 				Assert.Equal(200.0, Convert.ToDouble(s.Grid[122, "debit_amt"]));
+				// F2 has loaded every page, so paging down keeps them.
+				s.Form.PressKey(5);
+				Assert.Equal("已经是末页，不能再下翻！", s.Msg);
+				Assert.Equal(123, s.Grid.Rows.Count);
 
 				s.Grid.Row = 1;
 				s.Form.PressKey(3);

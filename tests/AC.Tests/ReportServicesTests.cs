@@ -244,6 +244,9 @@ namespace AC.Tests
 			PostSaleAndExpense();
 			using (Screen s = new Screen("ACAAR04"))
 			{
+				s.Get<Control>("efTextBox2").Text = Perd.Substring(0, 4) + "ab";
+				s.Form.PressKey(2);
+				Assert.Equal("会计期格式错误!", s.Msg);
 				s.Get<Control>("efTextBox2").Text = Perd;
 				s.Form.PressKey(2);
 				Assert.Equal("报表查询成功!", s.Msg);

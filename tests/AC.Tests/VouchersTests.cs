@@ -187,6 +187,10 @@ namespace AC.Tests
 				s.Get<EFLabelText>("efLT_VOUCHER_NO").EFEnterText = "10000003";
 				s.Form.PressKey(8);
 				Assert.Equal("已下翻到末条记录！", s.Msg);
+				// After paging past the end, a line entered next still looks up its account.
+				s.Form.PressKey(3);
+				Lines(s, "1001", "借", "100");
+				Assert.Equal("现金", s.Grid[s.Grid.Rows.Count - 1, "account_title_cname"]);
 			}
 		}
 
@@ -377,7 +381,13 @@ namespace AC.Tests
 				s.Get<Control>("efred_acct_perd").Text = Perd;
 				s.Form.PressKey(2);
 				Assert.Equal("查到 2 条记录!", s.Msg);
+				// F5 shows the ticked voucher, wherever the cursor is.
+				s.Grid.Row = 1;
 				s.Grid[2, "check_option"] = true;
+				s.Form.PressKey(5);
+				EFForm i07 = Opened<FormACAAI07>();
+				try { Assert.Equal("10000002", ((EFLabelText)i07.GetType().GetField("efLT_VOUCHER_NO", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(i07)).EFEnterText); }
+				finally { i07.Close(); }
 				s.Form.PressKey(3);
 				Assert.Equal("凭证10000002未记帐，不能红冲！", s.Msg);
 				s.Grid[2, "check_option"] = false;
