@@ -38,7 +38,7 @@ CREATE TABLE tacaam8 (
   PRIMARY KEY (company_code, account_perd)
 );
 
--- ACAAM02, ACAAM04, ACAAM05, ACAAM06, ACAAM07, ACAAM09 (CodeTables1)
+-- ACAAM02, ACAAM04, ACAAM05, ACAAM06, ACAAM07, ACAAM09 (TypeAndCurrencyTables)
 -- departments and responsibility centres; fee_flag J = 基本, F = 辅助
 CREATE TABLE tacaami (
   company_code TEXT,

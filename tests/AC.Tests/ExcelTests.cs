@@ -99,7 +99,7 @@ namespace AC.Tests
 		public void F4StoresTheLoadedStatementForTheReconciliationQuery()
 		{
 			using (Screen m11 = new Screen("ACAAM11"))
-				CodeTables2Tests.AddAccount(m11, "B01", "6222001");
+				SummaryBankAndTaxTablesTests.AddAccount(m11, "B01", "6222001");
 			string path = StatementFile();
 			using (Screen s = new Screen("ACEXCEL"))
 			{
@@ -158,7 +158,7 @@ namespace AC.Tests
 		{
 			using (Screen m11 = new Screen("ACAAM11"))
 				foreach (string[] a in new[] { new[] { "B01", "6222001" }, new[] { "B02", "6222002" }, new[] { "B03", "6222003" } })
-					CodeTables2Tests.AddAccount(m11, a[0], a[1]);
+					SummaryBankAndTaxTablesTests.AddAccount(m11, a[0], a[1]);
 			Assert.Equal("Excel文件导入数据库成功!", Import(StatementFile("6222001", 20240105, 3)));
 			Assert.Equal("Excel文件导入数据库成功!", Import(StatementFile("6222001", 20240106, 2)));
 			Assert.Equal(new[] { "1", "2", "3", "4", "5" }, StatementNumbers("B01"));

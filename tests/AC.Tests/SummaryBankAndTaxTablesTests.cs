@@ -12,9 +12,9 @@ namespace AC.Tests
 	// Voucher summaries (ACAAM10), bank accounts (ACAAM11), tax rates (ACAAM12), land codes
 	// (ACAAM25), departments (ACAAM27), the per-ledger list (ACAAP09) and bank balances (ACAAP22),
 	// each through the form's own handlers and the server replacement on a temporary SQLite file.
-	public class CodeTables2Tests
+	public class SummaryBankAndTaxTablesTests
 	{
-		public CodeTables2Tests()
+		public SummaryBankAndTaxTablesTests()
 		{
 			Screen.NewDatabase("admin");
 			MaintenanceTests.AddLedger("A1", "总公司");

@@ -11,9 +11,9 @@ namespace AC.Tests
 	// Departments (ACAAM02), holder-code types (ACAAM04), reference-code types (ACAAM05),
 	// currencies (ACAAM06), exchange rates (ACAAM07) and voucher types (ACAAM09), each through the
 	// form's own handlers and the server replacement on a temporary SQLite file.
-	public class CodeTables1Tests
+	public class TypeAndCurrencyTablesTests
 	{
-		public CodeTables1Tests() { Screen.NewDatabase("admin"); }
+		public TypeAndCurrencyTablesTests() { Screen.NewDatabase("admin"); }
 
 		// Raises the drop-down of a box of the form and, in the pick list it shows, takes row `row`
 		// (from 1); returns the codes the list offered.
