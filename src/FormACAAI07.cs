@@ -742,11 +742,11 @@ namespace AC
 			// and quantity columns are hidden first; the loop below shows them again only if some
 			// row carries a value.
 			eii.blk_now = 1;
-			((C1.Win.C1FlexGrid.RowCol)this.efGrid1.Cols["ref_code"]).Visible = false;
-			((C1.Win.C1FlexGrid.RowCol)this.efGrid1.Cols["ref_code_desc"]).Visible = false;
-			((C1.Win.C1FlexGrid.RowCol)this.efGrid1.Cols["id_code"]).Visible = false;
-			((C1.Win.C1FlexGrid.RowCol)this.efGrid1.Cols["id_code_desc"]).Visible = false;
-            ((C1.Win.C1FlexGrid.RowCol)this.efGrid1.Cols["qty"]).Visible = false;
+			this.efGrid1.Cols["ref_code"].Visible = false;
+			this.efGrid1.Cols["ref_code_desc"].Visible = false;
+			this.efGrid1.Cols["id_code"].Visible = false;
+			this.efGrid1.Cols["id_code_desc"].Visible = false;
+            this.efGrid1.Cols["qty"].Visible = false;
 
 
 			eii.GetBlockVal(this.efGrid1);
@@ -776,19 +776,19 @@ namespace AC
                 //当对账信息列未空时不显示对账列
                 if ((this.efGrid1.GetData(li_pos, "id_code") != null) && (this.efGrid1.GetData(li_pos, "id_code").ToString().Trim() != ""))
                 {
-                    ((C1.Win.C1FlexGrid.RowCol)this.efGrid1.Cols["id_code"]).Visible = true;
-                    ((C1.Win.C1FlexGrid.RowCol)this.efGrid1.Cols["id_code_desc"]).Visible = true;
+                    this.efGrid1.Cols["id_code"].Visible = true;
+                    this.efGrid1.Cols["id_code_desc"].Visible = true;
                 }
                 //当参照信息列未空时不显示参照列
                 if ((this.efGrid1.GetData(li_pos, "ref_code") != null) && (this.efGrid1.GetData(li_pos, "ref_code").ToString().Trim() != ""))
                 {
-                    ((C1.Win.C1FlexGrid.RowCol)this.efGrid1.Cols["ref_code"]).Visible =true ;
-                    ((C1.Win.C1FlexGrid.RowCol)this.efGrid1.Cols["ref_code_desc"]).Visible = true;
+                    this.efGrid1.Cols["ref_code"].Visible =true ;
+                    this.efGrid1.Cols["ref_code_desc"].Visible = true;
                 }
                 //当数量为0时不显示数量列
                 if ((this.efGrid1.GetData(li_pos, "qty") != null) && (this.efGrid1.GetData(li_pos, "qty").ToString().Trim() != "0"))
                 {
-                    ((C1.Win.C1FlexGrid.RowCol)this.efGrid1.Cols["qty"]).Visible = true;
+                    this.efGrid1.Cols["qty"].Visible = true;
                 }
 			}
 
@@ -972,20 +972,20 @@ namespace AC
 		{
 			if(this.efCheckBox1.Checked == false)
 			{
-				((C1.Win.C1FlexGrid.RowCol)this.efGrid1.Cols["crrn_rate"]).Visible = false;
-				((C1.Win.C1FlexGrid.RowCol)this.efGrid1.Cols["foreign_amt"]).Visible = false;
-				((C1.Win.C1FlexGrid.RowCol)this.efGrid1.Cols["currency_kind"]).Visible = false;
+				this.efGrid1.Cols["crrn_rate"].Visible = false;
+				this.efGrid1.Cols["foreign_amt"].Visible = false;
+				this.efGrid1.Cols["currency_kind"].Visible = false;
 				this.efGrid1.Focus();
 			}
 			else
 			{
 
-				((C1.Win.C1FlexGrid.RowCol)this.efGrid1.Cols["crrn_rate"]).Visible = true;
-				((C1.Win.C1FlexGrid.RowCol)this.efGrid1.Cols["foreign_amt"]).Visible = true;
-				((C1.Win.C1FlexGrid.RowCol)this.efGrid1.Cols["foreign_amt"]).AllowEditing = true;
+				this.efGrid1.Cols["crrn_rate"].Visible = true;
+				this.efGrid1.Cols["foreign_amt"].Visible = true;
+				this.efGrid1.Cols["foreign_amt"].AllowEditing = true;
 
-				((C1.Win.C1FlexGrid.RowCol)this.efGrid1.Cols["currency_kind"]).Visible = true;
-				((C1.Win.C1FlexGrid.RowCol)this.efGrid1.Cols["currency_kind"]).AllowEditing = true;
+				this.efGrid1.Cols["currency_kind"].Visible = true;
+				this.efGrid1.Cols["currency_kind"].AllowEditing = true;
 				this.efGrid1.Focus();
 
 			}

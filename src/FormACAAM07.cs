@@ -67,12 +67,12 @@ namespace AC
 		private void Init_EFGrid1_UserData()
 		{
 			// check_option
-			((RowCol)this.efGrid1.Cols["check_option"]).UserData = 1;
+			this.efGrid1.Cols["check_option"].UserData = 1;
 			// account_perd
-			((RowCol)this.efGrid1.Cols["account_perd"]).UserData = 2;
-			((RowCol)this.efGrid1.Cols["company_code"]).UserData = 2;
-			((RowCol)this.efGrid1.Cols["currency_kind"]).UserData = 2;
-			((RowCol)this.efGrid1.Cols["jz_flag"]).UserData = 2;
+			this.efGrid1.Cols["account_perd"].UserData = 2;
+			this.efGrid1.Cols["company_code"].UserData = 2;
+			this.efGrid1.Cols["currency_kind"].UserData = 2;
+			this.efGrid1.Cols["jz_flag"].UserData = 2;
 		}
 
 		private void FormACAAM07_EF_PRE_DO_F3(object sender, EF_Args e)

@@ -34,8 +34,8 @@ namespace AC
 		}
 		private void Init_EFGrid1_UserData()
 		{
-			efGrid1.Cols["check_option"].UserData = (int)1;
-			efGrid1.Cols["tax_rate_code"].UserData = (int)2;
+			efGrid1.Cols["check_option"].UserData = 1;
+			efGrid1.Cols["tax_rate_code"].UserData = 2;
 		}
 		/// <summary>
 		/// Clean up any resources being used.

@@ -53,10 +53,10 @@ namespace AC
             {
             // These tags are read by efGrid1_BeforeEdit. The value 2 marks a column as locked in
             // case 3 of ButtonNow.
-            this.efGrid1.Cols["check_option"].UserData = (int)1;
-            this.efGrid1.Cols["company_code"].UserData = (int)2;
-            this.efGrid1.Cols["account_title_code"].UserData = (int)2;
-            this.efGrid1.Cols["fee_flag"].UserData = (int)2;
+            this.efGrid1.Cols["check_option"].UserData = 1;
+            this.efGrid1.Cols["company_code"].UserData = 2;
+            this.efGrid1.Cols["account_title_code"].UserData = 2;
+            this.efGrid1.Cols["fee_flag"].UserData = 2;
 
 
 
