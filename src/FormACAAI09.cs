@@ -936,8 +936,8 @@ namespace AC
                 //翻页档末尾返回
                 if (flag == 2)
                 {
-                    // end_flag is set when a page returned fewer than 100 rows, so further paging
-                    // down is refused until an earlier page or a new query clears it.
+                    // end_flag is set when a page returned fewer than 100 rows or F2 loaded every
+                    // page, so further paging down is refused until an earlier page clears it.
                     if (end_flag == 1)
                     {
                         EFMsgInfo = "已经是末页，不能再下翻！";
