@@ -83,8 +83,8 @@ namespace AC
 
 			efGrid1.Cols["check_option"].UserData=1;
 
-			// UserData 2 marks a column that is locked while adding. BeforeEdit reads this value,
-			// so changing it changes which columns can be typed into in add mode.
+			// UserData 2 marks a key column that is locked while modifying. BeforeEdit reads this
+			// value, so changing it changes which columns can be typed into in modify mode.
 			efGrid1.Cols["company_code"].UserData=2;
 
 			efGrid1.Cols["currency_kind"].UserData=2;
@@ -1261,7 +1261,8 @@ namespace AC
 
                     break;
 
-                // While querying, every cell can be edited.
+                // buttonNow is the pressed key's number less one. While adding (F3), every cell
+                // can be edited.
                 case 2:	//查询
 
                     e.Cancel=false;
@@ -1271,8 +1272,7 @@ namespace AC
                     break;
 
                 // Columns marked with UserData 2 (company_code and currency_kind) are locked while
-                // adding. company_code is filled from the chosen set by Copy_Cell just before
-                // saving.
+                // modifying (F4), so a row keeps its key.
                 case 3:	//增加
 
                     //专业性不可以编辑
@@ -1285,8 +1285,7 @@ namespace AC
                         e.Cancel=false;//公用型可以编辑
 
                     break;
-                // In modify mode only the tick box can be edited, so the rows sent for update keep
-                // the values the query returned.
+                // While deleting (F5) only the tick box can be edited.
                 case 4:	//修改
 
 
@@ -1306,7 +1305,8 @@ namespace AC
               
 
 
-				// In delete mode, too, only the tick box can be edited.
+				// While choosing the currency for the rates screen (F6), too, only the tick box can
+				// be edited.
 				case 5:	//删除
 
 
