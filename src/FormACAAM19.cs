@@ -501,9 +501,9 @@ namespace AC
         private void efGrid1_BeforeEdit(object sender, C1.Win.C1FlexGrid.RowColEventArgs e)
             {
 
-            // buttonNow holds the function key in progress. With no key pressed, or in an unknown
-            // state, every cell is read-only. During modify and delete only the checkbox can be
-            // changed, so these modes only select rows.
+            // buttonNow holds the function key in progress, its number less one. With no key
+            // pressed, or in an unknown state, every cell is read-only. While modifying (F4) the
+            // key columns are locked; while deleting (F5) only the checkbox can be changed.
             switch (ef_args.buttonNow)
                 {
                 //未触动任何功能键时
