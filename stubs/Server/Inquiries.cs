@@ -27,11 +27,11 @@ namespace Server
 			public decimal Amt, Famt, Qty, Debit, Credit, DebitF, CreditF, DebitQ, CreditQ;
 		}
 
-		private static string T(object v) { return v == null || v is DBNull ? "" : Convert.ToString(v, CultureInfo.InvariantCulture).Trim(); }
-		private static decimal D(object v) { return Num(T(v)); }
-		private static string N(decimal d) { return d == 0 ? "0" : d.ToString("0.############", CultureInfo.InvariantCulture); }
+		private static string Trimmed(object v) { return v == null || v is DBNull ? "" : Convert.ToString(v, CultureInfo.InvariantCulture).Trim(); }
+		private static decimal Amount(object v) { return Num(Trimmed(v)); }
+		private static string NumberText(decimal d) { return d == 0 ? "0" : d.ToString("0.############", CultureInfo.InvariantCulture); }
 		private static string Dir(decimal d) { return d > 0 ? "1" : d < 0 ? "2" : "3"; }
-		private static string S(string s) { return s == "" ? " " : s; }
+		private static string SpaceIfBlank(string s) { return s == "" ? " " : s; }
 		private static string Key(Entry e, bool byRef) { return e.Account + "\t" + e.Id + (byRef ? "\t" + e.Ref : ""); }
 
 		// The ledger of a company up to period `to`: the opening entries, then the voucher lines.
@@ -46,8 +46,8 @@ namespace Server
 			using (IDataReader r = cmd.ExecuteReader())
 				while (r.Read())
 				{
-					var e = new Entry { Perd = T(r[0]), Account = T(r[1]), Id = T(r[2]), IdDesc = T(r[3]), Ref = T(r[4]), RefDesc = T(r[5]), Opening = true,
-						Amt = D(r[6]), Famt = D(r[7]), Qty = D(r[8]) };
+					var e = new Entry { Perd = Trimmed(r[0]), Account = Trimmed(r[1]), Id = Trimmed(r[2]), IdDesc = Trimmed(r[3]), Ref = Trimmed(r[4]), RefDesc = Trimmed(r[5]), Opening = true,
+						Amt = Amount(r[6]), Famt = Amount(r[7]), Qty = Amount(r[8]) };
 					if (start.ContainsKey(Key(e, byRef))) continue;
 					start[Key(e, byRef)] = e.Perd;
 					entries.Add(e);
@@ -60,12 +60,12 @@ namespace Server
 			using (IDataReader r = cmd.ExecuteReader())
 				while (r.Read())
 				{
-					var e = new Entry { Perd = T(r[0]), Date = T(r[1]), No = T(r[2]), Seq = Convert.ToInt64(r[3]), Account = T(r[4]), Id = T(r[5]), IdDesc = T(r[6]),
-						Ref = T(r[7]), RefDesc = T(r[8]), Desc = T(r[9]) };
+					var e = new Entry { Perd = Trimmed(r[0]), Date = Trimmed(r[1]), No = Trimmed(r[2]), Seq = Convert.ToInt64(r[3]), Account = Trimmed(r[4]), Id = Trimmed(r[5]), IdDesc = Trimmed(r[6]),
+						Ref = Trimmed(r[7]), RefDesc = Trimmed(r[8]), Desc = Trimmed(r[9]) };
 					string from;
 					if (start.TryGetValue(Key(e, byRef), out from) && string.CompareOrdinal(e.Perd, from) < 0) continue;
-					decimal amt = D(r[11]), f = D(r[12]), q = D(r[13]);
-					if (T(r[10]) == "1") { e.Debit = amt; e.DebitF = f; e.DebitQ = q; }
+					decimal amt = Amount(r[11]), f = Amount(r[12]), q = Amount(r[13]);
+					if (Trimmed(r[10]) == "1") { e.Debit = amt; e.DebitF = f; e.DebitQ = q; }
 					else { e.Credit = amt; e.CreditF = f; e.CreditQ = q; }
 					e.Amt = e.Debit - e.Credit;
 					e.Famt = e.DebitF - e.CreditF;
@@ -112,7 +112,7 @@ namespace Server
 			rows.Add(new Dictionary<string, string> { { "company_code", company }, { "account_perd", from }, { "account_title_code", Arg(request, "account_title_code") },
 				{ "id_code", Arg(request, "id_code") }, { "ref_code", Arg(request, "ref_code") }, { "add_desc", "期初余额" }, { "debit_amt", "0" }, { "credit_amt", "0" },
 				{ "debit_qty", "0" }, { "credit_qty", "0" }, { "debit_amt_foreign", "0" }, { "credit_amt_foreign", "0" }, { "debit_credit", Dir(bal) },
-				{ "balance", N(Math.Abs(bal)) }, { "qty", N(Math.Abs(q)) }, { "balance_foreign", N(Math.Abs(f)) } });
+				{ "balance", NumberText(Math.Abs(bal)) }, { "qty", NumberText(Math.Abs(q)) }, { "balance_foreign", NumberText(Math.Abs(f)) } });
 			List<Entry> lines = ledger.Where(e => !Before(e, from)).ToList();
 			foreach (Entry e in lines)
 			{
@@ -121,9 +121,9 @@ namespace Server
 				q += e.Qty;
 				rows.Add(new Dictionary<string, string> { { "company_code", company }, { "account_perd", e.Perd }, { "voucher_date", e.Date }, { "voucher_no", e.No },
 					{ "account_title_code", e.Account }, { "id_code", e.Id }, { "id_code_desc", e.IdDesc }, { "ref_code", e.Ref }, { "ref_desc", e.RefDesc }, { "add_desc", e.Desc },
-					{ "debit_amt", N(e.Debit) }, { "credit_amt", N(e.Credit) }, { "debit_qty", N(e.DebitQ) }, { "credit_qty", N(e.CreditQ) },
-					{ "debit_amt_foreign", N(e.DebitF) }, { "credit_amt_foreign", N(e.CreditF) }, { "debit_credit", Dir(bal) }, { "balance", N(Math.Abs(bal)) },
-					{ "qty", N(Math.Abs(q)) }, { "balance_foreign", N(Math.Abs(f)) } });
+					{ "debit_amt", NumberText(e.Debit) }, { "credit_amt", NumberText(e.Credit) }, { "debit_qty", NumberText(e.DebitQ) }, { "credit_qty", NumberText(e.CreditQ) },
+					{ "debit_amt_foreign", NumberText(e.DebitF) }, { "credit_amt_foreign", NumberText(e.CreditF) }, { "debit_credit", Dir(bal) }, { "balance", NumberText(Math.Abs(bal)) },
+					{ "qty", NumberText(Math.Abs(q)) }, { "balance_foreign", NumberText(Math.Abs(f)) } });
 			}
 			Rows(reply, JournalColumns, rows);
 			reply.AddNewBlock();
@@ -195,10 +195,10 @@ namespace Server
 			decimal c = within.Sum(e => e.Credit), cf = within.Sum(e => e.CreditF), cq = within.Sum(e => e.CreditQ);
 			decimal end = s + d - c, ef = sf + df - cf, eq = sq + dq - cq;
 			if (new[] { s, sf, sq, d, df, dq, c, cf, cq }.All(v => v == 0) && within.Count == 0) return null;
-			return new Dictionary<string, string> { { startDir, Dir(s) }, { "start_balance", N(Math.Abs(s)) }, { "start_balance_foreign", N(Math.Abs(sf)) },
-				{ "start_qty", N(Math.Abs(sq)) }, { "debit_amt", N(d) }, { "debit_amt_foreign", N(df) }, { "debit_qty", N(dq) }, { "credit_amt", N(c) },
-				{ "credit_amt_foreign", N(cf) }, { "credit_qty", N(cq) }, { endDir, Dir(end) }, { "end_balance", N(Math.Abs(end)) }, { "end_balance_foreign", N(Math.Abs(ef)) },
-				{ "end_qty", N(Math.Abs(eq)) } };
+			return new Dictionary<string, string> { { startDir, Dir(s) }, { "start_balance", NumberText(Math.Abs(s)) }, { "start_balance_foreign", NumberText(Math.Abs(sf)) },
+				{ "start_qty", NumberText(Math.Abs(sq)) }, { "debit_amt", NumberText(d) }, { "debit_amt_foreign", NumberText(df) }, { "debit_qty", NumberText(dq) }, { "credit_amt", NumberText(c) },
+				{ "credit_amt_foreign", NumberText(cf) }, { "credit_qty", NumberText(cq) }, { endDir, Dir(end) }, { "end_balance", NumberText(Math.Abs(end)) }, { "end_balance_foreign", NumberText(Math.Abs(ef)) },
+				{ "end_qty", NumberText(Math.Abs(eq)) } };
 		}
 
 		// Chart of accounts of a company: code -> (name, holder type description).
@@ -209,7 +209,7 @@ namespace Server
 				new Dictionary<string, object> { { "@c", company } }))
 			using (IDataReader r = cmd.ExecuteReader())
 				while (r.Read())
-					chart[T(r[0])] = new[] { T(r[1]), T(r[2]) };
+					chart[Trimmed(r[0])] = new[] { Trimmed(r[1]), Trimmed(r[2]) };
 			return chart;
 		}
 
@@ -341,25 +341,25 @@ namespace Server
 					for (int i = 0; i < r.FieldCount; i++) row[r.GetName(i).ToLowerInvariant()] = r.GetValue(i);
 					rows.Add(row);
 				}
-			Func<Dictionary<string, object>, string> name = x => "科目" + T(x["account_title_code"]) + (T(x["id_code"]) == "" ? "" : "户号" + T(x["id_code"]));
-			Func<Dictionary<string, object>, string, decimal> v = (x, c) => D(x[c]);
-			List<Dictionary<string, object>> now = rows.Where(x => T(x["account_perd"]) == perd).ToList();
+			Func<Dictionary<string, object>, string> name = x => "科目" + Trimmed(x["account_title_code"]) + (Trimmed(x["id_code"]) == "" ? "" : "户号" + Trimmed(x["id_code"]));
+			Func<Dictionary<string, object>, string, decimal> v = (x, c) => Amount(x[c]);
+			List<Dictionary<string, object>> now = rows.Where(x => Trimmed(x["account_perd"]) == perd).ToList();
 			if (now.Count == 0) { Fail(reply, 1403, "会计期" + perd + "没有余额记录！", ""); return; }
 			foreach (var x in now)
 			{
 				if (Math.Abs(v(x, "start_balance") + v(x, "debit_amt") - v(x, "credit_amt") - v(x, "end_balance")) >= 0.005m)
 				{ Fail(reply, -2, name(x) + "期末余额不等于期初余额+借方-贷方！", ""); return; }
-				var previous = rows.FirstOrDefault(p => string.CompareOrdinal(T(p["account_perd"]), perd) < 0 && T(p["account_title_code"]) == T(x["account_title_code"])
-					&& T(p["id_code"]) == T(x["id_code"]));
+				var previous = rows.FirstOrDefault(p => string.CompareOrdinal(Trimmed(p["account_perd"]), perd) < 0 && Trimmed(p["account_title_code"]) == Trimmed(x["account_title_code"])
+					&& Trimmed(p["id_code"]) == Trimmed(x["id_code"]));
 				if (previous != null && Math.Abs(v(previous, "end_balance") - v(x, "start_balance")) >= 0.005m)
-				{ Fail(reply, -2, name(x) + "期初余额不等于上期(" + T(previous["account_perd"]) + ")期末余额！", ""); return; }
+				{ Fail(reply, -2, name(x) + "期初余额不等于上期(" + Trimmed(previous["account_perd"]) + ")期末余额！", ""); return; }
 			}
-			Func<Dictionary<string, object>, bool> parent = x => now.Any(c => T(c["account_title_code"]).Length > T(x["account_title_code"]).Length
-				&& T(c["account_title_code"]).StartsWith(T(x["account_title_code"]), StringComparison.Ordinal));
+			Func<Dictionary<string, object>, bool> parent = x => now.Any(c => Trimmed(c["account_title_code"]).Length > Trimmed(x["account_title_code"]).Length
+				&& Trimmed(c["account_title_code"]).StartsWith(Trimmed(x["account_title_code"]), StringComparison.Ordinal));
 			List<Dictionary<string, object>> leaves = now.Where(x => !parent(x)).ToList();
-			foreach (var x in now.Where(x => parent(x) && T(x["id_code"]) == ""))
+			foreach (var x in now.Where(x => parent(x) && Trimmed(x["id_code"]) == ""))
 				foreach (string c in new[] { "start_balance", "debit_amt", "credit_amt", "end_balance" })
-					if (Math.Abs(v(x, c) - leaves.Where(l => T(l["account_title_code"]).StartsWith(T(x["account_title_code"]), StringComparison.Ordinal)).Sum(l => v(l, c))) >= 0.005m)
+					if (Math.Abs(v(x, c) - leaves.Where(l => Trimmed(l["account_title_code"]).StartsWith(Trimmed(x["account_title_code"]), StringComparison.Ordinal)).Sum(l => v(l, c))) >= 0.005m)
 					{ Fail(reply, -2, name(x) + "的金额不等于下级科目之和！", ""); return; }
 			if (Math.Abs(leaves.Sum(l => v(l, "debit_amt")) - leaves.Sum(l => v(l, "credit_amt"))) >= 0.005m)
 				Fail(reply, -2, "会计期" + perd + "借方发生额合计不等于贷方发生额合计！", "");
@@ -380,7 +380,7 @@ namespace Server
 			reply.SetColVal(2, 1, "row_max", (max + 100).ToString(CultureInfo.InvariantCulture));
 			if (sums)
 				foreach (string c in BalanceOut)
-					reply.SetColVal(2, 1, c, N(page.Sum(p => Num(p[c]))));
+					reply.SetColVal(2, 1, c, NumberText(page.Sum(p => Num(p[c]))));
 			reply.sys_info.flag = 1;
 		}
 

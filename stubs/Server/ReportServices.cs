@@ -102,20 +102,20 @@ namespace Server
 					lines[code] = Tuple.Create(old != null && old.Item1 != "" ? old.Item1 : row["account_title_cname"],
 						(old == null ? 0 : old.Item2) + Signed(row, "start_balance", "debit_credit_1"), (old == null ? 0 : old.Item3) + Signed(row, "end_balance", "debit_credit_2"));
 				}
-			var left = lines.Where(l => l.Key[0] == '1' || l.Key[0] == '5').Select(l => new[] { l.Value.Item1 == "" ? l.Key : l.Value.Item1, N(l.Value.Item2), N(l.Value.Item3) }).ToList();
+			var left = lines.Where(l => l.Key[0] == '1' || l.Key[0] == '5').Select(l => new[] { l.Value.Item1 == "" ? l.Key : l.Value.Item1, NumberText(l.Value.Item2), NumberText(l.Value.Item3) }).ToList();
 			var right = lines.Where(l => l.Key[0] != '1' && l.Key[0] != '5' && l.Key[0] != '6')
-				.Select(l => new[] { l.Value.Item1 == "" ? l.Key : l.Value.Item1, N(-l.Value.Item2), N(-l.Value.Item3) }).ToList();
+				.Select(l => new[] { l.Value.Item1 == "" ? l.Key : l.Value.Item1, NumberText(-l.Value.Item2), NumberText(-l.Value.Item3) }).ToList();
 			var pl = lines.Where(l => l.Key[0] == '6').ToList();
-			if (pl.Count > 0) right.Add(new[] { "未结转损益", N(-pl.Sum(l => l.Value.Item2)), N(-pl.Sum(l => l.Value.Item3)) });
+			if (pl.Count > 0) right.Add(new[] { "未结转损益", NumberText(-pl.Sum(l => l.Value.Item2)), NumberText(-pl.Sum(l => l.Value.Item3)) });
 			int rows = Math.Max(left.Count, right.Count);
 			Func<List<string[]>, int, int, string[]> cell = (side, i, first) => i < side.Count
 				? new[] { side[i][0], (first + i).ToString(CultureInfo.InvariantCulture), side[i][1], side[i][2] } : new[] { " ", " ", "0", "0" };
 			for (int i = 0; i <= rows; i++)
 			{
 				string[] a = i < rows ? cell(left, i, 1) : new[] { "资产总计", (left.Count + 1).ToString(CultureInfo.InvariantCulture),
-					N(left.Sum(l => Num(l[1]))), N(left.Sum(l => Num(l[2]))) };
+					NumberText(left.Sum(l => Num(l[1]))), NumberText(left.Sum(l => Num(l[2]))) };
 				string[] b = i < rows ? cell(right, i, left.Count + 2) : new[] { "负债及所有者权益总计", (left.Count + right.Count + 2).ToString(CultureInfo.InvariantCulture),
-					N(right.Sum(l => Num(l[1]))), N(right.Sum(l => Num(l[2]))) };
+					NumberText(right.Sum(l => Num(l[1]))), NumberText(right.Sum(l => Num(l[2]))) };
 				string[] values = a.Concat(b).ToArray();
 				for (int c = 0; c < columns.Length; c++) reply.SetColVal(2, i + 1, columns[c], values[c]);
 			}
@@ -172,11 +172,11 @@ namespace Server
 			foreach (bool revenue in new[] { true, false })
 			{
 				foreach (var l in lines.Where(l => Revenue(l.Key) == revenue))
-					rows.Add(new[] { Cname(chart, l.Key) == "" ? l.Key : Cname(chart, l.Key), N(l.Value[0]), N(l.Value[1]) });
-				rows.Add(new[] { revenue ? "营业收入合计" : "成本费用合计", N(Profit(lines, 0)[revenue ? 0 : 1]), N(Profit(lines, 1)[revenue ? 0 : 1]) });
+					rows.Add(new[] { Cname(chart, l.Key) == "" ? l.Key : Cname(chart, l.Key), NumberText(l.Value[0]), NumberText(l.Value[1]) });
+				rows.Add(new[] { revenue ? "营业收入合计" : "成本费用合计", NumberText(Profit(lines, 0)[revenue ? 0 : 1]), NumberText(Profit(lines, 1)[revenue ? 0 : 1]) });
 			}
 			decimal month = Profit(lines, 0)[0] - Profit(lines, 0)[1], year = Profit(lines, 1)[0] - Profit(lines, 1)[1];
-			rows.Add(new[] { "利润总额", N(month), N(year) });
+			rows.Add(new[] { "利润总额", NumberText(month), NumberText(year) });
 			for (int i = 0; i < rows.Count; i++)
 			{
 				reply.SetColVal(2, i + 1, "item_name", rows[i][0]);
@@ -188,7 +188,7 @@ namespace Server
 			// debit minus the expenses' credit, i.e. minus the movements counted as above.
 			SortedDictionary<string, decimal[]> carry = ProfitLines(db, companies, perd, true);
 			decimal carriedMonth = Profit(carry, 0)[1] - Profit(carry, 0)[0], carriedYear = Profit(carry, 1)[1] - Profit(carry, 1)[0];
-			string[][] extra = { new[] { "已结转本年利润", N(carriedMonth), N(carriedYear) }, new[] { "未结转利润", N(month - carriedMonth), N(year - carriedYear) } };
+			string[][] extra = { new[] { "已结转本年利润", NumberText(carriedMonth), NumberText(carriedYear) }, new[] { "未结转利润", NumberText(month - carriedMonth), NumberText(year - carriedYear) } };
 			for (int i = 0; i < extra.Length; i++)
 				for (int c = 0; c < supplement.Length; c++)
 					reply.SetColVal(3, i + 1, supplement[c], extra[i][c]);
@@ -221,15 +221,15 @@ namespace Server
 			if (name == null) { Fail(reply, 1403, "帐套" + company + "不存在！", ""); return; }
 			SortedDictionary<string, decimal[]> lines = ProfitLines(db, new[] { company }, perd, false);
 			decimal month = Profit(lines, 0)[0], year = Profit(lines, 1)[0];
-			var rows = new List<string[]> { new[] { "计税收入", N(month), N(year) } };
+			var rows = new List<string[]> { new[] { "计税收入", NumberText(month), NumberText(year) } };
 			foreach (var rate in Rows(db, null, "select tax_rate_code, tax_rate_desc, tax_rate from tacaamh where company_code = @c order by tax_rate_code",
 				new Dictionary<string, object> { { "@c", company } }))
 			{
 				decimal r = Num(rate["tax_rate"]);
 				rows.Add(new[] { (rate["tax_rate_desc"].Trim() == "" ? rate["tax_rate_code"] : rate["tax_rate_desc"].Trim()) + "(" + rate["tax_rate"].Trim() + ")",
-					N(Math.Round(month * r, 2)), N(Math.Round(year * r, 2)) });
+					NumberText(Math.Round(month * r, 2)), NumberText(Math.Round(year * r, 2)) });
 			}
-			rows.Add(new[] { "应纳税额合计", N(rows.Skip(1).Sum(x => Num(x[1]))), N(rows.Skip(1).Sum(x => Num(x[2]))) });
+			rows.Add(new[] { "应纳税额合计", NumberText(rows.Skip(1).Sum(x => Num(x[1]))), NumberText(rows.Skip(1).Sum(x => Num(x[2]))) });
 			for (int i = 0; i < rows.Count; i++)
 			{
 				string[] values = { company, name, perd, rows[i][0], (i + 1).ToString(CultureInfo.InvariantCulture), rows[i][1], rows[i][2] };
@@ -261,9 +261,9 @@ namespace Server
 			foreach (var l in lines)
 			{
 				decimal amt = Num(l["rmb_amt"]);
-				l["rmb_amt"] = N(amt);
-				l["debit_amt"] = l["debit_credit"].Trim() == "1" ? N(amt) : "0";
-				l["credit_amt"] = l["debit_credit"].Trim() == "1" ? "0" : N(amt);
+				l["rmb_amt"] = NumberText(amt);
+				l["debit_amt"] = l["debit_credit"].Trim() == "1" ? NumberText(amt) : "0";
+				l["credit_amt"] = l["debit_credit"].Trim() == "1" ? "0" : NumberText(amt);
 			}
 			reply.AddNewBlock();
 			Rows(reply, new[] { "company_code", "account_perd", "voucher_no", "voucher_date", "voucher_seq_no", "account_title_code", "account_title_cname", "add_desc",
@@ -288,10 +288,10 @@ namespace Server
 				decimal statement = Num(Scalar(db, null, "select end_balance from tacaa33 where company_code = @c and bank_account_code = @b and check_account_perd = @p", key) ?? "0");
 				decimal book = Ledger(db, company, perd, false, false).Where(e => e.Id == account && account != "").Sum(e => e.Amt);
 				string end = DateTime.ParseExact(perd + "01", "yyyyMMdd", CultureInfo.InvariantCulture).AddMonths(1).AddDays(-1).ToString("yyyyMMdd");
-				string[][] items = { new[] { "银行对帐单余额", N(statement) }, new[] { "企业银行存款日记帐余额", N(book) }, new[] { "差额", N(statement - book) } };
+				string[][] items = { new[] { "银行对帐单余额", NumberText(statement) }, new[] { "企业银行存款日记帐余额", NumberText(book) }, new[] { "差额", NumberText(statement - book) } };
 				for (int i = 0; i < items.Length; i++)
 				{
-					foreach (string h in head) reply.SetColVal(1, i + 1, h, S(Arg(request, h)));
+					foreach (string h in head) reply.SetColVal(1, i + 1, h, SpaceIfBlank(Arg(request, h)));
 					reply.SetColVal(1, i + 1, "item_no", (i + 1).ToString(CultureInfo.InvariantCulture));
 					reply.SetColVal(1, i + 1, "item_desc", items[i][0]);
 					reply.SetColVal(1, i + 1, "bank_date", end);
