@@ -207,7 +207,9 @@ namespace AC
         private string to_fenge(string s)
         {
             // The en-US "N" format gives comma groups and two decimals, so "1234567.5" becomes
-            // "1,234,567.50". decimal.Parse throws on empty or non-numeric text.
+            // "1,234,567.50". Empty text is returned as it is; decimal.Parse throws on non-numeric
+            // text.
+            if ((s + "").Trim() == "") return s;
             string ss = decimal.Parse(s).ToString("N",nfi);//把字符串转化成decimal类型，然后格式化输出
             return ss;
         } 
@@ -244,7 +246,7 @@ namespace AC
 
                                 // Columns 2, 3, 6 and 7 are the opening and closing amounts under
                                 // the header below, so only they get thousand separators.
-                                if ((cols == 2 || cols == 3 || cols == 6  || cols == 7) && (outBlock.blk_info[1].colvalue[rows, cols] + "").Trim() != "")
+                                if (cols == 2 || cols == 3 || cols == 6  || cols == 7)
                                 {
                                     table.Rows[rows][cols] = to_fenge(outBlock.blk_info[1].colvalue[rows, cols]);//调用函数改变格式转化值
                                 }

@@ -309,10 +309,11 @@ private EF.EFLabel efLabel1;
 
 		/// <summary>
 		/// Formats a numeric string with en-US group separators and two decimals, e.g. "1234567.5"
-		/// becomes "1,234,567.50". Throws on empty or non-numeric input.
+		/// becomes "1,234,567.50". Empty input is returned as it is; non-numeric input throws.
 		/// </summary>
 		private string to_fenge(string s)
 		{
+			if ((s + "").Trim() == "") return s;
 			string  fenge = decimal.Parse(s).ToString("N",nfi);
 			return fenge;
 		}
@@ -362,7 +363,7 @@ private EF.EFLabel efLabel1;
                     }
                     // Columns 2 and 3 of the main block hold the monthly and year-to-date amounts;
                     // only they are passed through to_fenge, and an empty cell is copied as it is.
-                    if ((j == 2 || j == 3) && (outBlock.blk_info[1].colvalue[i, j] + "").Trim() != "")
+                    if (j == 2 || j == 3)
                     {
                         dt1.Rows[i][j] = to_fenge(outBlock.blk_info[1].colvalue[i, j]);
                     }
@@ -384,7 +385,7 @@ private EF.EFLabel efLabel1;
                     }
                     // In the supplementary block the amounts sit in columns 1 and 2, one position
                     // left of the main block, since it has no line-number column.
-                    if ((j == 2 || j == 1) && (outBlock.blk_info[2].colvalue[i, j] + "").Trim() != "")
+                    if (j == 2 || j == 1)
                     {
                         dt2.Rows[i][j] = to_fenge(outBlock.blk_info[2].colvalue[i, j]);
                     }
