@@ -70,7 +70,7 @@ namespace AC.Tests
 			return reply.GetColVal(1, 1, "voucher_no");
 		}
 
-		private static T Field<T>(Form f, string name) { return (T)f.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f); }
+		internal static T Field<T>(Form f, string name) { return (T)f.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f); }
 		private static T Opened<T>() where T : Form { return Application.OpenForms.OfType<T>().Last(); }
 		private static string Cell(EFGrid g, int r, string c) { return Convert.ToString(g[r, c]); }
 

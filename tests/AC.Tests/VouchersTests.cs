@@ -386,7 +386,7 @@ namespace AC.Tests
 				s.Grid[2, "check_option"] = true;
 				s.Form.PressKey(5);
 				EFForm i07 = Opened<FormACAAI07>();
-				try { Assert.Equal("10000002", ((EFLabelText)i07.GetType().GetField("efLT_VOUCHER_NO", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(i07)).EFEnterText); }
+				try { Assert.Equal("10000002", InquiriesTests.Field<EFLabelText>(i07, "efLT_VOUCHER_NO").EFEnterText); }
 				finally { i07.Close(); }
 				s.Form.PressKey(3);
 				Assert.Equal("凭证10000002未记帐，不能红冲！", s.Msg);
