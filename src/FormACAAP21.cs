@@ -512,10 +512,8 @@ namespace AC
 				efGrid1.EFRows++;
 				efGrid1[efGrid1.EFRows - 1, "check_option"] = true;
 
-				// Month and day are not zero-padded, so the date is 8 digits only when both have
-				// two digits. Example: 2024-3-5 gives "202435", which the 8-character check in
-				// efGrid1_Check rejects.
-				String E = System.DateTime.Now.Year.ToString() + System.DateTime.Now.Month.ToString() + System.DateTime.Now.Day.ToString();
+				// Today as the 8 digits yyyyMMdd that efGrid1_Check expects.
+				String E = System.DateTime.Now.ToString("yyyyMMdd");
 				efGrid1[efGrid1.EFRows - 1, "bank_date"] = E;
 				this.efGrid1.AllowEditing = true;
 			}
@@ -952,11 +950,8 @@ namespace AC
 												throw new FormatException();
 											}
 
-											// An empty date passes the length test but Substring
-											// then throws ArgumentOutOfRangeException, not
-											// FormatException; the outer catch swallows it and the
-											// check returns true with the remaining rows
-											// unchecked.
+											// An empty date passes; the other rows are still checked.
+											if (tempDateStr.Length == 0) break;
 											sd = tempDateStr.Substring(0, 4) + "-" + tempDateStr.Substring(4, 2)  + "-" + tempDateStr.Substring(6, 2);
 											System.DateTime.Parse(sd);
 										}
@@ -1142,9 +1137,9 @@ namespace AC
 							bank_date = " ";
 							if (this.efGrid1.EFRows == 2)
 							{
-								// Same unpadded date as the add handler; only the first new row
-								// gets today, later rows copy the date of the row above.
-								bank_date = System.DateTime.Now.Year.ToString() + System.DateTime.Now.Month.ToString() + System.DateTime.Now.Day.ToString();
+								// Same date as the add handler; only the first new row gets
+								// today, later rows copy the date of the row above.
+								bank_date = System.DateTime.Now.ToString("yyyyMMdd");
 							}
 							else
 							{

@@ -125,6 +125,26 @@ namespace AC.Tests
 			}
 		}
 
+		// A line starts on today (yyyyMMdd); an empty date passes, and the lines after it are
+		// still checked: Enter on the last line adds one with the date above.
+		[Fact]
+		public void EveryTickedLinesDateIsChecked()
+		{
+			AddBalance("1000");
+			using (Screen s = Statement())
+			{
+				s.Form.PressKey(3);
+				Assert.Equal(DateTime.Now.ToString("yyyyMMdd"), s.Grid[1, "bank_date"]);
+				s.Grid[1, "bank_date"] = "";
+				s.Grid.Select(1, s.Grid.Cols["bank_check_seq_no"].Index);
+				s.Form.GetType().GetMethod("efGrid1_KeyPress", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+					.Invoke(s.Form, new object[] { s.Grid, new KeyPressEventArgs((char)13) });
+				s.Grid[2, "bank_date"] = Perd + "1";
+				s.Form.Confirm();
+				Assert.Equal("年月格式不对，请修正！", s.Msg);
+			}
+		}
+
 		[Fact]
 		public void StatementWithoutBalancesSendsTheUserToTheBalanceScreen()
 		{
