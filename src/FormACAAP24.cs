@@ -521,6 +521,7 @@ namespace AC
 			efLT_CURRENCY_CNAME.Enabled = true;
 			efLT_CHECK_ACCOUNT_PERIOD.Enabled = true;
 			EIInfo firstBindError;
+			int v_day_interval;
 			if (this.efGrid1.Editor != null)
                 this.efGrid1.FinishEditing(true);
 			if (this.efGrid2.Editor != null)
@@ -552,7 +553,7 @@ namespace AC
                 efLT_CHECK_ACCOUNT_PERIOD.Focus();
                 ef_args.buttonStatusHold = true;
 			}
-			else if(System.Convert.ToInt32(this.efTextBox1.Text)>30)
+			else if(!int.TryParse(this.efTextBox1.Text, out v_day_interval) || v_day_interval>30)
 			{
 				EFMsgInfo ="银行日期与凭证日期的差异不能超过30天，请更正差异天数!" ;
                 efLT_CHECK_ACCOUNT_PERIOD.Focus();
@@ -969,11 +970,14 @@ namespace AC
 			{
 				if(this.efGrid1.EFChoiceCount==1)
 				{
-					inBlockData.SetColVal(1, 1,"check_account_seq",this.efGrid1.GetData(this.efGrid1.RowSel,"check_account_seq"));
+					int v_row = this.efGrid1.RowSel;
+					for (int i = 1; i < this.efGrid1.Rows.Count; i++)
+						if (Convert.ToString(this.efGrid1[i, "check_option"]) == "True") v_row = i;
+					inBlockData.SetColVal(1, 1,"check_account_seq",this.efGrid1.GetData(v_row,"check_account_seq"));
 					// Only rows whose check_account_flag is "Y" or "S" count as reconciled and may
 					// be cancelled. Any other flag stops the handler before a service is called or
 					// the grids are refreshed.
-					if(this.efGrid1.GetData(this.efGrid1.RowSel,"check_account_flag").ToString()!="Y" && this.efGrid1.GetData(this.efGrid1.RowSel,"check_account_flag").ToString()!="S")
+					if(this.efGrid1.GetData(v_row,"check_account_flag").ToString()!="Y" && this.efGrid1.GetData(v_row,"check_account_flag").ToString()!="S")
 					{
 						System.Windows.Forms.MessageBox.Show("请选择已经对帐的数据！");
 						return ;
@@ -983,8 +987,11 @@ namespace AC
 				{
 					// When the single ticked row is not on grid 1, it must be on grid 2, because
 					// the total is exactly one here.
-					inBlockData.SetColVal(1, 1,"check_account_seq",this.efGrid2.GetData(this.efGrid2.RowSel,"check_account_seq"));
-					if(this.efGrid2.GetData(this.efGrid2.RowSel,"check_account_flag").ToString()!="Y" && this.efGrid2.GetData(this.efGrid2.RowSel,"check_account_flag").ToString()!="S")
+					int v_row = this.efGrid2.RowSel;
+					for (int i = 1; i < this.efGrid2.Rows.Count; i++)
+						if (Convert.ToString(this.efGrid2[i, "check_option"]) == "True") v_row = i;
+					inBlockData.SetColVal(1, 1,"check_account_seq",this.efGrid2.GetData(v_row,"check_account_seq"));
+					if(this.efGrid2.GetData(v_row,"check_account_flag").ToString()!="Y" && this.efGrid2.GetData(v_row,"check_account_flag").ToString()!="S")
 					{
 						System.Windows.Forms.MessageBox.Show("请选择已经对帐的数据！");
 						return ;

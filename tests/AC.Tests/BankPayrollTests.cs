@@ -294,6 +294,10 @@ namespace AC.Tests
 			{
 				s.Form.PressKey(2);
 				Assert.Equal("查询成功,银行未对帐记录数为3,单位未对帐记录数为3!", s.Msg);
+				s.Get<EFTextBox>("efTextBox1").Text = "";
+				s.Form.PressKey(3);
+				Assert.Equal("银行日期与凭证日期的差异不能超过30天，请更正差异天数!", s.Msg);
+				s.Get<EFTextBox>("efTextBox1").Text = "1";
 				s.Form.PressKey(3);
 				Assert.Equal("银行自动对帐成功！", s.Msg);
 				Assert.Equal("Y1,Y2,N", Flags(s.Grid));
@@ -364,7 +368,7 @@ namespace AC.Tests
 				s.Form.PressKey(3);
 				s.Form.PressKey(6);
 				s.Grid[2, "check_option"] = true;
-				s.Grid.Select(2, 1);
+				s.Grid.Select(1, 1);
 				s.Form.Confirm();
 				Assert.Equal("银行取消对帐成功", s.Msg);
 				Assert.Equal("Y1,N,N", Flags(s.Grid));
