@@ -137,8 +137,7 @@ namespace AC.Tests
 				Assert.Equal(DateTime.Now.ToString("yyyyMMdd"), s.Grid[1, "bank_date"]);
 				s.Grid[1, "bank_date"] = "";
 				s.Grid.Select(1, s.Grid.Cols["bank_check_seq_no"].Index);
-				s.Form.GetType().GetMethod("efGrid1_KeyPress", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
-					.Invoke(s.Form, new object[] { s.Grid, new KeyPressEventArgs((char)13) });
+				s.Handle("efGrid1_KeyPress", s.Grid, new KeyPressEventArgs((char)13));
 				s.Grid[2, "bank_date"] = Perd + "1";
 				s.Form.Confirm();
 				Assert.Equal("年月格式不对，请修正！", s.Msg);

@@ -60,10 +60,10 @@ namespace AC.Tests
 			Form.Confirm();
 		}
 
-		// Runs one of the form's own handlers, as its control would.
-		public void Handle(string handler, object sender)
+		// Runs one of the form's own handlers, as its control would (with EventArgs.Empty unless given).
+		public void Handle(string handler, object sender, EventArgs args = null)
 		{
-			Form.GetType().GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(Form, new object[] { sender, EventArgs.Empty });
+			Form.GetType().GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(Form, new object[] { sender, args ?? EventArgs.Empty });
 		}
 
 		// Answers the next pick list: picks its row (from 1), or closes it without a choice (0).

@@ -162,8 +162,7 @@ namespace AC.Tests
 				s.Handle("efButton1_Click", null);
 				s.Grid.Select(2, s.Grid.Cols["account_title_code"].Index);
 				AccountsTests.PickAccount(2);
-				s.Form.GetType().GetMethod("efGrid1_KeyPress", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
-					.Invoke(s.Form, new object[] { s.Grid, new KeyPressEventArgs((char)13) });
+				s.Handle("efGrid1_KeyPress", s.Grid, new KeyPressEventArgs((char)13));
 				Assert.Equal(new object[] { "1001", "现金", "2001", "应付帐款" },
 					new[] { s.Grid[1, "account_title_code"], s.Grid[1, "account_title_cname"], s.Grid[2, "account_title_code"], s.Grid[2, "account_title_cname"] });
 			}
